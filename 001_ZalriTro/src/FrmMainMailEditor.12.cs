@@ -268,7 +268,6 @@ namespace ZalriTro
             gridControlContacts.BeginInvoke(new SelectDuplicatedContactsDelegate(SelectDuplicatedContacts));
         }
 
-        private delegate void SelectDuplicatedContactsDelegate();
         private void SelectDuplicatedContacts()
         {
             Application.DoEvents();
@@ -379,7 +378,6 @@ namespace ZalriTro
             return;
         }
 
-        private delegate void SelectOrUnselectGridviewRowDeledate(int row, bool select);
         /// <summary>
         /// InvokeRequired is checked on groupControlSearch, but the call is posted through
         /// gridControlContacts. Because BeginInvoke is used, the caller continues before the row
@@ -406,7 +404,6 @@ namespace ZalriTro
             SelectContactByStatut(StringResource.RecipientStatusSendCompleted, false);
         }
 
-        private delegate void SelectContactByStatutDelegate(string statut, bool whereStutusIsEqual);
         /// <summary>
         /// When whereStutusIsEqual is false, rows whose status text differs from statut are
         /// selected. The Unsent command uses this with the completed status. Matching rows are
@@ -459,7 +456,6 @@ namespace ZalriTro
             SelectContactByStatut(StringResource.RecipientStatusSendFailed, true);
         }
 
-        private delegate void SelectBadEmailsDelegate();
         private void SelectBadEmails()
         {
             if (gridControlContacts.InvokeRequired)
@@ -513,7 +509,6 @@ namespace ZalriTro
             InverseSelection();
         }
 
-        private delegate void InverseSelectionDelegate();
         private void InverseSelection()
         {
             if (gridControlContacts.InvokeRequired)

@@ -528,7 +528,7 @@ namespace ZalriTro
 		#region "AUTO CODE EDITOR"
 		private void InitializeCodeEditor()
 		{
-			scintilla = new Scintilla();
+			scintilla = new ScintillaNet.Scintilla();
 
 			// scintilla
 			scintilla.Dock = DockStyle.Fill;

@@ -25,6 +25,7 @@ using MailBee.Global;
 using MailBee.AntispamObjects;
 
 using MWSEmailCommon;
+using QUARITIXEmailCommon;
 
 using MWSFileImport;
 using MWSDatabaseImport;

@@ -25,7 +25,6 @@ using ZetaColorEditor;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using AppAddInManager;
 using DevExpress.XtraColorDialog;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors.ViewInfo;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using mshtml;
 using HtmlEditor = TA.HtmlEditor;
 using TA;
+using TA.Core;
 
 namespace ZalriTro
 {

@@ -1,4 +1,4 @@
-using TA.HtmlEditor;
+using TA;
 
 namespace ZalriTro
 {

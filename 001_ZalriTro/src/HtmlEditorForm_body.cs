@@ -7,7 +7,7 @@ using ScintillaNet;
 using System.Threading;
 using Microsoft.Win32;
 using System.Web;
-using HtmlStylizers;
+using HtmlEditor = TA.HtmlEditor;
 namespace ZalriTro
 {
 	public partial class HtmlEditorForm : XtraUserControl

@@ -2,7 +2,7 @@ using System;
 using mshtml;
 using System.Windows.Forms;
 using System.Drawing;
-using ZalriTro;
+using TA;
 
 
 namespace ZalriTro

@@ -1,6 +1,7 @@
 namespace ZalriTro;
 
 using mshtml;
+using TA;
 
 /// <summary>
 /// Only records what MSHTML reports about the selection; the undo notifications are ignored.

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices.ComTypes;
 
 using mshtml;
 
-using ZalriTro.Html;
+using TA;
 
 using ShDocVw;
 using ADODB;

@@ -16,7 +16,7 @@ namespace TA.ElementBehaviors
 		/// <summary>
 		/// Spacing is read once here, so later GridSpacing changes need a new behavior instance.
 		/// </summary>
-		public GridBehavior(ZalriTro.HtmlEditor container)
+		public GridBehavior(HtmlEditor container)
 		{
 			m_iGrid=50;
 			this.container = container;
@@ -31,7 +31,7 @@ namespace TA.ElementBehaviors
 
 		#region Drawing
 
-		private ZalriTro.HtmlEditor container;
+		private HtmlEditor container;
 
 		/// <summary>
 		/// Pen and Graphics are created per paint call and disposed at the end; the hdc belongs to

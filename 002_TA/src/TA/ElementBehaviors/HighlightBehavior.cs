@@ -12,10 +12,10 @@ using TA.COM;
 /// every element it is attached to.
 /// </summary>
 public class HighlightBehavior : IElementBehaviorFactory, IElementBehavior, IHTMLPaintSite, IHTMLPainter {
-    private ZalriTro.HtmlEditor container;
+    private HtmlEditor container;
     private IHTMLElement m_BehaviorSite;
 
-    public HighlightBehavior(ZalriTro.HtmlEditor container) {
+    public HighlightBehavior(HtmlEditor container) {
         this.container = container;
     }
 

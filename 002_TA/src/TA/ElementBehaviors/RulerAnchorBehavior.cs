@@ -9,10 +9,10 @@ using TA.COM;
 
 public class RulerAnchorBehavior : IElementBehaviorFactory, IElementBehavior,
     IHTMLPaintSite, IHTMLPainter {
-    private ZalriTro.HtmlEditor container;
+    private HtmlEditor container;
     private IHTMLElement m_Element;
 
-    public RulerAnchorBehavior(ZalriTro.HtmlEditor container) {
+    public RulerAnchorBehavior(HtmlEditor container) {
         this.container = container;
     }
 

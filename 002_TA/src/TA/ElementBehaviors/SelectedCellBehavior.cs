@@ -14,10 +14,10 @@ namespace TA.ElementBehaviors
     /// </summary>
     public class SelectedCellBehavior : IElementBehaviorFactory, IElementBehavior, IHTMLPaintSite, IHTMLPainter
     {
-        private ZalriTro.HtmlEditor container;
+        private HtmlEditor container;
         private IHTMLElement m_BehaviorSite;
 
-        public SelectedCellBehavior(ZalriTro.HtmlEditor container)
+        public SelectedCellBehavior(HtmlEditor container)
         {
             this.container = container;
         }

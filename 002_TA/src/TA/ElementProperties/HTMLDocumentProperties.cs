@@ -47,7 +47,7 @@ namespace TA.ElementProperties
         private int bottomMargin;
         private ScriptingAttribute defaultClientScript;
         private DirAttribute dir;
-        private ZalriTro.HtmlEditor editor;
+        private HtmlEditor editor;
         private string encoding;
         private Color fgColor;
         private string id;
@@ -63,7 +63,7 @@ namespace TA.ElementProperties
         private int topMargin;
         private Color vlinkColor;
 
-        public HTMLDocumentProperties(ZalriTro.HtmlEditor ed)
+        public HTMLDocumentProperties(HtmlEditor ed)
         {
             editor = ed;
             // Assumes the document has a body. A null body throws here, because this constructor
@@ -197,7 +197,7 @@ namespace TA.ElementProperties
        /// Writes one grid property back to the document or body. The property name selects the
        /// attribute, and unknown names are ignored.
        /// </summary>
-       public HTMLDocumentProperties(string property, object value, ZalriTro.HtmlEditor ed)
+       public HTMLDocumentProperties(string property, object value, HtmlEditor ed)
         {
             IHTMLBodyElement bodyElement = (IHTMLBodyElement)((DispHTMLDocument)ed.Document).body;
             IHTMLElement element = ((DispHTMLDocument)ed.Document).body;

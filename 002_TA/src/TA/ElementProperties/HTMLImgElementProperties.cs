@@ -64,7 +64,7 @@ namespace TA.ElementProperties
 		/// Copies the image's current attributes into fields for the property grid. Setting these
 		/// properties later does not touch the element; the other constructor does the writing.
 		/// </summary>
-		public HTMLImgElementProperties(ZalriTro.HtmlEditor editor, IHTMLElement element)
+		public HTMLImgElementProperties(HtmlEditor editor, IHTMLElement element)
 		{
 			// Throws InvalidCastException if the element is not an image element.
 			IHTMLImgElement il = (IHTMLImgElement)element;

@@ -645,7 +645,7 @@ namespace TA.ElementProperties
 		/// property name exactly; an unknown name does nothing. This is used for its side effect,
 		/// and the object it creates has empty fields.
 		/// </summary>
-		public HTMLTableElementProperties(ZalriTro.HtmlEditor container,string property,object value,IHTMLElement element)
+		public HTMLTableElementProperties(HtmlEditor container,string property,object value,IHTMLElement element)
 		{
 			try
 			{

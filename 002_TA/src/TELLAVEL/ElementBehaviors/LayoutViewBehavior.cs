@@ -3,16 +3,16 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-using TELLAVEL.COM;
+using TA.COM;
 using mshtml;
-using ZalriTro;
+using TA;
 
 namespace TELLAVEL.ElementBehaviors
 {
 	/// <summary>
 	///		Behavior that draws a dashed border around elements in layout view.
 	/// </summary>
-	public class LayoutViewBehavior : TELLAVEL.COM.IElementBehaviorFactory, TELLAVEL.COM.IElementBehavior, TELLAVEL.COM.IHTMLPaintSite, TELLAVEL.COM.IHTMLPainter
+	public class LayoutViewBehavior : TA.COM.IElementBehaviorFactory, TA.COM.IElementBehavior, TA.COM.IHTMLPaintSite, TA.COM.IHTMLPainter
 	{
 		private HtmlEditor container;
 		private IHTMLElement m_BehaviorSite;
@@ -79,7 +79,7 @@ namespace TELLAVEL.ElementBehaviors
 		/// <param name="bstrBehaviorUrl">URL of behaviour</param>
 		/// <param name="pSite">Site being searched</param>
 		/// <returns>This behaviour</returns>
-		public TELLAVEL.COM.IElementBehavior FindBehavior(string bstrBehavior, string bstrBehaviorUrl, TELLAVEL.COM.IElementBehaviorSite pSite)
+		public TA.COM.IElementBehavior FindBehavior(string bstrBehavior, string bstrBehaviorUrl, TA.COM.IElementBehaviorSite pSite)
 		{
 			// The same instance acts as factory and behaviour whatever name or URL is asked for,
 			// so every attached element shares one m_BehaviorSite.
@@ -151,7 +151,7 @@ namespace TELLAVEL.ElementBehaviors
 		///		Initialise the behaivor
 		/// </summary>
 		/// <param name="pBehaviorSite"></param>
-		public void Init(TELLAVEL.COM.IElementBehaviorSite pBehaviorSite)
+		public void Init(TA.COM.IElementBehaviorSite pBehaviorSite)
 		{
 			// Init runs once per element, so this field ends up holding the last element attached.
 			m_BehaviorSite = pBehaviorSite.GetElement();

@@ -2,7 +2,7 @@ using System.ComponentModel;
 /// <summary>
 /// Summary description for EncTypeConverter.
 /// </summary>
-namespace TELLAVEL.ElementProperties
+namespace TA.ElementProperties
 {
 	/// <summary>
 	/// Supplies a drop-down of form encoding types for a string property in the property grid.

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
 
-namespace TELLAVEL.ElementProperties
+namespace TA.ElementProperties
 {
 	/// <summary>
 	/// Summary description for HTMLDIVElementProperties.

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using mshtml;
 
-namespace TELLAVEL.ElementProperties
+namespace TA.ElementProperties
 {
 	/// <summary>
 	///		Properties for a HTMLInputElement element

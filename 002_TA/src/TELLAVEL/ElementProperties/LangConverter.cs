@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-namespace TELLAVEL.ElementProperties
+namespace TA.ElementProperties
 {
 	/// <summary>
 	///		Language Property converter

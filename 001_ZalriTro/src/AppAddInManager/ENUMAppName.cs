@@ -1,0 +1,4 @@
+namespace AppAddInManager
+{
+    public enum ENUMAppName { MassMailingNews, MassMailingNews2007 }
+}

@@ -1,0 +1,7 @@
+namespace EmailSender
+{
+    public partial class DictionariesList
+    {
+        public string DictionaryCulture = "en";
+    }
+}

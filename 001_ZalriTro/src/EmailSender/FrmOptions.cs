@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using QUARITIXAddInManager;
+using QUARITIXEmailCommon;
+using ZalriTro;
+using ZalriTro.Properties;
+
+namespace EmailSender
+{
+    public partial class FrmOptions : Form
+    {
+        public ENUMLanguageList CurrentLanguage;
+        ClassSettings settings;
+        readonly string path = Application.CommonAppDataPath + Settings.Default.AppSettingsFileName;
+
+        public FrmOptions(ENUMAppEditions_MassMailingNews edition, ENUMOptionstabToView tabToView, ENUMAppName appName, string computerID)
+        {
+            Text = "Options";
+            Width = 700; Height = 500;
+            StartPosition = FormStartPosition.CenterParent;
+            settings = File.Exists(path) ? Read() : new ClassSettings();
+            var tabs = new TabControl { Dock = DockStyle.Fill };
+            foreach (ENUMOptionstabToView tab in Enum.GetValues(typeof(ENUMOptionstabToView)))
+            {
+                var page = new TabPage(tab.ToString());
+                var grid = new FieldGrid(Pattern(tab));
+                page.Controls.Add(grid);
+                if (tab == ENUMOptionstabToView.SMTPServers)
+                {
+                    var servers = new Button { Text = "SMTP servers...", Dock = DockStyle.Top };
+                    servers.Click += (s, e) => EditServers();
+                    page.Controls.Add(servers);
+                }
+                if (tab == ENUMOptionstabToView.SubscribeSite)
+                {
+                    var password = new TextBox { Dock = DockStyle.Top, UseSystemPasswordChar = true };
+                    password.TextChanged += (s, e) => settings._optInPassword = QUARITIXStringAndFileCrypto.Encrypt(password.Text, "ENCRYPTION_KEY_PLACEHOLDER");
+                    page.Controls.Add(password);
+                    page.Controls.Add(new Label { Text = "Mailbox password:", Dock = DockStyle.Top });
+                }
+                tabs.TabPages.Add(page);
+                grid.Target = settings;
+                if (tab == tabToView) tabs.SelectedTab = page;
+            }
+            Controls.Add(tabs);
+            Controls.Add(SMTPSettings.Buttons(this));
+            FormClosing += (s, e) => { if (DialogResult == DialogResult.OK) Write(); };
+        }
+
+        static string Pattern(ENUMOptionstabToView tab)
+        {
+            switch (tab)
+            {
+                case ENUMOptionstabToView.SMTPServers: return "SMTP|Thread|FastSend";
+                case ENUMOptionstabToView.ENUMOptions_SendMethodTab: return "Send|Mailer|PickUp|Direct";
+                case ENUMOptionstabToView.SubscribeSite: return "Subscri|OptIn|OptOut|Bounce";
+                case ENUMOptionstabToView.iImportOptions: return "Import|Contact";
+                case ENUMOptionstabToView.spell: return "Spell";
+                case ENUMOptionstabToView.SchedulingTasks: return "Task|Schedul";
+                case ENUMOptionstabToView.LayoutSettings: return "Layout|Skin|View";
+                default: return "Registr|Language|Update";
+            }
+        }
+
+        void EditServers()
+        {
+            var frm = new SMTPSettings { mySetting = settings };
+            foreach (SMTPServer s in settings.SMTPServers) frm.m_smtpServers.Add(s);
+            frm.checkBoxFastSendingMode.Checked = settings.EnableFastSending;
+            frm.numericUpDownMaxThread.Value = settings._maxThreads;
+            if (frm.ShowDialog(this) != DialogResult.OK) return;
+            settings.EnableFastSending = frm.checkBoxFastSendingMode.Checked;
+            settings._maxThreads = (int)frm.numericUpDownMaxThread.Value;
+            settings.SMTPClearServers();
+            foreach (SMTPServer s in frm.m_smtpServers) settings.AddSMTPServer(s);
+        }
+
+        ClassSettings Read()
+        {
+            using (var reader = new StreamReader(path))
+                return (ClassSettings)new XmlSerializer(typeof(ClassSettings)).Deserialize(reader);
+        }
+
+        void Write()
+        {
+            using (var writer = new StreamWriter(path))
+                new XmlSerializer(typeof(ClassSettings)).Serialize(writer, settings);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace EmailSender
+{
+    public partial class SignaturesList
+    {
+        public string SignatureHTMLVersion = "", SignatureTextVersion = "";
+    }
+}

@@ -1,0 +1,4 @@
+namespace QUARITIXAddInManager
+{
+    public enum ENUMLanguageList { English, French, Spanish }
+}

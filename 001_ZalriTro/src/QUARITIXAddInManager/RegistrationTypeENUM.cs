@@ -1,0 +1,4 @@
+namespace QUARITIXAddInManager
+{
+    public enum RegistrationTypeENUM { MAIL_MERGE_ADDIN }
+}

@@ -1,0 +1,4 @@
+namespace QUARITIXEmailCommon
+{
+    public enum ENUMAppName { ENUMAppName_MassMailingNews, MassMailingNews2007, AppMassMailing, MakeWebSubscriber }
+}

@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+
+namespace QUARITIXEmailCommon
+{
+    public enum PackageEnum { Letter, MailingList, PackageMessageEditor, NotEnterprisePackage }
+
+    // Message and mailing-list packages are zip files (System.IO.Compression). Zip entries carry no
+    // password here: the framework's zip has no encryption, so a protected package only records the flag.
+    public partial class ZipAndUnzip
+    {
+        public bool AskQuestionIfFileExist;
+        public bool OverWriteAll = true;
+        public string htmlFile;
+
+        static string Norm(string path) => path.Replace('\\', Path.DirectorySeparatorChar).Replace("//", Path.DirectorySeparatorChar.ToString());
+
+        public void ZipFolderAllFilesAndSubFolder(List<string> files, string zipFile, string password, bool isProtected)
+        {
+            zipFile = Norm(zipFile);
+            string root = Path.GetDirectoryName(Path.GetFullPath(zipFile)) + Path.DirectorySeparatorChar;
+            if (File.Exists(zipFile)) File.Delete(zipFile);
+            using (ZipArchive zip = ZipFile.Open(zipFile, ZipArchiveMode.Create))
+                foreach (string f in files)
+                {
+                    string full = Path.GetFullPath(Norm(f));
+                    string name = full.StartsWith(root) ? full.Substring(root.Length) : Path.GetFileName(full);
+                    zip.CreateEntryFromFile(full, name.Replace(Path.DirectorySeparatorChar, '/'));
+                }
+        }
+
+        public void ZipFolderWithAllFilesAndSubFolders(string folder, string zipFile, bool deleteFolder)
+        {
+            folder = Norm(folder);
+            zipFile = Norm(zipFile);
+            if (File.Exists(zipFile)) File.Delete(zipFile);
+            ZipFile.CreateFromDirectory(folder, zipFile);
+            if (deleteFolder) Directory.Delete(folder, true);
+        }
+
+        public void unzip(string zipFile, string folder, string password, bool isProtected, bool askQuestion, bool overWriteAll, PackageEnum packageType)
+        {
+            folder = Norm(folder);
+            Directory.CreateDirectory(folder);
+            using (ZipArchive zip = ZipFile.OpenRead(Norm(zipFile)))
+                foreach (ZipArchiveEntry entry in zip.Entries)
+                {
+                    string target = Path.Combine(folder, Norm(entry.FullName));
+                    if (entry.Name == "") { Directory.CreateDirectory(target); continue; }
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    if (File.Exists(target) && !overWriteAll) continue;
+                    entry.ExtractToFile(target, true);
+                    string ext = Path.GetExtension(target).ToLower();
+                    if (ext == ".htm" || ext == ".html") htmlFile = target;
+                }
+        }
+    }
+}
+
+namespace ZalriTro
+{
+    public enum PackageType { MailingListPackage, HTMLMessage }
+
+    // The package info file (MWSMMNPackageFileInfo.xml) written beside the packed files.
+    [Serializable]
+    public partial class Package
+    {
+        public string PackageName;
+        public string PackageVersion;
+        public PackageType PackageType;
+        public DateTime PackageCreatedDate;
+        public bool PackageIsPasswordProtected;
+        public string PackageCompanyName;
+        public string PackageContactInfo;
+        public string PackageEditorFullName;
+        public string PackageEmailInfo;
+        public string PackageNote;
+        public string PackageWebSiteInfo;
+    }
+}

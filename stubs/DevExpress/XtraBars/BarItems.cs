@@ -1,0 +1,307 @@
+// Stand-in for DevExpress XtraBars (not served): bar items and their links, each link shown as a ToolStrip item.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+namespace DevExpress.XtraBars
+{
+	public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+	public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
+	[Flags] public enum BarLinkUserDefines { None = 0, Caption = 1, Glyph = 2, PaintStyle = 4, Width = 8, KeyTip = 16 }
+	public enum BarItemCaptionAlignment { Default, Left, Top, Right, Bottom }
+	public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
+	public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+	public delegate void ItemCancelEventHandler(object sender, ItemCancelEventArgs e);
+	public delegate void ListItemClickEventHandler(object sender, ListItemClickEventArgs e);
+	public partial class ItemClickEventArgs : EventArgs { public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; } public BarItem Item { get; } public BarItemLink Link { get; } }
+	public partial class ItemCancelEventArgs : CancelEventArgs { public ItemCancelEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; } public BarItem Item { get; } public BarItemLink Link { get; } }
+	public partial class ListItemClickEventArgs : EventArgs { public ListItemClickEventArgs(int index) { Index = index; } public int Index { get; } }
+	public partial class BarShortcut { public BarShortcut(Keys key) { Key = key; } public Keys Key { get; } public override string ToString() => Key.ToString(); }
+	interface ILinksOwner { void LinksChanged(); }
+	public partial class LinkPersistInfo
+	{
+		public LinkPersistInfo(BarItem item) : this(item, false) { }
+		public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
+		public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool visible = true, bool mostRecentlyUsed = true, int width = 0) : this(item, beginGroup) { UserDefine = userDefine; UserCaption = caption; Visible = visible; Width = width; }
+		public BarItem Item { get; set; }
+		public bool BeginGroup { get; set; }
+		public BarLinkUserDefines UserDefine { get; set; }
+		public string UserCaption { get; set; }
+		public bool Visible { get; set; } = true;
+		public int Width { get; set; }
+	}
+	public partial class LinksInfo : List<LinkPersistInfo>
+	{
+		readonly BarItemLinkCollection links;
+		internal LinksInfo(BarItemLinkCollection l) { links = l; }
+		public new void AddRange(IEnumerable<LinkPersistInfo> a)
+		{
+			foreach (var p in a) { base.Add(p); links.Add(new BarItemLink(p.Item) { BeginGroup = p.BeginGroup, Visible = p.Visible, Width = (p.UserDefine & BarLinkUserDefines.Width) != 0 ? p.Width : 0, UserCaption = (p.UserDefine & BarLinkUserDefines.Caption) != 0 ? p.UserCaption : null }); }
+		}
+	}
+	public partial class BarItemLink
+	{
+		public BarItemLink(BarItem item) { Item = item; }
+		public BarItem Item { get; }
+		public bool BeginGroup { get; set; }
+		public bool Visible { get; set; } = true;
+		public int Width { get; set; }
+		public string UserCaption { get; set; }
+		public string Caption => UserCaption ?? Item.Caption;
+		public int ItemId => Item.Id;
+		public object Data { get; set; }
+	}
+	public partial class BarItemLinkCollection : Collection<BarItemLink>
+	{
+		readonly ILinksOwner owner;
+		internal BarItemLinkCollection(ILinksOwner o) { owner = o; }
+		public BarItemLink Add(BarItem item) => Add(item, false);
+		public BarItemLink Add(BarItem item, bool beginGroup) { var l = new BarItemLink(item) { BeginGroup = beginGroup }; Add(l); return l; }
+		public void Remove(BarItem item) { foreach (var l in this.Where(x => x.Item == item).ToList()) Remove(l); }
+		protected override void InsertItem(int i, BarItemLink v) { base.InsertItem(i, v); owner.LinksChanged(); }
+		protected override void RemoveItem(int i) { base.RemoveItem(i); owner.LinksChanged(); }
+		protected override void ClearItems() { base.ClearItems(); owner.LinksChanged(); }
+	}
+	public partial class BarItem : Component
+	{
+		string caption = "", hint; bool enabled = true; BarItemVisibility visibility; Image glyph; BarShortcut shortcut; int imageIndex = -1;
+		internal readonly List<ToolStripItem> views = new List<ToolStripItem>();
+		public BarManager Manager { get; set; }
+		public string Name { get; set; }
+		public int Id { get; set; }
+		public string AccessibleName { get; set; }
+		public string AccessibleDescription { get; set; }
+		public string Description { get; set; }
+		public object Tag { get; set; }
+		public BarItemPaintStyle PaintStyle { get; set; }
+		public BarItemCaptionAlignment CaptionAlignment { get; set; }
+		public Image LargeGlyph { get; set; }
+		public int LargeImageIndex { get; set; } = -1;
+		public string Caption { get => caption; set { caption = value ?? ""; Sync(); } }
+		public bool Enabled { get => enabled; set { enabled = value; Sync(); } }
+		public BarItemVisibility Visibility { get => visibility; set { visibility = value; Sync(); } }
+		public Image Glyph { get => glyph; set { glyph = value; Sync(); } }
+		public int ImageIndex { get => imageIndex; set { imageIndex = value; Sync(); } }
+		public string Hint { get => hint; set { hint = value; Sync(); } }
+		public BarShortcut ItemShortcut { get => shortcut; set { shortcut = value; Sync(); } }
+		public event ItemClickEventHandler ItemClick, ItemPress, ItemDoubleClick;
+		public void PerformClick() => OnClick(null);
+		internal virtual void OnClick(BarItemLink link)
+		{
+			if (Manager != null) Manager.PressedLink = link;
+			var e = new ItemClickEventArgs(this, link);
+			ItemPress?.Invoke(this, e);
+			ItemClick?.Invoke(this, e);
+			Manager?.RaiseItemClick(e);
+		}
+		internal void Sync() { views.RemoveAll(v => v.IsDisposed); foreach (var v in views) Apply(v); }
+		internal virtual void Apply(ToolStripItem v)
+		{
+			var link = v.Tag as BarItemLink;
+			var img = Glyph ?? Manager?.ImageAt(ImageIndex);
+			if (!(v is ToolStripControlHost)) v.Text = string.IsNullOrEmpty(link?.Caption ?? Caption) ? Name : link?.Caption ?? Caption;
+			v.Enabled = Enabled;
+			v.Available = Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing && (link == null || link.Visible);
+			v.Image = img;
+			v.ToolTipText = Hint;
+			if (v is ToolStripButton || v is ToolStripDropDownButton)
+				v.DisplayStyle = img == null ? ToolStripItemDisplayStyle.Text : PaintStyle == BarItemPaintStyle.CaptionGlyph || PaintStyle == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
+			if (v is ToolStripMenuItem m && shortcut != null) try { m.ShortcutKeys = shortcut.Key; } catch (Exception) { m.ShortcutKeyDisplayString = shortcut.ToString(); }
+		}
+		internal virtual IEnumerable<ToolStripItem> CreateViews(BarItemLink link, bool menu)
+		{
+			var v = NewView(link, menu);
+			v.Tag = link;
+			v.MouseEnter += (s, e) => { if (Manager != null) Manager.HighlightedLink = link; };
+			v.MouseLeave += (s, e) => { if (Manager != null && Manager.HighlightedLink == link) Manager.HighlightedLink = null; };
+			views.Add(v);
+			Apply(v);
+			yield return v;
+		}
+		internal virtual ToolStripItem NewView(BarItemLink link, bool menu)
+		{
+			ToolStripItem v = menu ? new ToolStripMenuItem() : (ToolStripItem)new ToolStripButton();
+			v.Click += (s, e) => OnClick(link);
+			return v;
+		}
+		internal static void Fill(ToolStripItemCollection items, IEnumerable<BarItemLink> links, bool menu)
+		{
+			foreach (var old in items.Cast<ToolStripItem>().ToList()) { items.Remove(old); old.Dispose(); }
+			foreach (var l in links)
+			{
+				if (l.Item == null) continue;
+				if (l.BeginGroup && items.Count > 0) items.Add(new ToolStripSeparator());
+				foreach (var v in l.Item.CreateViews(l, menu)) items.Add(v);
+			}
+		}
+	}
+	public partial class BarBaseButtonItem : BarItem
+	{
+		bool down;
+		public BarButtonStyle ButtonStyle { get; set; }
+		public int GroupIndex { get; set; }
+		public bool AllowAllUp { get; set; }
+		public bool Down
+		{
+			get => down;
+			set
+			{
+				if (down == value) return;
+				down = value;
+				if (value && GroupIndex != 0 && Manager != null)
+					foreach (var o in Manager.Items.OfType<BarBaseButtonItem>().Where(x => x != this && x.GroupIndex == GroupIndex)) o.Down = false;
+				Sync(); OnDownChanged();
+			}
+		}
+		internal virtual bool Toggles => ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown;
+		internal virtual void OnDownChanged() => DownChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+		public event ItemClickEventHandler DownChanged;
+		internal override void OnClick(BarItemLink link)
+		{
+			if (Toggles && !(down && GroupIndex != 0 && !AllowAllUp)) Down = !down;
+			base.OnClick(link);
+		}
+		internal override void Apply(ToolStripItem v)
+		{
+			base.Apply(v);
+			if (v is ToolStripButton b) b.Checked = down; else if (v is ToolStripMenuItem m) m.Checked = down;
+		}
+	}
+	public partial class BarButtonItem : BarBaseButtonItem
+	{
+		public BarButtonItem() { }
+		public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
+		public PopupMenu DropDownControl { get; set; }
+		public bool ActAsDropDown { get; set; }
+	}
+	public partial class BarLargeButtonItem : BarButtonItem
+	{
+		public bool CaptionAlignmentFixed { get; set; }
+		public int MinSize { get; set; }
+	}
+	public partial class BarCheckItem : BarBaseButtonItem
+	{
+		public BarCheckItem() { }
+		public BarCheckItem(BarManager manager, bool check) { Checked = check; manager?.Items.Add(this); }
+		public bool Checked { get => Down; set => Down = value; }
+		public bool CheckBoxVisibility { get; set; }
+		internal override bool Toggles => true;
+		public event ItemClickEventHandler CheckedChanged;
+		internal override void OnDownChanged() { base.OnDownChanged(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); }
+	}
+	public partial class BarStaticItem : BarItem
+	{
+		public StringAlignment TextAlignment { get; set; }
+		public int Width { get; set; }
+		public BarStaticItemSize AutoSize { get; set; }
+		public bool AllowRightClickInMenu { get; set; }
+		internal override ToolStripItem NewView(BarItemLink link, bool menu) => new ToolStripLabel();
+	}
+	public enum BarStaticItemSize { None, Content, Spring }
+	public partial class BarSubItem : BarItem, ILinksOwner
+	{
+		public BarSubItem() { ItemLinks = new BarItemLinkCollection(this); LinksPersistInfo = new LinksInfo(ItemLinks); }
+		public BarSubItem(BarManager manager, string caption) : this() { Caption = caption; manager?.Items.Add(this); }
+		public BarItemLinkCollection ItemLinks { get; }
+		public LinksInfo LinksPersistInfo { get; }
+		public string MenuCaption { get; set; }
+		public event EventHandler Popup, CloseUp;
+		public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
+		public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
+		public void ClearLinks() => ItemLinks.Clear();
+		void ILinksOwner.LinksChanged() { views.RemoveAll(v => v.IsDisposed); foreach (ToolStripDropDownItem v in views) Fill(v.DropDownItems, ItemLinks, true); }
+		internal override ToolStripItem NewView(BarItemLink link, bool menu)
+		{
+			ToolStripDropDownItem v = menu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
+			Fill(v.DropDownItems, ItemLinks, true);
+			v.DropDownOpening += (s, e) => { Popup?.Invoke(this, EventArgs.Empty); Fill(v.DropDownItems, ItemLinks, true); };
+			v.DropDownClosed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
+			v.Click += (s, e) => OnClick(link);
+			return v;
+		}
+	}
+	public partial class BarListStrings : List<string> { public void AddRange(object[] a) { foreach (var o in a) Add(o?.ToString()); } }
+	public partial class BarListItem : BarItem
+	{
+		public BarListStrings Strings { get; } = new BarListStrings();
+		public int ItemIndex { get; set; } = -1;
+		public bool ShowChecks { get; set; }
+		public bool ShowNumbers { get; set; }
+		public event ListItemClickEventHandler ListItemClick;
+		internal override IEnumerable<ToolStripItem> CreateViews(BarItemLink link, bool menu)
+		{
+			for (int i = 0; i < Strings.Count; i++)
+			{
+				int k = i;
+				var m = new ToolStripMenuItem((ShowNumbers ? "&" + (i + 1) + " " : "") + Strings[i]) { Checked = ShowChecks && i == ItemIndex, Enabled = Enabled, Tag = link };
+				m.Click += (s, e) => { ItemIndex = k; ListItemClick?.Invoke(this, new ListItemClickEventArgs(k)); OnClick(link); };
+				yield return m;
+			}
+		}
+	}
+	public partial class BarEditItem : BarItem
+	{
+		object value; bool sync; RepositoryItem edit;
+		public RepositoryItem Edit { get => edit; set { edit = value; Sync(); } }
+		public int Width { get; set; }
+		public int EditHeight { get; set; }
+		public bool IEBehavior { get; set; }
+		public bool CanOpenEdit { get; set; } = true;
+		public bool AutoFillWidth { get; set; }
+		public event ItemCancelEventHandler ShowingEditor;
+		public event ItemClickEventHandler HiddenEditor, ShownEditor;
+		public event EventHandler EditValueChanged;
+		public object EditValue
+		{
+			get => value;
+			set
+			{
+				this.value = value;
+				if (sync) return;
+				sync = true;
+				try { views.RemoveAll(v => v.IsDisposed); foreach (var v in views) if (Editor(v) is IXEdit x) x.EditValue = value; }
+				finally { sync = false; }
+				EditValueChanged?.Invoke(this, EventArgs.Empty);
+			}
+		}
+		static Control Editor(ToolStripItem v) => (v as ToolStripControlHost)?.Control.Controls.Cast<Control>().FirstOrDefault(c => !(c is Label));
+		internal override ToolStripItem NewView(BarItemLink link, bool menu)
+		{
+			var ed = edit?.CreateEditor() ?? new TextEdit();
+			var panel = new Panel { Height = ed.Height + 2 };
+			ed.Dock = DockStyle.Fill;
+			panel.Controls.Add(ed);
+			int w = link.Width > 0 ? link.Width : Width > 0 ? Width : 100;
+			if (!string.IsNullOrEmpty(Caption) && (menu || PaintStyle == BarItemPaintStyle.Caption || PaintStyle == BarItemPaintStyle.CaptionGlyph))
+			{
+				var l = new Label { Text = link.Caption, AutoSize = true, Dock = DockStyle.Left, TextAlign = ContentAlignment.MiddleLeft };
+				panel.Controls.Add(l);
+				w += l.PreferredWidth + 4;
+			}
+			panel.Width = w;
+			var v = new ToolStripControlHost(panel) { AutoSize = false, Size = panel.Size };
+			if (ed is IXEdit x)
+			{
+				x.EditValue = value;
+				x.EditValueChanged += (s, e) =>
+				{
+					if (sync) return;
+					value = x.EditValue; sync = true;
+					try { foreach (var o in views.Where(o => o != v && !o.IsDisposed)) if (Editor(o) is IXEdit y) y.EditValue = value; }
+					finally { sync = false; }
+					EditValueChanged?.Invoke(this, EventArgs.Empty);
+				};
+			}
+			Action show = () => { if (Manager != null) Manager.PressedLink = link; ShowingEditor?.Invoke(this, new ItemCancelEventArgs(this, link)); ShownEditor?.Invoke(this, new ItemClickEventArgs(this, link)); };
+			Action hide = () => HiddenEditor?.Invoke(this, new ItemClickEventArgs(this, link));
+			if (ed is ColorEdit c) { c.Opening += (s, e) => show(); c.Closed += (s, e) => hide(); }
+			else { ed.Enter += (s, e) => show(); ed.Leave += (s, e) => hide(); }
+			return v;
+		}
+	}
+}

@@ -1,0 +1,98 @@
+// Stand-in for DevExpress XtraEditors.Repository (not served): editor settings shared by editors and bar edit items.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+namespace DevExpress.XtraEditors.Repository
+{
+	public partial class RepositoryItem : Component, ISupportInitialize
+	{
+		bool readOnly;
+		internal event Action Changed;
+		internal void OnChanged() => Changed?.Invoke();
+		public string Name { get; set; }
+		public string AccessibleName { get; set; }
+		public string AccessibleDescription { get; set; }
+		public bool AutoHeight { get; set; } = true;
+		public object Tag { get; set; }
+		public bool ReadOnly { get => readOnly; set { readOnly = value; OnChanged(); } }
+		public AppearanceObject Appearance { get; } = new AppearanceObject();
+		public Control OwnerEdit { get; internal set; }
+		public event KeyEventHandler KeyDown, KeyUp;
+		public event EventHandler EditValueChanged;
+		public event ConvertEditValueEventHandler ParseEditValue;
+		internal void RaiseKey(object s, KeyEventArgs e, bool down) => (down ? KeyDown : KeyUp)?.Invoke(s, e);
+		internal void RaiseEditValueChanged(object s) => EditValueChanged?.Invoke(s, EventArgs.Empty);
+		internal object Parse(object s, object v) { if (ParseEditValue == null) return v; var a = new ConvertEditValueEventArgs(v); ParseEditValue(s, a); return a.Value; }
+		public virtual Control CreateEditor() => new TextEdit { P = this };
+		public void BeginInit() { }
+		public void EndInit() { }
+	}
+	public partial class RepositoryItemTextEdit : RepositoryItem
+	{
+		int maxLength;
+		public MaskProperties Mask { get; } = new MaskProperties();
+		public int MaxLength { get => maxLength; set { maxLength = value; OnChanged(); } }
+		public bool ValidateOnEnterKey { get; set; }
+		public string NullText { get; set; }
+		public char PasswordChar { get; set; }
+		public CharacterCasing CharacterCasing { get; set; }
+	}
+	public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit { public override Control CreateEditor() => new MemoEdit { P = this }; }
+	public partial class RepositoryItemButtonEdit : RepositoryItemTextEdit
+	{
+		public RepositoryItemButtonEdit() { Buttons = new EditorButtonCollection(OnChanged); }
+		public EditorButtonCollection Buttons { get; }
+		public TextEditStyles TextEditStyle { get; set; }
+		public event ButtonPressedEventHandler ButtonClick, ButtonPressed;
+		internal void RaiseButton(object s, EditorButton b) { var e = new ButtonPressedEventArgs(b); ButtonPressed?.Invoke(s, e); ButtonClick?.Invoke(s, e); }
+		public override Control CreateEditor() => new ButtonEdit { P = this };
+	}
+	public partial class RepositoryItemComboBox : RepositoryItemButtonEdit
+	{
+		public RepositoryItemComboBox() { Items = new ComboBoxItemCollection(OnChanged); }
+		public ComboBoxItemCollection Items { get; }
+		public int DropDownRows { get; set; } = 7;
+		public bool Sorted { get; set; }
+		public event EventHandler SelectedIndexChanged;
+		internal void RaiseSelectedIndexChanged(object s) => SelectedIndexChanged?.Invoke(s, EventArgs.Empty);
+		public override Control CreateEditor() => new ComboBoxEdit { P = this };
+	}
+	public partial class RepositoryItemFontEdit : RepositoryItemComboBox
+	{
+		public RepositoryItemFontEdit() { foreach (var f in FontFamily.Families) Items.Add(f.Name); }
+		public int RecentlyUsedItemCount { get; set; }
+	}
+	public partial class RepositoryItemColorEdit : RepositoryItemButtonEdit
+	{
+		public Color[] CustomColors { get; set; } = new Color[16];
+		public bool StoreColorAsInteger { get; set; }
+		public override Control CreateEditor() => new ColorEdit { P = this };
+	}
+	public partial class RepositoryItemPopupContainerEdit : RepositoryItemButtonEdit
+	{
+		public PopupContainerControl PopupControl { get; set; }
+		public new PopupContainerEdit OwnerEdit => base.OwnerEdit as PopupContainerEdit;
+		public bool ShowPopupCloseButton { get; set; } = true;
+		public bool PopupSizeable { get; set; } = true;
+		public override Control CreateEditor() => new PopupContainerEdit { P = this };
+	}
+	public partial class RepositoryItemCheckEdit : RepositoryItem
+	{
+		public string Caption { get; set; }
+		public override Control CreateEditor() => new CheckEdit { P = this };
+	}
+	public partial class RepositoryItemDateEdit : RepositoryItemButtonEdit { public override Control CreateEditor() => new DateEdit { P = this }; }
+	public partial class RepositoryItemProgressBar : RepositoryItem
+	{
+		public int Minimum { get; set; }
+		public int Maximum { get; set; } = 100;
+		public bool ShowTitle { get; set; }
+		public override Control CreateEditor() => new ProgressBar { Minimum = Minimum, Maximum = Maximum };
+	}
+	public partial class RepositoryItemCollection : List<RepositoryItem> { }
+}
