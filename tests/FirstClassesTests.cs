@@ -58,6 +58,7 @@ namespace ZalriTro.Tests
 			using (var form = new EditFontListForm())
 			{
 				var list = form.listBoxFontList;
+				list.Items.Clear();
 				list.Items.AddRange(new object[] { "Arial, Helvetica", "Verdana", "Times New Roman, serif" });
 				list.SelectedIndex = 2;
 				Assert.Equal(new[] { "Times New Roman", "serif" }, form.listBoxChosenFonts.Items.Cast<string>());
