@@ -72,7 +72,7 @@ namespace ZalriTro.Tests
 		}
 
 		static void Click(Form form, string button) =>
-			((Button)form.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+			form.GetType().GetMethod(button + "_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
 
 		[Fact]
 		public void ResourceClassesGiveTheirStringsAndImages()
