@@ -17,24 +17,17 @@ using DevExpress.XtraSpellChecker;
 
 using AutoUnsubscription;
 using CSVReaderUI;
-using quaritixTextEditor;
 using System.Xml.Serialization.Advanced;
 using Microsoft.Win32;
 
 using QUARITIXSplashScreenManager;
-using dotNet;
 using QUARITIXMailQueueController;
-using QUARITIXProfile;
 using ContactsManager;
 
-using scriptForm;
 
-using QUARITIXEmailCampaignManager;
 using EmailSender;
 
-using LanguageDLL;
 
-using SiteMapBuilder;
 
 namespace ZalriTro
 {

@@ -10,7 +10,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using AddInManager;
 using DataBaseITransferServices;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -25,8 +24,6 @@ using DevExpress.XtraVerticalGrid;
 using EmailSender;
 using FileITransferServices;
 using HTMLEditor;
-using HtmlEditorControl;
-using ImageLibrary;
 using Microsoft.Win32;
 using MWAutoUpdater;
 using QUARITIXScheduler;
@@ -596,7 +593,7 @@ namespace ZalriTro
             }
 
             if (isBusy)
-                iStatusBarStatus.Caption = EmailSender.StringResource.Busy;
+                iStatusBarStatus.Caption = StringResource.Busy;
             else
                 iStatusBarStatus.Caption = "";
 
@@ -615,9 +612,9 @@ namespace ZalriTro
                 return;
             }
 
-            iStatusSuccess.Caption = EmailSender.StringResource.Success + ": " + m_cntSuccess.ToString();
-            iStatusFailed.Caption = EmailSender.StringResource.Fail + ": " + m_cntFail.ToString();
-            iStatusBarTotal.Caption = EmailSender.StringResource.Total + " " + m_Total.ToString();
+            iStatusSuccess.Caption = StringResource.Success + ": " + m_cntSuccess.ToString();
+            iStatusFailed.Caption = StringResource.Fail + ": " + m_cntFail.ToString();
+            iStatusBarTotal.Caption = StringResource.Total + " " + m_Total.ToString();
         }
         #endregion
 
@@ -716,25 +713,25 @@ namespace ZalriTro
             // syntax. The first hit sets that row's status, counts one failure and stops.
             if (mySetting.CheckIfEmailDomainIsBlackListed && this.FindDomainInAry(mySetting.domainBlackList, DomainPart(st)))
             {
-                SendMailFail(EmailSender.StringResource.RecipientStatusDomainIsBlocked, row);
+                SendMailFail(StringResource.RecipientStatusDomainIsBlocked, row);
                 addressIsCheckingResponse = false;
                 return (false);
             }
             else if (mySetting.CheckIfEmailIsBlackListed && this.FindInAry(mySetting.emailBlackList, st))
             {
-                SendMailFail(EmailSender.StringResource.RecipientStatusEmailIsBlocked, row);
+                SendMailFail(StringResource.RecipientStatusEmailIsBlocked, row);
                 addressIsCheckingResponse = false;
                 return (false);
             }
             else if (mySetting.CheckIfContactNameIsBlackListed && this.FindInAry(mySetting.nameBlackList, name))
             {
-                SendMailFail(EmailSender.StringResource.RecipientStatusNameIsBlocked, row);
+                SendMailFail(StringResource.RecipientStatusNameIsBlocked, row);
                 addressIsCheckingResponse = false;
                 return (false);
             }
             else if (mySetting.CheckIfEmailIsinNosendList && this.FindInAry(mySetting.noSendList, st))
             {
-                SendMailFail(EmailSender.StringResource.RecipientStatusEmailIsInNoSendList, row);
+                SendMailFail(StringResource.RecipientStatusEmailIsInNoSendList, row);
                 addressIsCheckingResponse = false;
                 return (false);
             }
@@ -743,7 +740,7 @@ namespace ZalriTro
             // CheckEmailSyntaxe is on.
             if (mySetting.CheckEmailSyntaxe && !IsEmail(st))
             {
-                SendMailFail(EmailSender.StringResource.RecipientEmailNotValid, row);
+                SendMailFail(StringResource.RecipientEmailNotValid, row);
                 addressIsCheckingResponse = false;
                 return (false);
             }

@@ -20,7 +20,6 @@ using QUARITIX.RFCMail;
 
 using ZalriTro.Properties;
 
-using MWSHTMLEditor;
 
 using QUARITIXEmailSenderEditor;
 using EmailSenderViaMailEditor;

@@ -37,9 +37,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using UICultureChanger.ClassMWSUICultureChanger;
 using QUARITIXDatabaseImport;
-using QUARITIXStatistic;
 using QUARITIXBulkMailLoading;
-using MELLEVEXFileManagementImp;
 using QUARITIXFileImport;
 using QUARITIXScheduler;
 

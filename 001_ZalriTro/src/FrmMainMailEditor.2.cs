@@ -27,12 +27,9 @@ using QUARITIXImageLibrary;
 using QUARITIXHtmlEditor;
 using QUARITIXAddInManager;
 using QUARITIXEmailCommon;
-using QUARITIXUserIdentity;
 using Microsoft.Win32;
 using WindowsForms = System.Windows.Forms;
 using DevExpress.XtraBars;
-using QUARITIXUploadProvider;
-using QUARITIXDoubleOptInModel;
 using System.Net.NetworkInformation;
 using ScintillaNet.Configuration;
 

@@ -47,7 +47,6 @@ using QUARITIXHtmlEditor.Forms;
 using QUARITIXHtmlEditor.ToolTipCreator;
 using QUARITIXHtmlEditor.Interface.Common;
 using QUARITIXHtmlEditor.Interface.Templates;
-using QUARITIXShared2;
 using QUARITIXImageLibrary;
 using QUARITIXAddInManager;
 using QUARITIXEmailCommon;

@@ -14,7 +14,6 @@ using System.Net.NetworkInformation;
 using System.Text;
 using System.Collections.Generic;
 using DevExpress.XtraBars;
-using AddInManager.AddIn;
 using DevExpress.XtraEditors;
 using QUARITIXHtmlEditor;
 using QUARITIXHtmlEditor.Forms;
@@ -24,15 +23,10 @@ using Microsoft.Win32;
 
 #region MultilingualApplication
 using System.Resources;
-using WindowsFormsLocalizationApplication;
 
-using QUARITIX_Resources_Policies;
-using QUARITIX_Resources_Policies.ColorSchemes;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 using System.Xml.Serialization;
-using AddInBase;
-using Spellchecker;
 using System.Web;
 
 

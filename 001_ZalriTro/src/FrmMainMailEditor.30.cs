@@ -32,17 +32,13 @@ using System.Resources;
 using System.Data.SqlClient;
 using ZalriTro.ClassManager;
 using QUARITIX.Email.Base;
-using Zeta.ColorEditor;
 
 
-using SpellCheckCustomLanguages; 
 using System.ComponentModel;
 
-using AddInPlugin;
 using QUARITIXAddInManager;
 using QUARITIXAutoUpdater;
 using QUARITIXScheduler;
-using QUARITIXLogger;
 
 namespace ZalriTro
 {

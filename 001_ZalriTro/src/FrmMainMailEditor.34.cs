@@ -17,7 +17,6 @@ using System.Drawing.Imaging;
 using System.Data.OleDb;
 using DevExpress.XtraPrinting;
 using QUARITIXEmailCommon;
-using QUARITIXEmailCommonControls;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using QUARITIXFileImport;

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSpellChecker;
 using ScintillaNet;
-using QUARITIXAddIn;
 using System.Resources;
 using mshtml;
 using QUARITIXImageLibrary;

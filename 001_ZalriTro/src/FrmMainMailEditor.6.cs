@@ -4,7 +4,6 @@ using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraTab;
-using MWSHTMLCommon;
 using ScintillaNet;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

@@ -45,7 +45,7 @@ namespace ZalriTro
 						case "XHTML 1.1":
 							htmlEditor1.DocumentDTD = TA.Core.DTD.XHTML1_1;
 							break;
-						case "XHTML Mobile 1.0":
+						case "XHTML 1.0 Mobile":
 							htmlEditor1.DocumentDTD = TA.Core.DTD.XHTMLMobile;
 							break;
 					}

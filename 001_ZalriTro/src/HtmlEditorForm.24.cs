@@ -9,6 +9,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using Microsoft.Win32;
 using mshtml;
+using TA.Helpers;
 using TA;
 using TA.Core;
 using QUARITIX.RFCMail.Net;

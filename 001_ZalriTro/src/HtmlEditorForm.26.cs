@@ -8,8 +8,6 @@ using System.Drawing.Imaging;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSpellChecker;
 using QuaritixTemplateGen;
-using HTML.Controls;
-using HTMLConvertor;
 using QUARITIX.RFCMail.Net;
 
 namespace ZalriTro

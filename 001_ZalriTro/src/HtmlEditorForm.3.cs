@@ -10,7 +10,6 @@ using Microsoft.Win32;
 using System.Collections.Generic;
 
 // QUARITIX, ZETA using:
-using Quaritix.Utils;
 
 // DevExpress
 using DevExpress.XtraEditors;
@@ -32,7 +31,6 @@ using System.Data; // for DataTable
 using System.Data.SqlClient;
 using System.Resources;
 using System.Windows.Forms.VisualStyles;
-using Designer;
 using System.Diagnostics.CodeAnalysis;
 using ColorEditor;
 using System.Reflection.Emit;

@@ -258,6 +258,8 @@ namespace MailBee.SmtpMail
 			c.Dispose();
 		}
 
+		protected override void Dispose(bool disposing) { if (disposing) Disconnect(); base.Dispose(disposing); }
+
 		int sentInSession;
 		void SendViaServers(SendMailJob job)
 		{
@@ -379,6 +381,7 @@ namespace MailBee.SmtpMail
 			public void Report(long bytesTransferred, long totalSize) => Report(bytesTransferred);
 			public void Report(long bytesTransferred)
 			{
+				if (bytesTransferred - Sent < 8192 && bytesTransferred < Length) return;
 				int just = (int)bytesTransferred - Sent; Sent = (int)bytesTransferred;
 				Owner.Raise(() => Owner.MessageDataChunkSent?.Invoke(Owner, new SmtpMessageDataChunkSentEventArgs(just, Sent, Math.Max(Length, Sent))));
 			}

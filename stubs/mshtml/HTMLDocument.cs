@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 using HtmlAgilityPack;
 
 namespace mshtml
@@ -37,6 +38,7 @@ namespace mshtml
 			if (h.Element("head") == null) h.PrependChild(doc.CreateElement("head"));
 			docs.Remove(doc); docs.Add(doc, this);
 			sheets = null;
+			charsetSet = null;
 			sel = new HTMLSelectionObject(this);
 			readyState = "complete";
 		}
@@ -70,19 +72,25 @@ namespace mshtml
 		public object linkColor { get => BodyAttr("link"); set => body.setAttribute("link", value); }
 		public object vlinkColor { get => BodyAttr("vlink"); set => body.setAttribute("vlink", value); }
 		public string url { get; set; } = "about:blank";
+		string charsetSet;
 		public string charset
 		{
-			get { var c = Head.Elements("meta").Select(m => m.GetAttributeValue("charset", "")).FirstOrDefault(x => x != ""); if (c != null) return c;
-				var ct = Meta("content-type"); var i = ct?.IndexOf("charset=", StringComparison.OrdinalIgnoreCase) ?? -1; return i >= 0 ? ct.Substring(i + 8).Trim() : defaultCharset; }
+			get
+			{
+				if (charsetSet != null) return charsetSet;
+				var c = Head.Elements("meta").Select(m => m.GetAttributeValue("charset", "")).FirstOrDefault(x => x != "");
+				var ct = Meta("content-type");
+				var i = ct?.IndexOf("charset=", StringComparison.OrdinalIgnoreCase) ?? -1;
+				return c ?? (i >= 0 ? ct.Substring(i + 8).Trim() : defaultCharset);
+			}
 			set
 			{
-				var m = Head.Elements("meta").FirstOrDefault(x => x.GetAttributeValue("http-equiv", "").Equals("content-type", StringComparison.OrdinalIgnoreCase));
+				charsetSet = value;
 				var mc = Head.Elements("meta").FirstOrDefault(x => x.Attributes.Contains("charset"));
+				var m = Head.Elements("meta").FirstOrDefault(x => x.GetAttributeValue("http-equiv", "").Equals("content-type", StringComparison.OrdinalIgnoreCase));
 				if (mc != null) mc.SetAttributeValue("charset", value);
-				else {
-					if (m == null) { m = Head.PrependChild(doc.CreateElement("meta")); m.SetAttributeValue("http-equiv", "Content-Type"); }
+				else if (m != null && !string.Equals(charset, Regex.Match(m.GetAttributeValue("content", ""), @"charset=([\w-]+)").Groups[1].Value, StringComparison.OrdinalIgnoreCase))
 					m.SetAttributeValue("content", "text/html; charset=" + value);
-				}
 			}
 		}
 		public string defaultCharset { get; set; } = "utf-8";

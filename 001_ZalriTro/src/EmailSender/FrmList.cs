@@ -39,7 +39,8 @@ namespace EmailSender
                 else EmailOrDomainListArrayList.Add(item);
             }
             if (bad == "") return;
-            MessageBox.Show(this, "These entries are not valid e-mail addresses:\r\n" + bad, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            label1.Text = "Not valid e-mail addresses: " + bad.Replace("\r\n", " ");
+            label1.ForeColor = System.Drawing.Color.Red;
             DialogResult = DialogResult.None;
         }
     }

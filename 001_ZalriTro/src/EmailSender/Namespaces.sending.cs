@@ -12,6 +12,8 @@ namespace QUARITIX.Email.Embed.Utility { }
 namespace QUARITIX.Email.Signature { }
 namespace QUARITIX.Email.QM { }
 namespace QUARITIX.Email.Base { }
+namespace QUARITIX.Email.UI.MailTemplateEditor { }
+namespace ZalriTro.SmtpRelay { }
 namespace QUARITIXScheduler.Datasets { }
 namespace QUARITIXEmailSenderEditor { }
 namespace EmailSenderViaMailEditor { }
@@ -24,3 +26,7 @@ namespace MWSNLogAnalysis { }
 namespace QUARITIXCodeLibrary { }
 namespace QUARITIXReferenceApp.QUARITIXMain { }
 namespace QUARITIX.RFCMail.Net { }
+namespace ZalriTro.EmailsContentManager { }
+namespace ZalriTro.EmailContentWindow { }
+namespace ZalriTro.ClassManager { }
+namespace ZetaErrorMessage { }

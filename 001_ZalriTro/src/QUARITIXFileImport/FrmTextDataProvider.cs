@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using EmailSender;
 using QUARITIXBulkMailLoading;
@@ -33,7 +34,15 @@ namespace QUARITIXFileImport
             delimiter.SelectedIndex = 0;
             header = Add(SourcePanel, new CheckBox { Text = "The first line holds the column names", Checked = true }, 220, 40, 300);
             Add(SourcePanel, new Button { Text = "Load" }, 500, 39, 90).Click += (s, e) => LoadFile();
-            txtCSVFilePath.TextChanged += (s, e) => { if (File.Exists(txtCSVFilePath.Text)) LoadFile(); };
+            txtCSVFilePath.TextChanged += (s, e) =>
+            {
+                if (!File.Exists(txtCSVFilePath.Text)) return;
+                string first = File.ReadLines(txtCSVFilePath.Text).FirstOrDefault() ?? "";
+                char best = ',';
+                foreach (char c in ";\t|") if (first.Split(c).Length > first.Split(best).Length) best = c;
+                delimiter.Text = best == '\t' ? "Tab" : best.ToString();
+                LoadFile();
+            };
         }
 
         void LoadFile()

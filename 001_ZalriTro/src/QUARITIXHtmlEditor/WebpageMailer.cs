@@ -8,7 +8,7 @@ namespace QUARITIXHtmlEditor
 
         public void Getmodifiedbody(string url, string htmlCode)
         {
-            var doc = new HtmlAgilityPack.HtmlDocument();
+            var doc = new global::HtmlAgilityPack.HtmlDocument();
             doc.LoadHtml(htmlCode ?? "");
             Uri baseUri;
             if (Uri.TryCreate(url, UriKind.Absolute, out baseUri))

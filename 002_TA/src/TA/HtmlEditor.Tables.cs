@@ -18,7 +18,7 @@ namespace TA
 		IHTMLTableRow Row => (IHTMLTableRow)Up("TR");
 		IHTMLTableRow NeedRow => Row ?? throw new HtmlEditorException("The selection is not inside a table row.");
 		IHTMLTableCell NeedCell => (IHTMLTableCell)Cell ?? throw new HtmlEditorException("The selection is not inside a table cell.");
-		void Changed() { InvokeContentChanged(); RaiseUpdateUI(); }
+		void Changed() { monitor.Notify(); RaiseUpdateUI(); }
 
 		public bool IsWithinTableCell => Cell != null;
 		public bool CanDeleteRow => Row != null;
@@ -27,10 +27,10 @@ namespace TA
 		public bool CanMergeCells() => Cell != null && ((IHTMLDOMNode)Cell).nextSibling is IHTMLTableCell;
 		public string CurrentTableCaptionOuterHTML => Table?.caption?.outerHTML ?? string.Empty;
 
-		public void SelectCell() { if (Cell != null) SelectElement(Cell); }
-		public void SelectTable() { if (Table != null) SelectElement((IHTMLElement)Table); }
-		public void DeselectCells() => doc.selection.empty();
-		public void DeselectTable() => doc.selection.empty();
+		public void SelectCell() { var c = Cell; if (c == null) return; SelectElement(c); MarkCell(c); }
+		public void SelectTable() { var t = (IHTMLElement)Table; if (t == null) return; SelectElement(t); MarkTable(t); }
+		public void DeselectCells() { MarkCell(null); doc.selection.empty(); }
+		public void DeselectTable() { MarkTable(null); doc.selection.empty(); }
 
 		public void InsertRowAbove() => InsertRow(0);
 		public void InsertRowBelow() => InsertRow(1);

@@ -19,9 +19,8 @@ namespace TA
 	{
 		public enum EditorStyle { View, ViewAndCode, Code }
 
-		HTMLDocumentClass doc = new HTMLDocumentClass();
+		readonly HTMLDocumentClass doc = new HTMLDocumentClass();
 		internal HtmlSite site;
-		readonly Dictionary<int, object> commandStates = new Dictionary<int, object>();
 		readonly Stack<string> undo = new Stack<string>();
 
 		public event EventHandler<ReadyStateChangedEventArgs> ReadyStateChanged;
@@ -31,7 +30,10 @@ namespace TA
 		public HtmlEditor()
 		{
 			site = new HtmlSite(this);
+			monitor = new ChangeMonitor(this);
+			selectionListener = new SelectionServicesListener(this);
 			BackColor = Color.White;
+			AllowDrop = true;
 			NewDocument();
 		}
 
@@ -76,7 +78,7 @@ namespace TA
 		public int HtmlLineNumber_Y { get; private set; }
 		public ArrayList listOfHTMLTags { get; } = new ArrayList("A ABBR ADDRESS B BIG BLOCKQUOTE BODY BR CAPTION CITE CODE DD DIV DL DT EM FONT FORM H1 H2 H3 H4 H5 H6 HR HTML I IMG INPUT LI OL P PRE S SMALL SPAN STRIKE STRONG SUB SUP TABLE TBODY TD TEXTAREA TH THEAD TR TT U UL".Split(' '));
 
-		public string BodyHtml { get => doc.body.innerHTML; set { doc.body.innerHTML = value ?? ""; InvokeContentChanged(); } }
+		public string BodyHtml { get => doc.body.innerHTML; set { doc.body.innerHTML = value ?? ""; monitor.Notify(); } }
 		public Color BodyBackColor
 		{
 			get { var c = Convert.ToString(doc.bgColor); try { return c == "" ? Color.Empty : ColorTranslator.FromHtml(c); } catch { return Color.Empty; } }
@@ -96,26 +98,29 @@ namespace TA
 			}
 		}
 
+		DTD loadedDtd;
+		string loadedDoctype;
+
 		void Load(string html)
 		{
 			doc.open();
 			doc.write(html ?? "");
 			doc.close();
-			var m = Regex.Match(html ?? "", @"<!DOCTYPE[^>]*>", RegexOptions.IgnoreCase);
-			if (m.Success) DocumentDTD = Enum.GetValues(typeof(DTD)).Cast<DTD>().FirstOrDefault(d => d != DTD.None && DtdText(d).Split('"').ElementAtOrDefault(1) == m.Value.Split('"').ElementAtOrDefault(1));
+			var m = Regex.Match(html ?? "", @"^\s*(<!DOCTYPE[^>]*>\s*)", RegexOptions.IgnoreCase);
+			loadedDoctype = m.Success ? m.Groups[1].Value : null;
+			loadedDtd = DocumentDTD = !m.Success ? DTD.None : Enum.GetValues(typeof(DTD)).Cast<DTD>().FirstOrDefault(d => d != DTD.None && DtdText(d).Split('"').ElementAtOrDefault(1) == m.Value.Split('"').ElementAtOrDefault(1));
 			ReadyStateChanged?.Invoke(this, new ReadyStateChangedEventArgs(doc.readyState));
-			InvokeContentChanged();
+			monitor.Notify();
 		}
 
 		public void NewDocument()
 		{
-			DocumentDTD = DefaultDTD;
 			Load("<html><head></head><body></body></html>");
+			DocumentDTD = DefaultDTD;
 			charset = DefaultEncoding;
 			SavedHtmlFilePath = null;
 		}
 
-		public void LoadDocument(string html) => LoadDocument(html, null);
 		public void LoadDocument(string html, string charset)
 		{
 			Load(html);
@@ -140,9 +145,10 @@ namespace TA
 
 		public string GetDocumentSource(bool withDtd)
 		{
-			var src = doc.outerHTML;
-			if (withDtd && DocumentDTD != DTD.None && !src.TrimStart().StartsWith("<!DOCTYPE", StringComparison.OrdinalIgnoreCase)) src = DtdText(DocumentDTD) + "\r\n" + src;
-			return src;
+			var src = Regex.Replace(doc.outerHTML, @"^\s*<!DOCTYPE[^>]*>\s*", "", RegexOptions.IgnoreCase);
+			if (!withDtd) return src;
+			if (DocumentDTD == loadedDtd && loadedDoctype != null) return loadedDoctype + src;
+			return DocumentDTD == DTD.None ? src : DtdText(DocumentDTD) + "\r\n" + src;
 		}
 
 		Encoding FileEncoding { get { try { return Encoding.GetEncoding(charset); } catch (ArgumentException) { return Encoding.UTF8; } } }
@@ -180,8 +186,8 @@ namespace TA
 			}
 		}
 
-		public bool execCommand(string command, bool showUI = false, object value = null) { SetStartUndoPoint(0); var r = doc.execCommand(command, showUI, value); InvokeContentChanged(); return r; }
-		public object execCommand(int cmdID, object pvaIn, object pvaOut, bool dontPrompt) { commandStates[cmdID] = pvaIn; return pvaOut; }
+		public bool execCommand(string command, bool showUI = false, object value = null) { SetStartUndoPoint(0); var r = doc.execCommand(command, showUI, value); monitor.Notify(); return r; }
+		public object execCommand(int cmdID, object pvaIn, object pvaOut, bool dontPrompt) => pvaOut;
 		bool State(string command) => doc.queryCommandState(command);
 
 		public bool IsBold() => State("Bold");
@@ -212,7 +218,7 @@ namespace TA
 		public void AbsolutePositioningOff() => CurrentElement.style.position = "";
 		public void BringObjectToFront() => CurrentElement.style.zIndex = 100;
 		public void SendObjectToBack() => CurrentElement.style.zIndex = -1;
-		public void ApplySelectedStyle(string className) { SetStartUndoPoint(0); CurrentElement.className = className; InvokeContentChanged(); }
+		public void ApplySelectedStyle(string className) { SetStartUndoPoint(0); CurrentElement.className = className; monitor.Notify(); }
 		public void FontSize2(object size, bool useCss)
 		{
 			if (useCss) CurrentElement.style.fontSize = Convert.ToString(size) + (int.TryParse(Convert.ToString(size), out _) ? "pt" : "");
@@ -231,7 +237,7 @@ namespace TA
 			SetStartUndoPoint(0);
 			if (doc.selection.type == "Control") { doc.sel.Element.outerHTML = html; doc.selection.empty(); }
 			else doc.sel.CreateRange().pasteHTML(html);
-			InvokeContentChanged();
+			monitor.Notify();
 		}
 		public void InsertHTML(string html) => PasteHTML(html);
 		public void InsertSymbol(string html) => PasteHTML(html);
@@ -239,7 +245,20 @@ namespace TA
 		public void InsertEmailLink(string text, string email) => PasteHTML("<a href=\"mailto:" + email + "\">" + HtmlAgilityPack.HtmlDocument.HtmlEncode(text) + "</a>");
 		public void InsertNamedAnchor(string name) => PasteHTML("<a name=\"" + name + "\"></a>");
 		public void InsertBreakClearAllMargins() => PasteHTML("<br clear=\"all\">");
-		public void FindAndReplace() => ShowFindDialog();
+		public void FindAndReplace()
+		{
+			var find = Microsoft.VisualBasic.Interaction.InputBox("Find:", "Find and replace", SelectedText);
+			if (find == "") return;
+			var with = HtmlAgilityPack.HtmlDocument.HtmlEncode(Microsoft.VisualBasic.Interaction.InputBox("Replace with:", "Find and replace", ""));
+			SetStartUndoPoint(0);
+			int count = 0;
+			foreach (var t in ((HTMLGenericElementClass)doc.body).Node.Descendants().OfType<HtmlAgilityPack.HtmlTextNode>().ToList()) {
+				var r = t.Text.Replace(HtmlAgilityPack.HtmlDocument.HtmlEncode(find), with);
+				if (r != t.Text) { t.Text = r; count++; }
+			}
+			monitor.Notify();
+			MessageBox.Show(this, count + " replaced.");
+		}
 		public void ShowFindDialog()
 		{
 			var text = Microsoft.VisualBasic.Interaction.InputBox("Find:", "Find", SelectedText);
@@ -292,6 +311,8 @@ namespace TA
 			if (el == null) return;
 			var t = el.tagName;
 			doc.sel.Select(el, t == "IMG" || t == "TABLE" || t == "HR" || t == "INPUT" || t == "SELECT" || t == "TEXTAREA");
+			selectionListener.OnChangeType(doc.sel.IsControl ? _SELECTION_TYPE.SELECTION_TYPE_Control : _SELECTION_TYPE.SELECTION_TYPE_Text, selectionListener);
+			Highlight(el);
 			RaiseUpdateUI();
 		}
 		public IHTMLElement GetTextSelectionParentElement() => doc.sel.CreateRange().parentElement();
@@ -313,14 +334,8 @@ namespace TA
 
 		public void ShowGlyphs(bool show) { GlyphsAreVisible = show; execCommand(2418, show, null, true); }
 		public void ShowZeroBorderAtDesignTime(bool show) => execCommand(2399, show, null, true);
-		public void ShowGrid() => GridShown = !GridShown;
-		public bool GridShown { get; private set; }
-		public void ShowRuler() => RulerOn = !RulerOn;
 		public void ShowHorizontalRuler() => ShowRuler();
 		public void ShowVerticalRuler() => ShowRuler();
-		public bool LayoutView { get; private set; }
-		public void SwitchToLayoutView() => LayoutView = true;
-		public void SwitchToStandardTableView() => LayoutView = false;
 
 		internal void RaiseUpdateUI()
 		{
@@ -334,7 +349,12 @@ namespace TA
 		public void InvokeWndProc(ref Message m) => WndProc(ref m);
 		public void InvokeOnDoubleClick() => OnDoubleClick(EventArgs.Empty);
 		public void InvokeOnMouseDown(MouseEventArgs e) => OnMouseDown(e);
-		public void InvokeHtmlEvent(IHTMLEventObj e) => HtmlEvent?.Invoke(this, new HtmlEventArgs(e));
+
+		protected override void OnDragEnter(DragEventArgs e)
+		{
+			e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) || e.Data.GetDataPresent(DataFormats.Text) ? DragDropEffects.Copy : DragDropEffects.None;
+			base.OnDragEnter(e);
+		}
 
 		protected override void OnPaint(PaintEventArgs e)
 		{

@@ -52,8 +52,8 @@ namespace ZalriTro {
 		[Description("Gets/Sets the revised URL that will be used to navigate.")]
 		public string NewTarget
 		{
-			get { return pTarget; }
-			set { pTarget = value; }
+			get { return pNewTarget; }
+			set { pNewTarget = value; }
 		}
 		#endregion
 		/// <summary>

@@ -93,6 +93,7 @@ namespace DevExpress.XtraBars
 		public void PerformClick() => OnClick(null);
 		internal virtual void OnClick(BarItemLink link)
 		{
+			link = link ?? new BarItemLink(this);
 			if (Manager != null) Manager.PressedLink = link;
 			var e = new ItemClickEventArgs(this, link);
 			ItemPress?.Invoke(this, e);
@@ -104,21 +105,28 @@ namespace DevExpress.XtraBars
 		{
 			var link = v.Tag as BarItemLink;
 			var img = Glyph ?? Manager?.ImageAt(ImageIndex);
-			if (!(v is ToolStripControlHost)) v.Text = string.IsNullOrEmpty(link?.Caption ?? Caption) ? Name : link?.Caption ?? Caption;
+			if (Blank(img)) img = null;
+			string text = string.IsNullOrEmpty(link?.Caption ?? Caption) ? Name : link?.Caption ?? Caption;
+			if (!(v is ToolStripControlHost)) v.Text = text;
 			v.Enabled = Enabled;
 			v.Available = Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing && (link == null || link.Visible);
 			v.Image = img;
-			v.ToolTipText = Hint;
+			v.ToolTipText = Hint ?? text?.Replace("&", "");
 			if (v is ToolStripButton || v is ToolStripDropDownButton)
 				v.DisplayStyle = img == null ? ToolStripItemDisplayStyle.Text : PaintStyle == BarItemPaintStyle.CaptionGlyph || PaintStyle == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
-			if (v is ToolStripMenuItem m && shortcut != null) try { m.ShortcutKeys = shortcut.Key; } catch (Exception) { m.ShortcutKeyDisplayString = shortcut.ToString(); }
+			if (v is ToolStripMenuItem m && shortcut != null) m.ShortcutKeyDisplayString = new KeysConverter().ConvertToString(shortcut.Key);
+		}
+		static readonly Dictionary<Image, bool> blank = new Dictionary<Image, bool>();
+		static bool Blank(Image i)
+		{
+			if (!(i is Bitmap b) || b.Width > 64) return false;
+			if (!blank.TryGetValue(i, out bool r)) { r = true; for (int x = 0; x < b.Width && r; x++) for (int y = 0; y < b.Height && r; y++) r = b.GetPixel(x, y).A == 0; blank[i] = r; }
+			return r;
 		}
 		internal virtual IEnumerable<ToolStripItem> CreateViews(BarItemLink link, bool menu)
 		{
 			var v = NewView(link, menu);
 			v.Tag = link;
-			v.MouseEnter += (s, e) => { if (Manager != null) Manager.HighlightedLink = link; };
-			v.MouseLeave += (s, e) => { if (Manager != null && Manager.HighlightedLink == link) Manager.HighlightedLink = null; };
 			views.Add(v);
 			Apply(v);
 			yield return v;
@@ -159,7 +167,7 @@ namespace DevExpress.XtraBars
 			}
 		}
 		internal virtual bool Toggles => ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown;
-		internal virtual void OnDownChanged() => DownChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+		internal virtual void OnDownChanged() => DownChanged?.Invoke(this, new ItemClickEventArgs(this, new BarItemLink(this)));
 		public event ItemClickEventHandler DownChanged;
 		internal override void OnClick(BarItemLink link)
 		{
@@ -192,7 +200,7 @@ namespace DevExpress.XtraBars
 		public bool CheckBoxVisibility { get; set; }
 		internal override bool Toggles => true;
 		public event ItemClickEventHandler CheckedChanged;
-		internal override void OnDownChanged() { base.OnDownChanged(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); }
+		internal override void OnDownChanged() { base.OnDownChanged(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, new BarItemLink(this))); }
 	}
 	public partial class BarStaticItem : BarItem
 	{
@@ -264,7 +272,7 @@ namespace DevExpress.XtraBars
 				this.value = value;
 				if (sync) return;
 				sync = true;
-				try { views.RemoveAll(v => v.IsDisposed); foreach (var v in views) if (Editor(v) is IXEdit x) x.EditValue = value; }
+				try { views.RemoveAll(v => v.IsDisposed); foreach (var v in views) if (Editor(v) is IXEdit x) DevExpress.XtraEditors.Edit.Set(x, value); }
 				finally { sync = false; }
 				EditValueChanged?.Invoke(this, EventArgs.Empty);
 			}
@@ -283,22 +291,22 @@ namespace DevExpress.XtraBars
 				panel.Controls.Add(l);
 				w += l.PreferredWidth + 4;
 			}
-			panel.Width = w;
+			panel.Width = w; panel.MinimumSize = panel.Size;
 			var v = new ToolStripControlHost(panel) { AutoSize = false, Size = panel.Size };
 			if (ed is IXEdit x)
 			{
-				x.EditValue = value;
+				DevExpress.XtraEditors.Edit.Set(x, value);
 				x.EditValueChanged += (s, e) =>
 				{
 					if (sync) return;
 					value = x.EditValue; sync = true;
-					try { foreach (var o in views.Where(o => o != v && !o.IsDisposed)) if (Editor(o) is IXEdit y) y.EditValue = value; }
+					try { foreach (var o in views.Where(o => o != v && !o.IsDisposed)) if (Editor(o) is IXEdit y) DevExpress.XtraEditors.Edit.Set(y, value); }
 					finally { sync = false; }
 					EditValueChanged?.Invoke(this, EventArgs.Empty);
 				};
 			}
-			Action show = () => { if (Manager != null) Manager.PressedLink = link; ShowingEditor?.Invoke(this, new ItemCancelEventArgs(this, link)); ShownEditor?.Invoke(this, new ItemClickEventArgs(this, link)); };
-			Action hide = () => HiddenEditor?.Invoke(this, new ItemClickEventArgs(this, link));
+			Action show = () => { if (Manager != null) Manager.PressedLink = Manager.HighlightedLink = link; ShowingEditor?.Invoke(this, new ItemCancelEventArgs(this, link)); ShownEditor?.Invoke(this, new ItemClickEventArgs(this, link)); };
+			Action hide = () => { if (Manager?.HighlightedLink == link) Manager.HighlightedLink = null; HiddenEditor?.Invoke(this, new ItemClickEventArgs(this, link)); };
 			if (ed is ColorEdit c) { c.Opening += (s, e) => show(); c.Closed += (s, e) => hide(); }
 			else { ed.Enter += (s, e) => show(); ed.Leave += (s, e) => hide(); }
 			return v;

@@ -35,7 +35,7 @@ namespace DevExpress.XtraBars
 		public DefaultBarAndDockingController(IContainer c) { c?.Add(this); }
 		public BarAndDockingController Controller { get; } = new BarAndDockingController();
 	}
-	public partial class BarDockControl : Panel { public BarDockControl() { TabStop = false; } public BarManager Manager { get; set; } }
+	public partial class BarDockControl : Panel { public BarDockControl() { TabStop = false; AutoSize = true; AutoSizeMode = AutoSizeMode.GrowAndShrink; } public BarManager Manager { get; set; } }
 	public partial class BarManager : Component, ISupportInitialize
 	{
 		bool init; Control form; BarAndDockingController controller;
@@ -50,8 +50,9 @@ namespace DevExpress.XtraBars
 		public BarAndDockingController Controller { get => controller; set => controller = value; }
 		public BarAndDockingController GetController() => controller ?? (controller = new BarAndDockingController());
 		public int MaxItemId { get; set; }
-		public Bar MainMenu { get; set; }
-		public Bar StatusBar { get; set; }
+		Bar mainMenu, statusBar;
+		public Bar MainMenu { get => mainMenu; set { mainMenu = value; if (!init) Build(); } }
+		public Bar StatusBar { get => statusBar; set { statusBar = value; if (!init) Build(); } }
 		public object Images { get; set; }
 		public object LargeImages { get; set; }
 		public bool AllowCustomization { get; set; }
@@ -75,18 +76,29 @@ namespace DevExpress.XtraBars
 		public void EndUpdate() { }
 		public void ForceInitialize() => Build();
 		internal Image ImageAt(int i) => i < 0 ? null : Images is ImageList l && i < l.Images.Count ? l.Images[i] : Images is DevExpress.Utils.ImageCollection c && i < c.Images.Count ? c.Images[i] : null;
+		static readonly List<BarManager> all = new List<BarManager>();
+		sealed class KeyFilter : IMessageFilter
+		{
+			public bool PreFilterMessage(ref Message m)
+			{
+				if (m.Msg != 0x100 && m.Msg != 0x104) return false;
+				var k = (System.Windows.Forms.Keys)(int)m.WParam | Control.ModifierKeys;
+				foreach (var b in all.Where(x => x.form != null && !x.form.IsDisposed && x.form.ContainsFocus).OrderByDescending(x => Depth(x.form)))
+				{
+					var i = b.Items.FirstOrDefault(x => x.ItemShortcut?.Key == k && x.Enabled && x.Visibility != BarItemVisibility.Never);
+					if (i != null) { i.PerformClick(); return true; }
+				}
+				return false;
+			}
+			static int Depth(Control c) { int d = 0; for (; c != null; c = c.Parent) d++; return d; }
+		}
 		internal void Build()
 		{
 			if (form == null) return;
+			if (!all.Contains(this)) { if (all.Count == 0) Application.AddMessageFilter(new KeyFilter()); all.Add(this); }
 			var docks = new[] { DockStyle.Top, DockStyle.Bottom, DockStyle.Left, DockStyle.Right };
 			for (int i = 0; i < DockControls.Count; i++) if (DockControls[i].Dock == DockStyle.None) DockControls[i].Dock = docks[i % 4];
 			foreach (var b in Bars.OrderBy(x => x.DockRow).ThenBy(x => x.DockCol)) b.Show();
-			foreach (var d in DockControls)
-			{
-				bool v = d.Dock == DockStyle.Top || d.Dock == DockStyle.Bottom;
-				int s = d.Controls.Cast<Control>().Where(c => c.Visible || !d.Created).Sum(c => v ? c.PreferredSize.Height : c.PreferredSize.Width);
-				if (v) d.Height = s; else d.Width = s;
-			}
 		}
 		internal Control DockFor(BarDockStyle s)
 		{
@@ -128,6 +140,8 @@ namespace DevExpress.XtraBars
 		internal void Show()
 		{
 			var host = Manager.DockFor(DockStyle);
+			var kind = IsMainMenu ? typeof(MenuStrip) : Manager.StatusBar == this ? typeof(StatusStrip) : typeof(ToolStrip);
+			if (strip != null && strip.GetType() != kind) { strip.Dispose(); strip = null; }
 			if (strip == null)
 			{
 				strip = IsMainMenu ? new MenuStrip() : Manager.StatusBar == this ? new StatusStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
@@ -153,8 +167,9 @@ namespace DevExpress.XtraBars
 		public PopupControlContainer() { Visible = false; }
 		public BarManager Manager { get; set; }
 	}
-	public partial class PopupMenu : Component, ILinksOwner
+	public partial class PopupMenu : Component, ILinksOwner, ISupportInitialize
 	{
+	 void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { }
 		ContextMenuStrip menu;
 		public PopupMenu() { ItemLinks = new BarItemLinkCollection(this); LinksPersistInfo = new LinksInfo(ItemLinks); }
 		public PopupMenu(IContainer c) : this() { c?.Add(this); }

@@ -12,6 +12,9 @@ namespace DevExpress.XtraEditors
 	interface IXEdit { RepositoryItem P { get; set; } object EditValue { get; set; } event EventHandler EditValueChanged; }
 	static class Edit
 	{
+		internal static bool Quiet;
+		internal static string Glyph(EditorButton b) => b.Image != null ? "" : b.Caption != "" ? b.Caption : b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.Down ? "\u25BC" : b.Kind == ButtonPredefines.Delete ? "X" : "...";
+		internal static void Set(IXEdit x, object v) { Quiet = true; try { x.EditValue = v; } finally { Quiet = false; } }
 		internal static RepositoryItem Attach(Control c, ref RepositoryItem p, RepositoryItem v, Action apply)
 		{
 			if (p != null) p.Changed -= apply;
@@ -41,7 +44,7 @@ namespace DevExpress.XtraEditors
 		public RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)P;
 		public virtual object EditValue { get => Text; set => Text = value?.ToString() ?? ""; }
 		public event EventHandler EditValueChanged;
-		protected void OnEditValueChanged() { EditValueChanged?.Invoke(this, EventArgs.Empty); P.RaiseEditValueChanged(this); }
+		protected void OnEditValueChanged() { if (Edit.Quiet) return; EditValueChanged?.Invoke(this, EventArgs.Empty); P.RaiseEditValueChanged(this); }
 		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); OnEditValueChanged(); }
 		protected override void OnCreateControl() { base.OnCreateControl(); Apply(); }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -69,7 +72,7 @@ namespace DevExpress.XtraEditors
 			{
 				b.Index = list.IndexOf(b);
 				var k = new Button { Dock = b.IsLeft ? DockStyle.Left : DockStyle.Right, Width = b.Width > 0 ? b.Width : 18, Image = b.Image, Enabled = b.Enabled, Cursor = Cursors.Default, FlatStyle = FlatStyle.Flat, TabStop = false };
-				k.Text = b.Image != null ? "" : b.Caption != "" ? b.Caption : b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.Down ? "\u25BC" : b.Kind == ButtonPredefines.Delete ? "X" : "...";
+				k.Text = Edit.Glyph(b);
 				var eb = b;
 				k.Click += (s, e) => OnButton(eb);
 				Controls.Add(k);
@@ -103,7 +106,7 @@ namespace DevExpress.XtraEditors
 			Closed?.Invoke(this, EventArgs.Empty);
 		}
 	}
-	public partial class PopupContainerControl : Panel
+	public partial class PopupContainerControl : PanelControl
 	{
 		public PopupContainerControl() { Visible = false; }
 		public PopupContainerEdit OwnerEdit { get; internal set; }
@@ -140,10 +143,30 @@ namespace DevExpress.XtraEditors
 			loading = true;
 			BeginUpdate(); Items.Clear(); Items.AddRange(r.Items.ToArray()); EndUpdate();
 			DropDownStyle = r.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-			Enabled = !r.ReadOnly || !IsHandleCreated;
 			if (DropDownStyle == ComboBoxStyle.DropDown) Text = t; else SelectedIndex = Items.IndexOf(t);
 			loading = false;
+			PlaceButtons();
 		}
+		readonly System.Collections.Generic.List<Button> extra = new System.Collections.Generic.List<Button>();
+		int shrunk;
+		protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); if (p != null) PlaceButtons(); }
+		void PlaceButtons()
+		{
+			foreach (var k in extra) { k.Parent?.Controls.Remove(k); k.Dispose(); }
+			extra.Clear(); Width += shrunk; shrunk = 0;
+			var list = Properties.Buttons.Where(b => b.Visible && b.Kind != ButtonPredefines.Combo).ToList();
+			if (Parent == null || list.Count == 0) return;
+			shrunk = list.Count * Height; Width -= shrunk;
+			foreach (var b in list)
+			{
+				b.Index = Properties.Buttons.IndexOf(b);
+				var k = new Button { Bounds = new Rectangle(Right + extra.Count * Height, Top, Height, Height), Text = Edit.Glyph(b), Image = b.Image, Enabled = b.Enabled, TabStop = false, Anchor = (Anchor & AnchorStyles.Right) != 0 ? AnchorStyles.Top | AnchorStyles.Right : AnchorStyles.Top | AnchorStyles.Left };
+				var eb = b;
+				k.Click += (s, e) => { var a = new ButtonPressedEventArgs(eb); ButtonPressed?.Invoke(this, a); ButtonClick?.Invoke(this, a); Properties.RaiseButton(this, eb); };
+				extra.Add(k); Parent.Controls.Add(k);
+			}
+		}
+		protected override void OnCreateControl() { base.OnCreateControl(); if (p != null) Apply(); }
 		public object EditValue
 		{
 			get => SelectedItem ?? (DropDownStyle == ComboBoxStyle.DropDownList ? null : Text);
@@ -157,9 +180,9 @@ namespace DevExpress.XtraEditors
 		public void Copy() { if (SelectionLength > 0) Clipboard.SetText(SelectedText); }
 		public void Cut() { Copy(); if (SelectionLength > 0) SelectedText = ""; }
 		public void Paste() { if (Clipboard.ContainsText()) SelectedText = Clipboard.GetText(); }
-		protected override void OnDropDown(EventArgs e) { base.OnDropDown(e); var a = new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Combo)); ButtonPressed?.Invoke(this, a); ButtonClick?.Invoke(this, a); }
-		protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); if (loading) return; EditValueChanged?.Invoke(this, e); P.RaiseEditValueChanged(this); Properties.RaiseSelectedIndexChanged(this); }
-		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); if (!loading && SelectedIndex < 0) { EditValueChanged?.Invoke(this, e); P.RaiseEditValueChanged(this); } }
+		protected override void OnDropDown(EventArgs e) { base.OnDropDown(e); var b = Properties.Buttons.FirstOrDefault(x => x.Kind == ButtonPredefines.Combo) ?? new EditorButton(ButtonPredefines.Combo); var a = new ButtonPressedEventArgs(b); ButtonPressed?.Invoke(this, a); ButtonClick?.Invoke(this, a); }
+		protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); if (loading || Edit.Quiet) return; EditValueChanged?.Invoke(this, e); P.RaiseEditValueChanged(this); Properties.RaiseSelectedIndexChanged(this); }
+		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); if (!loading && !Edit.Quiet && SelectedIndex < 0) { EditValueChanged?.Invoke(this, e); P.RaiseEditValueChanged(this); } }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 	}
 	public partial class CheckEdit : CheckBox, IXEdit
@@ -171,7 +194,7 @@ namespace DevExpress.XtraEditors
 		public RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)P;
 		public object EditValue { get => Checked; set => Checked = value is bool b ? b : value != null && bool.TryParse(value.ToString(), out var v) && v; }
 		public event EventHandler EditValueChanged;
-		protected override void OnCheckedChanged(EventArgs e) { base.OnCheckedChanged(e); EditValueChanged?.Invoke(this, e); P.RaiseEditValueChanged(this); }
+		protected override void OnCheckedChanged(EventArgs e) { base.OnCheckedChanged(e); if (Edit.Quiet) return; EditValueChanged?.Invoke(this, e); P.RaiseEditValueChanged(this); }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 	}
 	public partial class DateEdit : DateTimePicker, IXEdit
@@ -191,8 +214,19 @@ namespace DevExpress.XtraEditors
 		public void Cut() => Copy();
 		public void Paste() { if (DateTime.TryParse(Clipboard.GetText(), out var d)) Value = d; }
 		public event EventHandler EditValueChanged;
-		protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); EditValueChanged?.Invoke(this, e); }
+		protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); if (Edit.Quiet) return; EditValueChanged?.Invoke(this, e); }
 	}
+	public partial class ProgressBarControl : ProgressBar, IXEdit
+	{
+		RepositoryItem p;
+		RepositoryItem IXEdit.P { get => P; set => P = value; }
+		internal RepositoryItem P { get => p ?? Edit.Attach(this, ref p, new RepositoryItemProgressBar(), Apply); set => Edit.Attach(this, ref p, value, Apply); }
+		void Apply() { var r = (RepositoryItemProgressBar)P; Minimum = r.Minimum; Maximum = Math.Max(r.Minimum, r.Maximum); }
+		public RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)P;
+		public object EditValue { get => Value; set { Apply(); int.TryParse(value?.ToString(), out int v); Value = Math.Min(Maximum, Math.Max(Minimum, v)); } }
+		public event EventHandler EditValueChanged;
+	}
+	public partial class MarqueeProgressBarControl : ProgressBar { public MarqueeProgressBarControl() { Style = ProgressBarStyle.Marquee; } }
 	public partial class SimpleButton : Button { public AppearanceObject Appearance { get; } = new AppearanceObject(); public BorderStyles ButtonStyle { get; set; } public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default; }
 	public enum LineLocation { Default, Left, Right, Top, Bottom, Center }
 	public partial class LabelControl : Label
@@ -204,23 +238,25 @@ namespace DevExpress.XtraEditors
 		protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); if (LineVisible) e.Graphics.DrawLine(SystemPens.ControlDark, 0, Height - 1, Width, Height - 1); }
 	}
 	public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-	public partial class PanelControl : Panel
+	public partial class PanelControl : Panel, System.ComponentModel.ISupportInitialize
 	{
+	 void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { }
 		public new BorderStyles BorderStyle { get => bs; set { bs = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
 		BorderStyles bs;
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
 	}
-	public partial class GroupControl : GroupBox { public AppearanceObject Appearance { get; } = new AppearanceObject(); }
-	public partial class ListBoxControl : ListBox
+	public partial class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
+	public partial class ListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
 	{
+	 void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { }
 		readonly System.Windows.Forms.ToolTip tip = new System.Windows.Forms.ToolTip();
 		public ToolTipIconType ToolTipIconType { get; set; }
 		public string ToolTipTitle { get => tip.ToolTipTitle; set => tip.ToolTipTitle = value ?? ""; }
 		public string ToolTip { get => tip.GetToolTip(this); set { tip.ToolTipIcon = ToolTipIconType == ToolTipIconType.Information ? ToolTipIcon.Info : ToolTipIcon.None; tip.SetToolTip(this, value); } }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 	}
-	public partial class CheckedListBoxControl : CheckedListBox { public CheckedListBoxControl() { CheckOnClick = true; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
+	public partial class CheckedListBoxControl : CheckedListBox, System.ComponentModel.ISupportInitialize { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { } public CheckedListBoxControl() { CheckOnClick = true; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
 	public partial class NavigatorButtonClickEventArgs : EventArgs { public NavigatorButtonBase Button { get; set; } public bool Handled { get; set; } }
 	public enum NavigatorButtonType { Custom, First, PrevPage, Prev, Next, NextPage, Last, Append, Remove, Edit, EndEdit, CancelEdit }
 	public partial class NavigatorButtonBase { public NavigatorButtonType ButtonType { get; set; } public string Hint { get; set; } public bool Enabled { get; set; } = true; public bool Visible { get; set; } = true; public object Tag { get; set; } }

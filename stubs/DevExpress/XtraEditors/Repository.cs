@@ -47,7 +47,8 @@ namespace DevExpress.XtraEditors.Repository
 	{
 		public RepositoryItemButtonEdit() { Buttons = new EditorButtonCollection(OnChanged); }
 		public EditorButtonCollection Buttons { get; }
-		public TextEditStyles TextEditStyle { get; set; }
+		TextEditStyles style;
+		public TextEditStyles TextEditStyle { get => style; set { style = value; OnChanged(); } }
 		public event ButtonPressedEventHandler ButtonClick, ButtonPressed;
 		internal void RaiseButton(object s, EditorButton b) { var e = new ButtonPressedEventArgs(b); ButtonPressed?.Invoke(s, e); ButtonClick?.Invoke(s, e); }
 		public override Control CreateEditor() => new ButtonEdit { P = this };
@@ -83,7 +84,8 @@ namespace DevExpress.XtraEditors.Repository
 	}
 	public partial class RepositoryItemCheckEdit : RepositoryItem
 	{
-		public string Caption { get; set; }
+		string caption;
+		public string Caption { get => caption; set { caption = value; OnChanged(); } }
 		public override Control CreateEditor() => new CheckEdit { P = this };
 	}
 	public partial class RepositoryItemDateEdit : RepositoryItemButtonEdit { public override Control CreateEditor() => new DateEdit { P = this }; }
@@ -92,7 +94,8 @@ namespace DevExpress.XtraEditors.Repository
 		public int Minimum { get; set; }
 		public int Maximum { get; set; } = 100;
 		public bool ShowTitle { get; set; }
-		public override Control CreateEditor() => new ProgressBar { Minimum = Minimum, Maximum = Maximum };
+		public override Control CreateEditor() => new ProgressBarControl { P = this };
 	}
+	public partial class RepositoryItemMarqueeProgressBar : RepositoryItem { public override Control CreateEditor() => new MarqueeProgressBarControl(); }
 	public partial class RepositoryItemCollection : List<RepositoryItem> { }
 }

@@ -6,8 +6,9 @@ namespace DevExpress.XtraTab
 {
 	public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 	public partial class TabPageChangedEventArgs : EventArgs { public TabPageChangedEventArgs(XtraTabPage prev, XtraTabPage page) { PrevPage = prev; Page = page; } public XtraTabPage PrevPage { get; } public XtraTabPage Page { get; } }
-	public partial class XtraTabControl : TabControl
+	public partial class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
 	{
+	 void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { }
 		XtraTabPage last;
 		public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
 		public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }

@@ -1,0 +1,8 @@
+namespace EmailSender
+{
+    public partial class CampaignsList
+    {
+        public int CampaignID;
+        public string CampaignName = "", CampaignDescription = "";
+    }
+}

@@ -1,0 +1,4 @@
+namespace QUARITIXEmailCommon
+{
+	public enum GetImageForEnum { Image, Background, InsertImage, BackgroundImage, Message }
+}

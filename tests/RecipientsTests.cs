@@ -1,0 +1,142 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using EmailSender;
+using QUARITIXEmailCommon;
+using QUARITIXEmailCommon.Datasets;
+using QUARITIXFileImport;
+using Xunit;
+
+namespace ZalriTro.Tests
+{
+    public class RecipientsTests
+    {
+        static string TempDir(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "recipients-tests", name);
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        // Shows a dialog without a modal loop and presses its default button, as a user would.
+        static void PressOk(Form f)
+        {
+            f.Show();
+            Application.DoEvents();
+            ((Button)f.AcceptButton).PerformClick();
+        }
+
+        [Fact]
+        public void DelimitedFileImportGivesRowsAndColumns()
+        {
+            string file = Path.Combine(TempDir("csv"), "contacts.csv");
+            File.WriteAllText(file, "E-mail;First Name;Company\r\nann@example.com;Ann;\"Acme; Inc\"\r\nbob@example.org;Bob;Bob's\r\n");
+            using (var f = new FrmTextDataProvider(ENUMAppEditions_MassMailingNews.Free, new ClassSettings()))
+            {
+                f.txtCSVFilePath.Text = file;
+                PressOk(f);
+                Assert.True(f.EmailMappingIsDone);
+                DataTable stocks = f.dataTableStocks;
+                Assert.Equal(2, stocks.Rows.Count);
+                Assert.Equal(f.DataSetFileImport.Tables[0].Rows.Count, stocks.Rows.Count);
+                Assert.Equal("ann@example.com", stocks.Rows[0]["Email"]);
+                Assert.Equal("Acme; Inc", stocks.Rows[0]["Company"]);
+                Assert.Equal("Bob", stocks.Rows[1]["FirstName"]);
+                Assert.Equal("", stocks.Rows[1]["LastName"]);
+            }
+        }
+
+        [Fact]
+        public void XmlListSavedAndOpenedGivesSameContacts()
+        {
+            string file = Path.Combine(TempDir("xml"), "list.xml");
+            var list = new DataSetQUARITIXContactList();
+            DataTable t = list.Tables[0];
+            DataRow r = t.NewRow();
+            r["Checked"] = true; r["Email"] = "ann@example.com"; r["FullName"] = "Ann Lee"; r["DateAdd"] = new DateTime(2024, 5, 6); r["TotalSend"] = 3;
+            t.Rows.Add(r);
+            r = t.NewRow();
+            r["Checked"] = false; r["Email"] = "bob@example.org"; r["CustomField1"] = "gold";
+            t.Rows.Add(r);
+            // As the export of the whole list writes it (FrmMainMailEditor.15.cs DoXMLExport).
+            list.AcceptChanges();
+            list.WriteXml(file, XmlWriteMode.IgnoreSchema);
+
+            var read = new DataSetQUARITIXContactList();
+            read.ReadXml(file);
+            Assert.Equal(2, read.QUARITIXContactList.Count);
+            Assert.Equal("ann@example.com", read.Tables[0].Rows[0]["Email"]);
+            Assert.Equal(true, read.Tables[0].Rows[0]["Checked"]);
+            Assert.Equal(new DateTime(2024, 5, 6), read.Tables[0].Rows[0]["DateAdd"]);
+            Assert.Equal(3, read.Tables[0].Rows[0]["TotalSend"]);
+            Assert.Equal("gold", read.Tables[0].Rows[1]["CustomField1"]);
+            Assert.Equal("Email", read.Tables[0].Columns[2].ColumnName);
+            Assert.Equal("CustomField9", read.Tables[0].Columns[53].ColumnName);
+            Assert.Equal("ContactManagerName", read.Tables[0].Columns[67].ColumnName);
+        }
+
+        [Fact]
+        public void MailingListPackageSavedAndOpened()
+        {
+            // The steps of createPackage_DoWork and OpenPackage (FrmMainMailEditor.24.cs, .13.cs).
+            string work = TempDir("package") , folder = Path.Combine(work, "news123");
+            Directory.CreateDirectory(Path.Combine(folder, "MMNAttachments"));
+            File.WriteAllText(Path.Combine(folder, "MailingListDB.pecl"), "<ClassFile />");
+            File.WriteAllText(Path.Combine(folder, "MMNAttachments", "terms.txt"), "terms");
+            using (TextWriter w = new StreamWriter(Path.Combine(folder, "MWSMMNPackageFileInfo.xml")))
+                new XmlSerializer(typeof(Package)).Serialize(w, new Package { PackageName = "news", PackageType = PackageType.MailingListPackage, PackageVersion = "1.0" });
+            var zip = new ZipAndUnzip();
+            zip.ZipFolderAllFilesAndSubFolder(new System.Collections.Generic.List<string> { folder + "\\MailingListDB.pecl", folder + "\\MMNAttachments//terms.txt" },
+                folder + "\\MWSMMNPackageFiles.zip", "", false);
+            File.Delete(Path.Combine(folder, "MailingListDB.pecl"));
+            Directory.Delete(Path.Combine(folder, "MMNAttachments"), true);
+            string package = Path.Combine(work, "news.pecl");
+            zip.ZipFolderWithAllFilesAndSubFolders(folder, package, true);
+            Assert.False(Directory.Exists(folder));
+
+            string open = Path.Combine(work, "opened");
+            var unzip = new ZipAndUnzip();
+            unzip.unzip(package, open, null, false, true, true, PackageEnum.MailingList);
+            Package info;
+            using (TextReader tr = new StreamReader(Path.Combine(open, "MWSMMNPackageFileInfo.xml")))
+                info = (Package)new XmlSerializer(typeof(Package)).Deserialize(tr);
+            Assert.Equal("news", info.PackageName);
+            Assert.Equal(PackageType.MailingListPackage, info.PackageType);
+            unzip.unzip(open + "\\MWSMMNPackageFiles.zip", open, null, info.PackageIsPasswordProtected, unzip.AskQuestionIfFileExist, unzip.OverWriteAll, PackageEnum.MailingList);
+            Assert.Equal("<ClassFile />", File.ReadAllText(Path.Combine(open, "MailingListDB.pecl")));
+            Assert.Equal("terms", File.ReadAllText(Path.Combine(open, "MMNAttachments", "terms.txt")));
+        }
+
+        [Fact]
+        public void BadAddressIsFlaggedByTheValidationRules()
+        {
+            var v = new ValidationDataType();
+            Assert.True(v.IsValidEmail("ann.lee@example.com"));
+            Assert.False(v.IsValidEmail("ann.lee@@example.com"));
+            Assert.False(v.IsValidEmail("ann lee@example"));
+            // The black list dialog refuses the bad entry and keeps the dialog open.
+            using (var f = new FrmList(FrmList.EnumListType.BLACKLIST, "", true))
+            {
+                f.textBox1.Text = "ann.lee@example.com\r\nnot-an-address\r\n";
+                PressOk(f);
+                Assert.Equal(DialogResult.None, f.DialogResult);
+                Assert.Equal(new object[] { "ann.lee@example.com" }, f.EmailOrDomainListArrayList.ToArray());
+            }
+        }
+
+        [Fact]
+        public void FindDialogGivesTheTextToSearch()
+        {
+            using (var f = new FrmFind())
+            {
+                f.textBox1.Text = "example.org";
+                PressOk(f);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal("example.org", f.textBox1.Text);
+            }
+        }
+    }
+}
