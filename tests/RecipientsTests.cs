@@ -76,6 +76,12 @@ namespace ZalriTro.Tests
             Assert.Equal("Email", read.Tables[0].Columns[2].ColumnName);
             Assert.Equal("CustomField9", read.Tables[0].Columns[53].ColumnName);
             Assert.Equal("ContactManagerName", read.Tables[0].Columns[67].ColumnName);
+            // As the imports add a staging list to the open one (FrmMainMailEditor.19.cs).
+            var staged = new DataSetQUARITIXContactList();
+            staged.Tables[0].Rows.Add(staged.Tables[0].NewRow());
+            staged.Tables[0].Rows[0]["Email"] = "cy@example.net";
+            read.Tables[0].Merge(staged.Tables[0], true, MissingSchemaAction.Ignore);
+            Assert.Equal(3, read.QUARITIXContactList.Count);
         }
 
         [Fact]
@@ -87,10 +93,10 @@ namespace ZalriTro.Tests
             File.WriteAllText(Path.Combine(folder, "MailingListDB.pecl"), "<ClassFile />");
             File.WriteAllText(Path.Combine(folder, "MMNAttachments", "terms.txt"), "terms");
             using (TextWriter w = new StreamWriter(Path.Combine(folder, "MWSMMNPackageFileInfo.xml")))
-                new XmlSerializer(typeof(Package)).Serialize(w, new Package { PackageName = "news", PackageType = PackageType.MailingListPackage, PackageVersion = "1.0" });
+                new XmlSerializer(typeof(Package)).Serialize(w, new Package { PackageName = "news", PackageType = PackageType.MailingListPackage, PackageVersion = "1.0", PackageIsPasswordProtected = true });
             var zip = new ZipAndUnzip();
             zip.ZipFolderAllFilesAndSubFolder(new System.Collections.Generic.List<string> { folder + "\\MailingListDB.pecl", folder + "\\MMNAttachments//terms.txt" },
-                folder + "\\MWSMMNPackageFiles.zip", "", false);
+                folder + "\\MWSMMNPackageFiles.zip", "pw", true);
             File.Delete(Path.Combine(folder, "MailingListDB.pecl"));
             Directory.Delete(Path.Combine(folder, "MMNAttachments"), true);
             string package = Path.Combine(work, "news.pecl");
@@ -105,7 +111,8 @@ namespace ZalriTro.Tests
                 info = (Package)new XmlSerializer(typeof(Package)).Deserialize(tr);
             Assert.Equal("news", info.PackageName);
             Assert.Equal(PackageType.MailingListPackage, info.PackageType);
-            unzip.unzip(open + "\\MWSMMNPackageFiles.zip", open, null, info.PackageIsPasswordProtected, unzip.AskQuestionIfFileExist, unzip.OverWriteAll, PackageEnum.MailingList);
+            Assert.ThrowsAny<Exception>(() => unzip.unzip(open + "\\MWSMMNPackageFiles.zip", open, "wrong", info.PackageIsPasswordProtected, false, true, PackageEnum.MailingList));
+            unzip.unzip(open + "\\MWSMMNPackageFiles.zip", open, "pw", info.PackageIsPasswordProtected, unzip.AskQuestionIfFileExist, unzip.OverWriteAll, PackageEnum.MailingList);
             Assert.Equal("<ClassFile />", File.ReadAllText(Path.Combine(open, "MailingListDB.pecl")));
             Assert.Equal("terms", File.ReadAllText(Path.Combine(open, "MMNAttachments", "terms.txt")));
         }

@@ -17,8 +17,8 @@ using System.IO;
 using MWSEmailCommon.Objects;
 using MWSEmailCommon.Datasets;
 using MWSEmailCommon;
+using QUARITIXEmailCommon;
 using Microsoft.Win32;
-using ZalriTro.Utilities;
 using EmailMessageProcessor;
 using MWSApplicationObjects;
 

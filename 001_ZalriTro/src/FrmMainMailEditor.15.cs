@@ -23,7 +23,7 @@ using DevExpress.XtraSpellChecker;
 using DevExpress.XtraVerticalGrid;
 using EmailSender;
 using FileITransferServices;
-using HTMLEditor;
+using TA;
 using Microsoft.Win32;
 using MWAutoUpdater;
 using QUARITIXScheduler;

@@ -32,7 +32,6 @@ using MWSDatabaseImport;
 
 
 using HtmlAgilityPack;
-using ZalriTro.Code.MWSSearchReplace;
 
 
 
@@ -280,7 +279,7 @@ namespace ZalriTro
                         
                         if (MessageBox.Show(this, StringResource.NewUpdate, StringResource.NewUpdateTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
-                            saveFileDialog2.Filter = StringResource.MWSExe + "(*.exe)|*.exe";
+                            saveFileDialog2.Filter = StringResource.QUARITIXExe + "(*.exe)|*.exe";
                             saveFileDialog2.FileName = Application.ProductName + LatestVersionNumber + ".exe";
                             if (saveFileDialog2.ShowDialog(this) == DialogResult.OK)
                             {
@@ -297,7 +296,7 @@ namespace ZalriTro
             }
             else
             {
-                MessageBox.Show(this, StringResource.MWSServerNotAvailable, StringResource.MWSServerNotAvailableTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(this, StringResource.QUARITIXServerNotAvailable, StringResource.QUARITIXServerNotAvailableTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
         }
         #endregion
@@ -411,12 +410,12 @@ namespace ZalriTro
         
         private void iHElp_SendFeedBAck_ItemClick(object sender, ItemClickEventArgs e)
         {
-            System.Diagnostics.Process.Start(WebSiteLinksResource.MWSSupport);
+            System.Diagnostics.Process.Start(WebSiteLinksResource.QUARITIXSupport);
         }
 
         private void iHelp_Help_ItemClick(object sender, ItemClickEventArgs e)
         {
-            System.Diagnostics.Process.Start(WebSiteLinksResource.MWSSupport);
+            System.Diagnostics.Process.Start(WebSiteLinksResource.QUARITIXSupport);
         }
         private void iHelpFAQ_ItemClick(object sender, ItemClickEventArgs e)
         {

@@ -24,6 +24,7 @@ using DevExpress.XtraBars;
 using System.Threading;
 using System.Globalization;
 using System.ComponentModel;
+using ZalriTro.Properties;
 
 namespace ZalriTro
 {

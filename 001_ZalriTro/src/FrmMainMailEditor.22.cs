@@ -42,11 +42,7 @@ using DevExpress.XtraGrid.Columns;
 
 using QUARITIX.RFCMail.Net;
 using QUARITIXHtmlEditor;
-using QUARITIXHtmlEditor.Utility;
 using QUARITIXHtmlEditor.Forms;
-using QUARITIXHtmlEditor.ToolTipCreator;
-using QUARITIXHtmlEditor.Interface.Common;
-using QUARITIXHtmlEditor.Interface.Templates;
 using QUARITIXImageLibrary;
 using QUARITIXAddInManager;
 using QUARITIXEmailCommon;

@@ -4,12 +4,11 @@ using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
 using DevExpress.XtraSpellChecker;
-using HTMLEditor;
+using TA;
 using MIL.Html;
 using QUARITIXEmailCommon.Connection;
 using QUARITIXEmailCommon.Properties;
 using QUARITIXEmailCommon.UCtrl.UserControls;
-using ZalriTro.Libraries.CustomControl.QUARITIXImageLibrary;
 using MyOE.Utils;
 using MyOE.Utils.Message;
 

@@ -15,7 +15,6 @@ namespace ZalriTro
     using QUARITIXCodeLibrary;
     using QUARITIXEmailCommon;
     using ZalriTro.Properties;
-    using ZalriTro.UI_Components.AboutForm;
     using QUARITIXEmailSendClass2L;
     using QUARITIXEmailSendLevel2;
     using QUARITIXFileImport;

@@ -25,7 +25,6 @@ using QUARITIX.RFCMail.Net;
 using MTP = QUARITIX.Email.UI.MailTemplateEditor;
 using QUARITIXEmailCommon.Datasets;
 using QUARITIXHtmlEditor;
-using ZalriTro.Utilities;
 
 using System.Resources;
 

@@ -10,7 +10,6 @@ using MailBee;
 using MailBee.ImapMail;
 using MailBee.Mime;
 using QUARITIXHtmlEditor.Forms;
-using ZalriTro.DownLoadForm;
 using System.Web;
 using ScintillaNet;
 using System.Net.Mail;

@@ -16,7 +16,7 @@ using System.Resources;
 using mshtml;
 using QUARITIXImageLibrary;
 using UICultureChanger;
-using ZalriTro.ColorEditorForm;
+using static ZalriTro.ColorEditorForm;
 using DevExpress.XtraVerticalGrid;
 using QUARITIX.RFCMail;
 

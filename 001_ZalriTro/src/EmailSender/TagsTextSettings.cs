@@ -47,8 +47,19 @@ namespace EmailSender
                 return (T)new XmlSerializer(typeof(T)).Deserialize(r);
         }
 
+        static void Save<T>(T settings, string fileName, string defaultName)
+        {
+            string path = fileName ?? Path.Combine(Application.CommonAppDataPath, defaultName);
+            using (StreamWriter w = new StreamWriter(path))
+                new XmlSerializer(typeof(T)).Serialize(w, settings);
+        }
+
         public TagsTextSettings LoadTagsTextSettings(string fileName) => Load<TagsTextSettings>(fileName, "TagsTextSettings.xml");
 
         public FieldsTextSettings LoadFieldsTextSettings(string fileName) => Load<FieldsTextSettings>(fileName, "FieldsTextSettings.xml");
+
+        public void SaveTagsTextSettings(TagsTextSettings settings, string fileName) => Save(settings, fileName, "TagsTextSettings.xml");
+
+        public void SaveFieldsTextSettings(FieldsTextSettings settings, string fileName) => Save(settings, fileName, "FieldsTextSettings.xml");
     }
 }

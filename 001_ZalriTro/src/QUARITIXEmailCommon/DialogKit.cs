@@ -60,3 +60,23 @@ namespace QUARITIXEmailCommon
         }
     }
 }
+
+namespace QUARITIXEmailCommon
+{
+    // A group of option buttons read by index, for the dialogs whose callers read radioGroup.SelectedIndex.
+    public partial class RadioChoice : System.Windows.Forms.GroupBox
+    {
+        public RadioChoice(params string[] choices)
+        {
+            for (int i = 0; i < choices.Length; i++)
+                Controls.Add(new System.Windows.Forms.RadioButton { Text = choices[i], Checked = i == 0, Location = new System.Drawing.Point(10, 18 + 24 * i), Width = 380 });
+            Height = 28 + 24 * choices.Length;
+        }
+
+        public int SelectedIndex
+        {
+            get { for (int i = 0; i < Controls.Count; i++) if (((System.Windows.Forms.RadioButton)Controls[i]).Checked) return i; return -1; }
+            set { for (int i = 0; i < Controls.Count; i++) ((System.Windows.Forms.RadioButton)Controls[i]).Checked = i == value; }
+        }
+    }
+}

@@ -27,3 +27,5 @@ namespace ContactsManager { }
 namespace CompareList { }
 namespace DataBaseITransferServices { }
 namespace FileITransferServices { }
+namespace ZalriTro.ContactListManager { }
+namespace ZalriTro.ContactList { }

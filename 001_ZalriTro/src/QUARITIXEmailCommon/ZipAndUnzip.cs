@@ -2,13 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Security.Cryptography;
 
 namespace QUARITIXEmailCommon
 {
     public enum PackageEnum { Letter, MailingList, PackageMessageEditor, NotEnterprisePackage }
 
-    // Message and mailing-list packages are zip files (System.IO.Compression). Zip entries carry no
-    // password here: the framework's zip has no encryption, so a protected package only records the flag.
+    // Message and mailing-list packages are zip files (System.IO.Compression). The framework's zip has
+    // no encryption, so a protected inner archive is encrypted as a whole (AES, key from the password).
     public partial class ZipAndUnzip
     {
         public bool AskQuestionIfFileExist;
@@ -29,6 +30,29 @@ namespace QUARITIXEmailCommon
                     string name = full.StartsWith(root) ? full.Substring(root.Length) : Path.GetFileName(full);
                     zip.CreateEntryFromFile(full, name.Replace(Path.DirectorySeparatorChar, '/'));
                 }
+            if (isProtected) File.WriteAllBytes(zipFile, Crypt(File.ReadAllBytes(zipFile), password, true));
+        }
+
+        static byte[] Crypt(byte[] data, string password, bool encrypt)
+        {
+            using (Aes aes = Aes.Create())
+            {
+                byte[] salt = new byte[16];
+                if (encrypt) using (RandomNumberGenerator rng = RandomNumberGenerator.Create()) rng.GetBytes(salt);
+                else Array.Copy(data, salt, 16);
+                using (Rfc2898DeriveBytes key = new Rfc2898DeriveBytes(password ?? "", salt, 10000))
+                {
+                    aes.Key = key.GetBytes(32);
+                    aes.IV = key.GetBytes(16);
+                }
+                using (MemoryStream m = new MemoryStream())
+                {
+                    if (encrypt) m.Write(salt, 0, 16);
+                    using (CryptoStream c = new CryptoStream(m, encrypt ? aes.CreateEncryptor() : aes.CreateDecryptor(), CryptoStreamMode.Write))
+                        c.Write(data, encrypt ? 0 : 16, data.Length - (encrypt ? 0 : 16));
+                    return m.ToArray();
+                }
+            }
         }
 
         public void ZipFolderWithAllFilesAndSubFolders(string folder, string zipFile, bool deleteFolder)
@@ -44,7 +68,14 @@ namespace QUARITIXEmailCommon
         {
             folder = Norm(folder);
             Directory.CreateDirectory(folder);
-            using (ZipArchive zip = ZipFile.OpenRead(Norm(zipFile)))
+            Stream source = File.OpenRead(Norm(zipFile));
+            if (isProtected)
+            {
+                byte[] data;
+                using (source) { data = new byte[source.Length]; source.Read(data, 0, data.Length); }
+                source = new MemoryStream(Crypt(data, password, false));
+            }
+            using (ZipArchive zip = new ZipArchive(source, ZipArchiveMode.Read))
                 foreach (ZipArchiveEntry entry in zip.Entries)
                 {
                     string target = Path.Combine(folder, Norm(entry.FullName));

@@ -207,8 +207,8 @@ namespace TA
 		public bool CanPaste() => Clipboard.ContainsText();
 		public bool HtmlEditorIsFocused() => ContainsFocus;
 
-		public void Undo() { if (undo.Count > 0) { Load(undo.Pop()); } else execCommand("Undo"); }
-		public void SetStartUndoPoint(int id) => undo.Push(GetDocumentSource(false));
+		public void Undo() { if (undo.Count > 0) { var cs = charset; Load(undo.Pop()); charset = cs; } else execCommand("Undo"); }
+		public void SetStartUndoPoint(int id) => undo.Push(GetDocumentSource(true));
 		public void SetEndUndoPoint() { }
 		public void SelectAll() => SelectElement(doc.body);
 		public void Delete() => execCommand("Delete");

@@ -54,15 +54,11 @@ namespace DevExpress.XtraBars
 		public string UserCaption { get; set; }
 		public string Caption => UserCaption ?? Item.Caption;
 		public int ItemId => Item.Id;
-		public object Data { get; set; }
 	}
 	public partial class BarItemLinkCollection : Collection<BarItemLink>
 	{
 		readonly ILinksOwner owner;
 		internal BarItemLinkCollection(ILinksOwner o) { owner = o; }
-		public BarItemLink Add(BarItem item) => Add(item, false);
-		public BarItemLink Add(BarItem item, bool beginGroup) { var l = new BarItemLink(item) { BeginGroup = beginGroup }; Add(l); return l; }
-		public void Remove(BarItem item) { foreach (var l in this.Where(x => x.Item == item).ToList()) Remove(l); }
 		protected override void InsertItem(int i, BarItemLink v) { base.InsertItem(i, v); owner.LinksChanged(); }
 		protected override void RemoveItem(int i) { base.RemoveItem(i); owner.LinksChanged(); }
 		protected override void ClearItems() { base.ClearItems(); owner.LinksChanged(); }
@@ -77,11 +73,8 @@ namespace DevExpress.XtraBars
 		public string AccessibleName { get; set; }
 		public string AccessibleDescription { get; set; }
 		public string Description { get; set; }
-		public object Tag { get; set; }
 		public BarItemPaintStyle PaintStyle { get; set; }
 		public BarItemCaptionAlignment CaptionAlignment { get; set; }
-		public Image LargeGlyph { get; set; }
-		public int LargeImageIndex { get; set; } = -1;
 		public string Caption { get => caption; set { caption = value ?? ""; Sync(); } }
 		public bool Enabled { get => enabled; set { enabled = value; Sync(); } }
 		public BarItemVisibility Visibility { get => visibility; set { visibility = value; Sync(); } }
@@ -89,14 +82,13 @@ namespace DevExpress.XtraBars
 		public int ImageIndex { get => imageIndex; set { imageIndex = value; Sync(); } }
 		public string Hint { get => hint; set { hint = value; Sync(); } }
 		public BarShortcut ItemShortcut { get => shortcut; set { shortcut = value; Sync(); } }
-		public event ItemClickEventHandler ItemClick, ItemPress, ItemDoubleClick;
+		public event ItemClickEventHandler ItemClick, ItemDoubleClick;
 		public void PerformClick() => OnClick(null);
 		internal virtual void OnClick(BarItemLink link)
 		{
 			link = link ?? new BarItemLink(this);
 			if (Manager != null) Manager.PressedLink = link;
 			var e = new ItemClickEventArgs(this, link);
-			ItemPress?.Invoke(this, e);
 			ItemClick?.Invoke(this, e);
 			Manager?.RaiseItemClick(e);
 		}
@@ -182,46 +174,27 @@ namespace DevExpress.XtraBars
 	}
 	public partial class BarButtonItem : BarBaseButtonItem
 	{
-		public BarButtonItem() { }
-		public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
-		public PopupMenu DropDownControl { get; set; }
-		public bool ActAsDropDown { get; set; }
 	}
-	public partial class BarLargeButtonItem : BarButtonItem
-	{
-		public bool CaptionAlignmentFixed { get; set; }
-		public int MinSize { get; set; }
-	}
+	public partial class BarLargeButtonItem : BarButtonItem { }
 	public partial class BarCheckItem : BarBaseButtonItem
 	{
-		public BarCheckItem() { }
-		public BarCheckItem(BarManager manager, bool check) { Checked = check; manager?.Items.Add(this); }
 		public bool Checked { get => Down; set => Down = value; }
-		public bool CheckBoxVisibility { get; set; }
 		internal override bool Toggles => true;
 		public event ItemClickEventHandler CheckedChanged;
 		internal override void OnDownChanged() { base.OnDownChanged(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, new BarItemLink(this))); }
 	}
 	public partial class BarStaticItem : BarItem
 	{
-		public StringAlignment TextAlignment { get; set; }
-		public int Width { get; set; }
 		public BarStaticItemSize AutoSize { get; set; }
-		public bool AllowRightClickInMenu { get; set; }
-		internal override ToolStripItem NewView(BarItemLink link, bool menu) => new ToolStripLabel();
+		internal override ToolStripItem NewView(BarItemLink link, bool menu) => new ToolStripStatusLabel { Spring = AutoSize == BarStaticItemSize.Spring, TextAlign = ContentAlignment.MiddleLeft };
 	}
 	public enum BarStaticItemSize { None, Content, Spring }
 	public partial class BarSubItem : BarItem, ILinksOwner
 	{
 		public BarSubItem() { ItemLinks = new BarItemLinkCollection(this); LinksPersistInfo = new LinksInfo(ItemLinks); }
-		public BarSubItem(BarManager manager, string caption) : this() { Caption = caption; manager?.Items.Add(this); }
 		public BarItemLinkCollection ItemLinks { get; }
 		public LinksInfo LinksPersistInfo { get; }
-		public string MenuCaption { get; set; }
 		public event EventHandler Popup, CloseUp;
-		public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-		public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
-		public void ClearLinks() => ItemLinks.Clear();
 		void ILinksOwner.LinksChanged() { views.RemoveAll(v => v.IsDisposed); foreach (ToolStripDropDownItem v in views) Fill(v.DropDownItems, ItemLinks, true); }
 		internal override ToolStripItem NewView(BarItemLink link, bool menu)
 		{
@@ -257,12 +230,9 @@ namespace DevExpress.XtraBars
 		object value; bool sync; RepositoryItem edit;
 		public RepositoryItem Edit { get => edit; set { edit = value; Sync(); } }
 		public int Width { get; set; }
-		public int EditHeight { get; set; }
 		public bool IEBehavior { get; set; }
-		public bool CanOpenEdit { get; set; } = true;
-		public bool AutoFillWidth { get; set; }
 		public event ItemCancelEventHandler ShowingEditor;
-		public event ItemClickEventHandler HiddenEditor, ShownEditor;
+		public event ItemClickEventHandler HiddenEditor;
 		public event EventHandler EditValueChanged;
 		public object EditValue
 		{
@@ -305,7 +275,7 @@ namespace DevExpress.XtraBars
 					EditValueChanged?.Invoke(this, EventArgs.Empty);
 				};
 			}
-			Action show = () => { if (Manager != null) Manager.PressedLink = Manager.HighlightedLink = link; ShowingEditor?.Invoke(this, new ItemCancelEventArgs(this, link)); ShownEditor?.Invoke(this, new ItemClickEventArgs(this, link)); };
+			Action show = () => { if (Manager != null) Manager.PressedLink = Manager.HighlightedLink = link; ShowingEditor?.Invoke(this, new ItemCancelEventArgs(this, link)); };
 			Action hide = () => { if (Manager?.HighlightedLink == link) Manager.HighlightedLink = null; HiddenEditor?.Invoke(this, new ItemClickEventArgs(this, link)); };
 			if (ed is ColorEdit c) { c.Opening += (s, e) => show(); c.Closed += (s, e) => hide(); }
 			else { ed.Enter += (s, e) => show(); ed.Leave += (s, e) => hide(); }

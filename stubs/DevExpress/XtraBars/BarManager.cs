@@ -18,7 +18,7 @@ namespace DevExpress.XtraBars
 		protected override void InsertItem(int i, T v) { base.InsertItem(i, v); Added?.Invoke(v); }
 	}
 	public partial class Bars : ListOf<Bar> { }
-	public partial class BarManagerItems : ListOf<BarItem> { public BarItem this[string name] => this.FirstOrDefault(x => x.Name == name); }
+	public partial class BarManagerItems : ListOf<BarItem> { }
 	public partial class BarAndDockingController : Component, ISupportInitialize
 	{
 		string style = "Default";
@@ -35,7 +35,7 @@ namespace DevExpress.XtraBars
 		public DefaultBarAndDockingController(IContainer c) { c?.Add(this); }
 		public BarAndDockingController Controller { get; } = new BarAndDockingController();
 	}
-	public partial class BarDockControl : Panel { public BarDockControl() { TabStop = false; AutoSize = true; AutoSizeMode = AutoSizeMode.GrowAndShrink; } public BarManager Manager { get; set; } }
+	public partial class BarDockControl : Panel { public BarDockControl() { TabStop = false; AutoSize = true; AutoSizeMode = AutoSizeMode.GrowAndShrink; } }
 	public partial class BarManager : Component, ISupportInitialize
 	{
 		bool init; Control form; BarAndDockingController controller;
@@ -47,35 +47,22 @@ namespace DevExpress.XtraBars
 		public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
 		public Control Form { get => form; set { form = value; if (!init) Build(); } }
 		public object DockManager { get; set; }
-		public BarAndDockingController Controller { get => controller; set => controller = value; }
 		public BarAndDockingController GetController() => controller ?? (controller = new BarAndDockingController());
 		public int MaxItemId { get; set; }
 		Bar mainMenu, statusBar;
 		public Bar MainMenu { get => mainMenu; set { mainMenu = value; if (!init) Build(); } }
 		public Bar StatusBar { get => statusBar; set { statusBar = value; if (!init) Build(); } }
 		public object Images { get; set; }
-		public object LargeImages { get; set; }
-		public bool AllowCustomization { get; set; }
-		public bool AllowQuickCustomization { get; set; }
-		public bool AllowShowToolbarsPopup { get; set; }
-		public bool ShowFullMenus { get; set; }
-		public bool ShowFullMenusAfterDelay { get; set; }
-		public bool ShowScreenTipsInToolbars { get; set; }
-		public bool AutoSaveInRegistry { get; set; }
-		public string RegistryPath { get; set; }
 		public BarItemLink HighlightedLink { get; internal set; }
 		public BarItemLink PressedLink { get; internal set; }
 		public event ItemClickEventHandler ItemClick;
 		public event QueryShowPopupMenuEventHandler QueryShowPopupMenu;
 		internal bool Query(PopupMenu m, Control c) { var e = new QueryShowPopupMenuEventArgs(m, c, Control.MousePosition); QueryShowPopupMenu?.Invoke(this, e); return e.Cancel; }
 		internal void RaiseItemClick(ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
-		public void SetPopupContextMenu(Control c, PopupMenu m) { if (c != null) c.ContextMenuStrip = m?.GetMenu(); }
+		public void SetPopupContextMenu(Control c, PopupMenu m) { if (c != null) c.ContextMenuStrip = m?.GetMenu(); if (m != null) m.target = c; }
 		public void BeginInit() { init = true; }
 		public void EndInit() { init = false; Build(); }
-		public void BeginUpdate() { }
-		public void EndUpdate() { }
-		public void ForceInitialize() => Build();
-		internal Image ImageAt(int i) => i < 0 ? null : Images is ImageList l && i < l.Images.Count ? l.Images[i] : Images is DevExpress.Utils.ImageCollection c && i < c.Images.Count ? c.Images[i] : null;
+		internal Image ImageAt(int i) => i < 0 ? null : Images is ImageList l && i < l.Images.Count ? l.Images[i] : null;
 		static readonly List<BarManager> all = new List<BarManager>();
 		sealed class KeyFilter : IMessageFilter
 		{
@@ -112,15 +99,10 @@ namespace DevExpress.XtraBars
 		public bool DisableClose { get; set; }
 		public bool DisableCustomization { get; set; }
 		public bool UseWholeRow { get; set; }
-		public bool MultiLine { get; set; }
-		public bool DrawDragBorder { get; set; } = true;
-		public bool AllowDelete { get; set; }
-		public bool DrawSizeGrip { get; set; }
-		public bool RotateWhenVertical { get; set; } = true;
 	}
 	public partial class Bar : ILinksOwner
 	{
-		ToolStrip strip; bool visible = true; string text;
+		ToolStrip strip; string text;
 		public Bar() { ItemLinks = new BarItemLinkCollection(this); LinksPersistInfo = new LinksInfo(ItemLinks); }
 		public BarManager Manager { get; internal set; }
 		public string BarName { get; set; }
@@ -132,10 +114,7 @@ namespace DevExpress.XtraBars
 		public BarOptions OptionsBar { get; } = new BarOptions();
 		public BarItemLinkCollection ItemLinks { get; }
 		public LinksInfo LinksPersistInfo { get; }
-		public bool Visible { get => visible; set { visible = value; if (strip != null) strip.Visible = value; } }
 		public bool IsMainMenu => Manager?.MainMenu == this;
-		public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-		public void ClearLinks() => ItemLinks.Clear();
 		void ILinksOwner.LinksChanged() { if (strip != null) BarItem.Fill(strip.Items, ItemLinks, strip is MenuStrip); }
 		internal void Show()
 		{
@@ -144,10 +123,9 @@ namespace DevExpress.XtraBars
 			if (strip != null && strip.GetType() != kind) { strip.Dispose(); strip = null; }
 			if (strip == null)
 			{
-				strip = IsMainMenu ? new MenuStrip() : Manager.StatusBar == this ? new StatusStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
+				strip = IsMainMenu ? new MenuStrip() : Manager.StatusBar == this ? new StatusStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
 				strip.Text = Text ?? BarName;
 				strip.Dock = DockStyle == BarDockStyle.Left ? System.Windows.Forms.DockStyle.Left : DockStyle == BarDockStyle.Right ? System.Windows.Forms.DockStyle.Right : DockStyle == BarDockStyle.Bottom ? System.Windows.Forms.DockStyle.Bottom : System.Windows.Forms.DockStyle.Top;
-				strip.Visible = visible;
 				if (strip is MenuStrip m && Manager.Form is Form f && f.MainMenuStrip == null) f.MainMenuStrip = m;
 			}
 			BarItem.Fill(strip.Items, ItemLinks, strip is MenuStrip);
@@ -162,26 +140,19 @@ namespace DevExpress.XtraBars
 		public Control Control { get; }
 		public Point Position { get; }
 	}
-	public partial class PopupControlContainer : Panel
-	{
-		public PopupControlContainer() { Visible = false; }
-		public BarManager Manager { get; set; }
-	}
+	public partial class PopupControlContainer : Panel { public PopupControlContainer() { Visible = false; } }
 	public partial class PopupMenu : Component, ILinksOwner, ISupportInitialize
 	{
 	 void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { }
-		ContextMenuStrip menu;
+		ContextMenuStrip menu; internal Control target;
 		public PopupMenu() { ItemLinks = new BarItemLinkCollection(this); LinksPersistInfo = new LinksInfo(ItemLinks); }
 		public PopupMenu(IContainer c) : this() { c?.Add(this); }
-		public PopupMenu(BarManager m) : this() { Manager = m; }
 		public BarManager Manager { get; set; }
 		public string Name { get; set; }
 		public BarItemLinkCollection ItemLinks { get; }
 		public LinksInfo LinksPersistInfo { get; }
 		public event CancelEventHandler BeforePopup;
 		public event EventHandler Popup, CloseUp;
-		public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-		public void ClearLinks() => ItemLinks.Clear();
 		void ILinksOwner.LinksChanged() { }
 		internal ContextMenuStrip GetMenu()
 		{
@@ -191,7 +162,7 @@ namespace DevExpress.XtraBars
 			menu.Opening += (s, e) =>
 			{
 				var a = new CancelEventArgs(); BeforePopup?.Invoke(this, a);
-				if (a.Cancel || Manager != null && Manager.Query(this, menu.SourceControl)) { e.Cancel = true; return; }
+				if (a.Cancel || Manager != null && Manager.Query(this, menu.SourceControl ?? target)) { e.Cancel = true; return; }
 				BarItem.Fill(menu.Items, ItemLinks, true);
 				Popup?.Invoke(this, EventArgs.Empty);
 				e.Cancel = menu.Items.Count == 0;
@@ -200,7 +171,5 @@ namespace DevExpress.XtraBars
 			return menu;
 		}
 		public void ShowPopup(Point p) => GetMenu().Show(p);
-		public void ShowPopup(BarManager m, Point p) { Manager = m; ShowPopup(p); }
-		public void HidePopup() => menu?.Close();
 	}
 }

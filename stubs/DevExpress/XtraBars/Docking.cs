@@ -15,12 +15,10 @@ namespace DevExpress.XtraBars.Docking
 		public Control Form { get; set; }
 		public List<DockPanel> RootPanels { get; } = new List<DockPanel>();
 		public List<string> TopZIndexControls { get; } = new List<string>();
-		public object Controller { get; set; }
-		public object Images { get; set; }
 		public void BeginInit() { }
 		public void EndInit() { }
 	}
-	public partial class DockPanelOptions { public bool ShowCloseButton { get; set; } = true; public bool ShowAutoHideButton { get; set; } = true; public bool ShowMaximizeButton { get; set; } = true; public bool AllowFloating { get; set; } = true; public bool FloatOnDblClick { get; set; } = true; public bool AllowDockFill { get; set; } = true; }
+	public partial class DockPanelOptions { public bool ShowCloseButton { get; set; } = true; }
 	public partial class DockPanel : Panel
 	{
 		readonly Label header = new Label { Dock = System.Windows.Forms.DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
@@ -32,20 +30,14 @@ namespace DevExpress.XtraBars.Docking
 		public DockVisibility Visibility { get => visibility; set { visibility = value; Visible = value != DockVisibility.Hidden; } }
 		public Guid ID { get; set; }
 		public DockPanelOptions Options { get; } = new DockPanelOptions();
-		public Size OriginalSize { get; set; }
-		public Size FloatSize { get; set; }
-		public Point FloatLocation { get; set; }
-		public string TabText { get; set; }
-		public Image Image { get; set; }
-		public void Close() => Visibility = DockVisibility.Hidden;
 	}
 	public partial class ControlContainer : Panel { public ControlContainer() { Dock = DockStyle.Fill; } }
 }
 namespace DevExpress.XtraBars.Helpers
 {
-	public static partial class SkinHelper { public static void InitSkinPopupMenu(BarSubItem item) { } }
+	public partial class SkinHelper { }
 }
-namespace DevExpress.XtraBars.Localization { public partial class BarLocalizer { public static BarLocalizer Active { get; set; } } }
+namespace DevExpress.XtraBars.Localization { public partial class BarLocalizer { } }
 namespace DevExpress.XtraBars.Ribbon { public partial class RibbonStatusBar : System.Windows.Forms.Control { } public partial class RibbonControl : System.Windows.Forms.Control { } }
 namespace DevExpress.XtraBars.Alerter { public partial class AlertControl : Component { } }
 namespace DevExpress.XtraEditors.Filtering { public partial class FilterControl : System.Windows.Forms.Control { } }

@@ -5,9 +5,9 @@ using System.Collections.ObjectModel;
 using System.Drawing;
 namespace DevExpress.XtraEditors.Controls
 {
-	public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, OK, Plus, Minus, Redo, Undo, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Ellipsis, Delete, DropDown, Search, Clear }
+	public enum ButtonPredefines { Glyph, Down, Combo, Ellipsis, Delete }
 	public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-	public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+	public enum BorderStyles { Default, NoBorder }
 	public partial class EditorButton
 	{
 		public EditorButton() : this(ButtonPredefines.Ellipsis) { }
@@ -20,8 +20,6 @@ namespace DevExpress.XtraEditors.Controls
 		public bool Visible { get; set; } = true;
 		public bool IsLeft { get; set; }
 		public int Width { get; set; } = -1;
-		public object Tag { get; set; }
-		public string ToolTip { get; set; }
 		public int Index { get; internal set; }
 	}
 	public partial class ChangeCollection<T> : Collection<T>
@@ -33,15 +31,12 @@ namespace DevExpress.XtraEditors.Controls
 		protected override void SetItem(int i, T v) { base.SetItem(i, v); changed?.Invoke(); }
 		protected override void RemoveItem(int i) { base.RemoveItem(i); changed?.Invoke(); }
 		protected override void ClearItems() { base.ClearItems(); changed?.Invoke(); }
-		public void BeginUpdate() { }
-		public void EndUpdate() { }
 	}
 	public partial class EditorButtonCollection : ChangeCollection<EditorButton> { public EditorButtonCollection(Action a) : base(a) { } }
 	public partial class ComboBoxItemCollection : ChangeCollection<object> { public ComboBoxItemCollection(Action a) : base(a) { } }
 	public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 	public partial class ButtonPressedEventArgs : EventArgs { public ButtonPressedEventArgs(EditorButton button) { Button = button; } public EditorButton Button { get; } }
-	public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
-	public partial class ConvertEditValueEventArgs : EventArgs { public ConvertEditValueEventArgs(object v) { Value = v; } public object Value { get; set; } public bool Handled { get; set; } }
+	public partial class ConvertEditValueEventArgs : EventArgs { public object Value { get; set; } }
 }
 namespace DevExpress.XtraEditors.Mask
 {

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
-	interface IXEdit { RepositoryItem P { get; set; } object EditValue { get; set; } event EventHandler EditValueChanged; }
+	interface IXEdit { object EditValue { get; set; } event EventHandler EditValueChanged; }
 	static class Edit
 	{
 		internal static bool Quiet;
@@ -21,36 +21,22 @@ namespace DevExpress.XtraEditors
 			p = v; v.Changed += apply; v.OwnerEdit = c; apply(); return v;
 		}
 	}
-	public partial class XtraForm : Form { public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default; public AppearanceObject Appearance { get; } = new AppearanceObject(); }
-	public partial class XtraUserControl : UserControl { public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default; public AppearanceObject Appearance { get; } = new AppearanceObject(); }
-	public static partial class XtraMessageBox
-	{
-		public static DialogResult Show(string text) => MessageBox.Show(text);
-		public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
-		public static DialogResult Show(string text, string caption, MessageBoxButtons b) => MessageBox.Show(text, caption, b);
-		public static DialogResult Show(string text, string caption, MessageBoxButtons b, MessageBoxIcon i) => MessageBox.Show(text, caption, b, i);
-		public static DialogResult Show(IWin32Window o, string text) => MessageBox.Show(o, text);
-		public static DialogResult Show(IWin32Window o, string text, string caption) => MessageBox.Show(o, text, caption);
-		public static DialogResult Show(IWin32Window o, string text, string caption, MessageBoxButtons b, MessageBoxIcon i) => MessageBox.Show(o, text, caption, b, i);
-	}
+	public partial class XtraForm : Form { }
+	public partial class XtraUserControl : UserControl { }
 	public partial class TextEdit : TextBox, IXEdit
 	{
 		RepositoryItem p;
 		public TextEdit() { KeyDown += (s, e) => p?.RaiseKey(this, e, true); KeyUp += (s, e) => p?.RaiseKey(this, e, false); }
-		RepositoryItem IXEdit.P { get => P; set => P = value; }
 		internal RepositoryItem P { get => p ?? Edit.Attach(this, ref p, NewProperties(), Apply); set => Edit.Attach(this, ref p, value, Apply); }
 		protected virtual RepositoryItem NewProperties() => new RepositoryItemTextEdit();
 		protected virtual void Apply() { ReadOnly = P.ReadOnly; if (P is RepositoryItemTextEdit t && t.MaxLength > 0) MaxLength = t.MaxLength; }
 		public RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)P;
 		public virtual object EditValue { get => Text; set => Text = value?.ToString() ?? ""; }
 		public event EventHandler EditValueChanged;
-		protected void OnEditValueChanged() { if (Edit.Quiet) return; EditValueChanged?.Invoke(this, EventArgs.Empty); P.RaiseEditValueChanged(this); }
+		protected void OnEditValueChanged() { if (Edit.Quiet) return; EditValueChanged?.Invoke(this, EventArgs.Empty); }
 		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); OnEditValueChanged(); }
 		protected override void OnCreateControl() { base.OnCreateControl(); Apply(); }
-		public AppearanceObject Appearance { get; } = new AppearanceObject();
-		public string EditText => Text;
 		public bool EditorContainsFocus => ContainsFocus;
-		public bool IsModified { get => Modified; set => Modified = value; }
 	}
 	public partial class MemoEdit : TextEdit
 	{
@@ -79,7 +65,6 @@ namespace DevExpress.XtraEditors
 			}
 		}
 		protected virtual void OnButton(EditorButton b) { Focus(); ((RepositoryItemButtonEdit)P).RaiseButton(this, b); }
-		public void PerformClick(EditorButton b) => OnButton(b);
 	}
 	public partial class ColorEdit : ButtonEdit
 	{
@@ -133,7 +118,6 @@ namespace DevExpress.XtraEditors
 		RepositoryItem p;
 		bool loading;
 		public ComboBoxEdit() { KeyDown += (s, e) => p?.RaiseKey(this, e, true); KeyUp += (s, e) => p?.RaiseKey(this, e, false); }
-		RepositoryItem IXEdit.P { get => P; set => P = value; }
 		internal RepositoryItem P { get => p ?? Edit.Attach(this, ref p, new RepositoryItemComboBox(), Apply); set => Edit.Attach(this, ref p, value, Apply); }
 		public RepositoryItemComboBox Properties => (RepositoryItemComboBox)P;
 		void Apply()
@@ -181,30 +165,24 @@ namespace DevExpress.XtraEditors
 		public void Cut() { Copy(); if (SelectionLength > 0) SelectedText = ""; }
 		public void Paste() { if (Clipboard.ContainsText()) SelectedText = Clipboard.GetText(); }
 		protected override void OnDropDown(EventArgs e) { base.OnDropDown(e); var b = Properties.Buttons.FirstOrDefault(x => x.Kind == ButtonPredefines.Combo) ?? new EditorButton(ButtonPredefines.Combo); var a = new ButtonPressedEventArgs(b); ButtonPressed?.Invoke(this, a); ButtonClick?.Invoke(this, a); }
-		protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); if (loading || Edit.Quiet) return; EditValueChanged?.Invoke(this, e); P.RaiseEditValueChanged(this); Properties.RaiseSelectedIndexChanged(this); }
-		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); if (!loading && !Edit.Quiet && SelectedIndex < 0) { EditValueChanged?.Invoke(this, e); P.RaiseEditValueChanged(this); } }
-		public AppearanceObject Appearance { get; } = new AppearanceObject();
+		protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); if (loading || Edit.Quiet) return; EditValueChanged?.Invoke(this, e); Properties.RaiseSelectedIndexChanged(this); }
+		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); if (!loading && !Edit.Quiet && SelectedIndex < 0) { EditValueChanged?.Invoke(this, e); } }
 	}
 	public partial class CheckEdit : CheckBox, IXEdit
 	{
 		RepositoryItem p;
-		RepositoryItem IXEdit.P { get => P; set => P = value; }
 		internal RepositoryItem P { get => p ?? Edit.Attach(this, ref p, new RepositoryItemCheckEdit(), Apply); set => Edit.Attach(this, ref p, value, Apply); }
 		void Apply() { var r = Properties; if (r.Caption != null) Text = r.Caption; AutoCheck = !r.ReadOnly; }
 		public RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)P;
 		public object EditValue { get => Checked; set => Checked = value is bool b ? b : value != null && bool.TryParse(value.ToString(), out var v) && v; }
 		public event EventHandler EditValueChanged;
-		protected override void OnCheckedChanged(EventArgs e) { base.OnCheckedChanged(e); if (Edit.Quiet) return; EditValueChanged?.Invoke(this, e); P.RaiseEditValueChanged(this); }
-		public AppearanceObject Appearance { get; } = new AppearanceObject();
+		protected override void OnCheckedChanged(EventArgs e) { base.OnCheckedChanged(e); if (Edit.Quiet) return; EditValueChanged?.Invoke(this, e); }
 	}
 	public partial class DateEdit : DateTimePicker, IXEdit
 	{
 		RepositoryItem p;
-		RepositoryItem IXEdit.P { get => P; set => P = value; }
 		internal RepositoryItem P { get => p ?? Edit.Attach(this, ref p, new RepositoryItemDateEdit(), () => { }); set => Edit.Attach(this, ref p, value, () => { }); }
-		public RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)P;
 		public object EditValue { get => Value; set { if (value is DateTime d) Value = d; else if (DateTime.TryParse(value?.ToString(), out var v)) Value = v; } }
-		public DateTime DateTime { get => Value; set => Value = value; }
 		public int SelectionLength => 0;
 		public bool CanUndo => false;
 		public bool EditorContainsFocus => ContainsFocus;
@@ -219,19 +197,16 @@ namespace DevExpress.XtraEditors
 	public partial class ProgressBarControl : ProgressBar, IXEdit
 	{
 		RepositoryItem p;
-		RepositoryItem IXEdit.P { get => P; set => P = value; }
 		internal RepositoryItem P { get => p ?? Edit.Attach(this, ref p, new RepositoryItemProgressBar(), Apply); set => Edit.Attach(this, ref p, value, Apply); }
 		void Apply() { var r = (RepositoryItemProgressBar)P; Minimum = r.Minimum; Maximum = Math.Max(r.Minimum, r.Maximum); }
-		public RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)P;
 		public object EditValue { get => Value; set { Apply(); int.TryParse(value?.ToString(), out int v); Value = Math.Min(Maximum, Math.Max(Minimum, v)); } }
 		public event EventHandler EditValueChanged;
 	}
 	public partial class MarqueeProgressBarControl : ProgressBar { public MarqueeProgressBarControl() { Style = ProgressBarStyle.Marquee; } }
-	public partial class SimpleButton : Button { public AppearanceObject Appearance { get; } = new AppearanceObject(); public BorderStyles ButtonStyle { get; set; } public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default; }
+	public partial class SimpleButton : Button { }
 	public enum LineLocation { Default, Left, Right, Top, Bottom, Center }
 	public partial class LabelControl : Label
 	{
-		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public LabelAutoSizeMode AutoSizeMode { get; set; }
 		public bool LineVisible { get; set; }
 		public LineLocation LineLocation { get; set; }
@@ -243,10 +218,8 @@ namespace DevExpress.XtraEditors
 	 void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { }
 		public new BorderStyles BorderStyle { get => bs; set { bs = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
 		BorderStyles bs;
-		public AppearanceObject Appearance { get; } = new AppearanceObject();
-		public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
 	}
-	public partial class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
+	public partial class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { } }
 	public partial class ListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
 	{
 	 void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { }
@@ -254,14 +227,11 @@ namespace DevExpress.XtraEditors
 		public ToolTipIconType ToolTipIconType { get; set; }
 		public string ToolTipTitle { get => tip.ToolTipTitle; set => tip.ToolTipTitle = value ?? ""; }
 		public string ToolTip { get => tip.GetToolTip(this); set { tip.ToolTipIcon = ToolTipIconType == ToolTipIconType.Information ? ToolTipIcon.Info : ToolTipIcon.None; tip.SetToolTip(this, value); } }
-		public AppearanceObject Appearance { get; } = new AppearanceObject();
 	}
-	public partial class CheckedListBoxControl : CheckedListBox, System.ComponentModel.ISupportInitialize { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { } public CheckedListBoxControl() { CheckOnClick = true; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
-	public partial class NavigatorButtonClickEventArgs : EventArgs { public NavigatorButtonBase Button { get; set; } public bool Handled { get; set; } }
-	public enum NavigatorButtonType { Custom, First, PrevPage, Prev, Next, NextPage, Last, Append, Remove, Edit, EndEdit, CancelEdit }
-	public partial class NavigatorButtonBase { public NavigatorButtonType ButtonType { get; set; } public string Hint { get; set; } public bool Enabled { get; set; } = true; public bool Visible { get; set; } = true; public object Tag { get; set; } }
+	public partial class CheckedListBoxControl : CheckedListBox, System.ComponentModel.ISupportInitialize { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { } public CheckedListBoxControl() { CheckOnClick = true; } }
+	public partial class NavigatorButtonClickEventArgs : EventArgs { }
 }
 namespace DevExpress.XtraEditors.ViewInfo { public partial class BaseEditViewInfo { } }
-namespace DevExpress.XtraEditors.Registrator { public partial class EditorRegistrationInfo { public static EditorRegistrationInfo Default { get; } = new EditorRegistrationInfo(); } }
-namespace DevExpress.XtraEditors.DXErrorProvider { public partial class DXErrorProvider : System.Windows.Forms.ErrorProvider { public DXErrorProvider() { } public DXErrorProvider(System.ComponentModel.IContainer c) : base(c) { } } }
+namespace DevExpress.XtraEditors.Registrator { public partial class EditorRegistrationInfo { } }
+namespace DevExpress.XtraEditors.DXErrorProvider { public partial class DXErrorProvider : System.Windows.Forms.ErrorProvider { } }
 namespace DevExpress.XtraEditors.ColorGallery { public partial class ColorGalleryControl : System.Windows.Forms.Control { } }

@@ -18,16 +18,11 @@ namespace DevExpress.XtraEditors.Repository
 		public string AccessibleName { get; set; }
 		public string AccessibleDescription { get; set; }
 		public bool AutoHeight { get; set; } = true;
-		public object Tag { get; set; }
 		public bool ReadOnly { get => readOnly; set { readOnly = value; OnChanged(); } }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public Control OwnerEdit { get; internal set; }
 		public event KeyEventHandler KeyDown, KeyUp;
-		public event EventHandler EditValueChanged;
-		public event ConvertEditValueEventHandler ParseEditValue;
 		internal void RaiseKey(object s, KeyEventArgs e, bool down) => (down ? KeyDown : KeyUp)?.Invoke(s, e);
-		internal void RaiseEditValueChanged(object s) => EditValueChanged?.Invoke(s, EventArgs.Empty);
-		internal object Parse(object s, object v) { if (ParseEditValue == null) return v; var a = new ConvertEditValueEventArgs(v); ParseEditValue(s, a); return a.Value; }
 		public virtual Control CreateEditor() => new TextEdit { P = this };
 		public void BeginInit() { }
 		public void EndInit() { }
@@ -38,9 +33,6 @@ namespace DevExpress.XtraEditors.Repository
 		public MaskProperties Mask { get; } = new MaskProperties();
 		public int MaxLength { get => maxLength; set { maxLength = value; OnChanged(); } }
 		public bool ValidateOnEnterKey { get; set; }
-		public string NullText { get; set; }
-		public char PasswordChar { get; set; }
-		public CharacterCasing CharacterCasing { get; set; }
 	}
 	public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit { public override Control CreateEditor() => new MemoEdit { P = this }; }
 	public partial class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -57,8 +49,6 @@ namespace DevExpress.XtraEditors.Repository
 	{
 		public RepositoryItemComboBox() { Items = new ComboBoxItemCollection(OnChanged); }
 		public ComboBoxItemCollection Items { get; }
-		public int DropDownRows { get; set; } = 7;
-		public bool Sorted { get; set; }
 		public event EventHandler SelectedIndexChanged;
 		internal void RaiseSelectedIndexChanged(object s) => SelectedIndexChanged?.Invoke(s, EventArgs.Empty);
 		public override Control CreateEditor() => new ComboBoxEdit { P = this };
@@ -71,7 +61,6 @@ namespace DevExpress.XtraEditors.Repository
 	public partial class RepositoryItemColorEdit : RepositoryItemButtonEdit
 	{
 		public Color[] CustomColors { get; set; } = new Color[16];
-		public bool StoreColorAsInteger { get; set; }
 		public override Control CreateEditor() => new ColorEdit { P = this };
 	}
 	public partial class RepositoryItemPopupContainerEdit : RepositoryItemButtonEdit
@@ -93,7 +82,6 @@ namespace DevExpress.XtraEditors.Repository
 	{
 		public int Minimum { get; set; }
 		public int Maximum { get; set; } = 100;
-		public bool ShowTitle { get; set; }
 		public override Control CreateEditor() => new ProgressBarControl { P = this };
 	}
 	public partial class RepositoryItemMarqueeProgressBar : RepositoryItem { public override Control CreateEditor() => new MarqueeProgressBarControl(); }

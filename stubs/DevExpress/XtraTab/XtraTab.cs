@@ -15,7 +15,6 @@ namespace DevExpress.XtraTab
 		public string PaintStyleName { get; set; }
 		public event TabPageChangedEventHandler SelectedPageChanged;
 		protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); var p = SelectedTabPage; SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(last, p)); last = p; }
-		public AppearanceObject Appearance { get; } = new AppearanceObject();
 	}
 	public partial class XtraTabPage : TabPage
 	{
@@ -31,7 +30,5 @@ namespace DevExpress.XtraTab
 				else if (value && owner != null) owner.TabPages.Insert(Math.Min(index, owner.TabPages.Count), this);
 			}
 		}
-		public bool PageEnabled { get => Enabled; set => Enabled = value; }
-		public AppearanceObject Appearance { get; } = new AppearanceObject();
 	}
 }

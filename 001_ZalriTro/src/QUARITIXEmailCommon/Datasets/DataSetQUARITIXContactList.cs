@@ -5,7 +5,8 @@ using System.Data.SqlClient;
 
 namespace QUARITIXEmailCommon.Datasets
 {
-    // The contact list schema: one table whose XML (IgnoreSchema) is the list file format.
+    // The contact list schema: one table whose XML (IgnoreSchema) is the list file format. No primary
+    // key: the imports merge staging tables into the list, and every merged row is a new contact.
     [Serializable]
     public partial class DataSetQUARITIXContactList : DataSet
     {
@@ -77,7 +78,6 @@ namespace QUARITIXEmailCommon.Datasets
                 }
                 Columns["ContactID"].AutoIncrement = true;
                 Columns["ContactID"].AutoIncrementSeed = 1;
-                PrimaryKey = new[] { Columns["ContactID"] };
             }
 
             protected QUARITIXContactListDataTable(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }

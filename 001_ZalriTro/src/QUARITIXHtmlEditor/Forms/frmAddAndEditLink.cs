@@ -18,12 +18,13 @@ namespace QUARITIXHtmlEditor.Forms
 
 		public frmAddAndEditLink(string trackingServer, EmailSender.TagsTextSettings tags) : base("Hyperlink")
 		{
+			Load += (s, e) => { int h = Height; AutoSize = false; Size = new System.Drawing.Size(System.Math.Max(Width, 420), h); };
 			this.trackingServer = trackingServer;
 			this.tags = tags ?? new EmailSender.TagsTextSettings();
 			textEditURLText = Row("Text:", new TextEdit());
 			textEditURL = Row("URL:", new TextEdit { Text = "http://" });
 			var library = Row("From library:", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
-			library.Items.AddRange(frmAddAndEditLinkLibrary.Load().ToArray());
+			library.Items.AddRange(frmAddAndEditLinkLibrary.LoadLinks().ToArray());
 			library.SelectedIndexChanged += (s, e) => textEditURL.Text = ((LinkEntry)library.SelectedItem).Url;
 			LinkcolorEdit = Row("Color:", new ColorEdit());
 			txtHtmlColorCode = Row("HTML color code:", new TextEdit());
@@ -52,19 +53,20 @@ namespace QUARITIXHtmlEditor.Forms
 		readonly ListBox list;
 		readonly TextBox name, url;
 
-		public static List<LinkEntry> Load() => File.Exists(FilePath)
+		public static List<LinkEntry> LoadLinks() => File.Exists(FilePath)
 			? File.ReadAllLines(FilePath).Select(l => l.Split('\t')).Where(p => p.Length == 2).Select(p => new LinkEntry { Name = p[0], Url = p[1] }).ToList()
 			: new List<LinkEntry>();
 
 		public frmAddAndEditLinkLibrary(string trackingServer, EmailSender.TagsTextSettings tags) : base("Link library")
 		{
+			Load += (s, e) => { int h = Height; AutoSize = false; Size = new System.Drawing.Size(System.Math.Max(Width, 420), h); };
 			list = Row("Links:", new ListBox { Height = 150 });
 			name = Row("Name:", new TextBox());
 			url = Row("URL:", new TextBox { Text = "http://" });
 			var buttons = Row("", new FlowLayoutPanel { AutoSize = true });
 			var add = new Button { Text = "Add" }; var update = new Button { Text = "Update" }; var delete = new Button { Text = "Delete" };
 			buttons.Controls.AddRange(new Control[] { add, update, delete });
-			list.Items.AddRange(Load().ToArray());
+			list.Items.AddRange(LoadLinks().ToArray());
 			list.SelectedIndexChanged += (s, e) => { if (list.SelectedItem is LinkEntry l) { name.Text = l.Name; url.Text = l.Url; } };
 			add.Click += (s, e) => list.Items.Add(new LinkEntry { Name = name.Text.Trim(), Url = url.Text.Trim() });
 			update.Click += (s, e) => { if (list.SelectedIndex >= 0) list.Items[list.SelectedIndex] = new LinkEntry { Name = name.Text.Trim(), Url = url.Text.Trim() }; };

@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+
+namespace ZalriTro
+{
+    static class Program
+    {
+        /// <summary>
+        /// ZalriTro.exe [message file] | ZalriTro.exe /task &lt;task id&gt; [html file] [text file]
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            if (FrmMainMailEditor.AppInstanceInProgress())
+            {
+                MessageBox.Show(Properties.Resources.AppISRunning, Properties.Resources.AppISRunningtitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            ZalriTro.SplashScreen.AutoSplashScreen.ShowSplashScreen();
+            bool task = args.Length > 1 && args[0] == "/task";
+            string html = task && args.Length > 2 ? args[2] : "";
+            string text = task && args.Length > 3 ? args[3] : "";
+            Application.Run(new FrmMainMailEditor(!task && args.Length > 0 ? args[0] : "", task ? args[1] : "", task, html != "", html, text != "", text));
+        }
+    }
+}
