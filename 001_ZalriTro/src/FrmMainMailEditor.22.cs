@@ -160,7 +160,7 @@ namespace ZalriTro
                 // Any response that completes counts as connected. HttpWebRequest throws a
                 // WebException on timeouts, name resolution failures and error status codes, and
                 // those land in the catch block.
-                HttpWebRequest req = (HttpWebRequest)WebRequest.Create("http://www.google.com");
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(Properties.Settings.Default.InternetConnectionTestAddress);
                 HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
                 // The response is closed so that its connection is released for later requests.
                 resp.Close();

@@ -51,7 +51,7 @@ namespace ZalriTro
                 :
                 AuthenticationMethods.Regular;
 
-                string temppassWord = QUARITIXStringAndFileCrypto.Decrypt(mySetting._optInPassword, ZalriTro.Properties.Settings.Default.AppPasswordPass);
+                string temppassWord = QUARITIXStringAndFileCrypto.Decrypt(mySetting._optInPassword, "ENCRYPTION_KEY_PLACEHOLDER");
                 imp.Login(mySetting._optInUSerName, temppassWord, authentication);
                 imp.SelectFolder("Inbox");
                 }
@@ -96,7 +96,7 @@ namespace ZalriTro
                         :
                         AuthenticationMethods.Regular;
 
-                    string temppassWord = QUARITIXStringAndFileCrypto.Decrypt(mySetting._optInPassword, ZalriTro.Properties.Settings.Default.AppPasswordPass);
+                    string temppassWord = QUARITIXStringAndFileCrypto.Decrypt(mySetting._optInPassword, "ENCRYPTION_KEY_PLACEHOLDER");
 
                     imp.Login(mySetting._optInUSerName, temppassWord, authentication);
                     this.Invoke(new UpdateUIDelegate(UpdateControlText), new Object[] { iStatusBarStatus, ZalriTro.Properties.Resources.LoggingSelectingFolder });

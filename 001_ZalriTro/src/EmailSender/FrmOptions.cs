@@ -24,7 +24,7 @@ namespace EmailSender
             var tabs = new TabControl { Dock = DockStyle.Fill };
             foreach (ENUMOptionstabToView tab in Enum.GetValues(typeof(ENUMOptionstabToView)))
             {
-                var page = new TabPage(tab.ToString());
+                var page = new TabPage(Captions[(int)tab]);
                 var grid = new FieldGrid(Pattern(tab));
                 page.Controls.Add(grid);
                 if (tab == ENUMOptionstabToView.SMTPServers)
@@ -48,6 +48,8 @@ namespace EmailSender
             Controls.Add(SMTPSettings.Buttons(this));
             FormClosing += (s, e) => { if (DialogResult == DialogResult.OK) Write(); };
         }
+
+        static readonly string[] Captions = { "SMTP servers", "Send method", "Subscriptions", "Import", "Spelling", "Scheduled tasks", "Layout", "Registration" };
 
         static string Pattern(ENUMOptionstabToView tab)
         {

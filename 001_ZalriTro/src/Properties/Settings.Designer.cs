@@ -160,6 +160,15 @@ namespace ZalriTro.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/")]
+        public string InternetConnectionTestAddress {
+            get {
+                return ((string)(this["InternetConnectionTestAddress"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/tracking/")]
         public string EmailTrackingWebServerAddress {
             get {

@@ -12,8 +12,6 @@ namespace ZalriTro.Dialogs
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = MinimizeBox = ShowInTaskbar = false;
 			StartPosition = FormStartPosition.CenterParent;
-			AutoSize = true;
-			AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			Padding = new Padding(8);
 			var ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
 			var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
@@ -23,6 +21,7 @@ namespace ZalriTro.Dialogs
 			Controls.Add(table);
 			AcceptButton = ok;
 			CancelButton = cancel;
+			Load += (s, e) => ClientSize = new System.Drawing.Size(System.Math.Max(table.PreferredSize.Width, buttons.PreferredSize.Width) + Padding.Horizontal, table.PreferredSize.Height + buttons.PreferredSize.Height + Padding.Vertical);
 		}
 
 		protected T Row<T>(string label, T control) where T : Control

@@ -30,8 +30,8 @@ namespace ZalriTro
             m_pMessagesList.Columns.Add("Name", 180);
             m_pMessagesList.Columns.Add("E-mail", 220);
             m_pMessagesList.Columns.Add("Subject", 280);
-            var bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 60 };
-            var connect = new Button { Text = "Read mailbox" };
+            var bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
+            var connect = new Button { Text = "Read the mailbox", AutoSize = true };
             bar.Controls.AddRange(new Control[] { new RadioButton { Text = "POP3", AutoSize = true, Checked = true }, imap, connect, iEmailSearchToAdd, iEmailSearchMessageToRemove });
             iEmailSearchToAdd.Visible = mode == SubscribeEnum.AddContact;
             iEmailSearchMessageToRemove.Visible = mode != SubscribeEnum.AddContact;

@@ -110,7 +110,6 @@ namespace TA
 			loadedDoctype = m.Success ? m.Groups[1].Value : null;
 			loadedDtd = DocumentDTD = !m.Success ? DTD.None : Enum.GetValues(typeof(DTD)).Cast<DTD>().FirstOrDefault(d => d != DTD.None && DtdText(d).Split('"').ElementAtOrDefault(1) == m.Value.Split('"').ElementAtOrDefault(1));
 			ReadyStateChanged?.Invoke(this, new ReadyStateChangedEventArgs(doc.readyState));
-			monitor.Notify();
 		}
 
 		public void NewDocument()

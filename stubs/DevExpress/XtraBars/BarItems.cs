@@ -98,7 +98,7 @@ namespace DevExpress.XtraBars
 			var link = v.Tag as BarItemLink;
 			var img = Glyph ?? Manager?.ImageAt(ImageIndex);
 			if (Blank(img)) img = null;
-			string text = string.IsNullOrEmpty(link?.Caption ?? Caption) ? Name : link?.Caption ?? Caption;
+			string text = string.IsNullOrEmpty(link?.Caption ?? Caption) && !(this is BarStaticItem) ? Name : link?.Caption ?? Caption;
 			if (!(v is ToolStripControlHost)) v.Text = text;
 			v.Enabled = Enabled;
 			v.Available = Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing && (link == null || link.Visible);

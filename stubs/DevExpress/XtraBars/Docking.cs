@@ -1,4 +1,4 @@
-// Stand-in for DevExpress XtraBars.Docking (not served): dock panels are Windows Forms panels with a caption.
+// Stand-in for DevExpress XtraBars.Docking (not served): dock panels are Windows Forms panels with a caption; plus empty types for namespaces the code only imports.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -38,6 +38,6 @@ namespace DevExpress.XtraBars.Helpers
 	public partial class SkinHelper { }
 }
 namespace DevExpress.XtraBars.Localization { public partial class BarLocalizer { } }
-namespace DevExpress.XtraBars.Ribbon { public partial class RibbonStatusBar : System.Windows.Forms.Control { } public partial class RibbonControl : System.Windows.Forms.Control { } }
-namespace DevExpress.XtraBars.Alerter { public partial class AlertControl : Component { } }
-namespace DevExpress.XtraEditors.Filtering { public partial class FilterControl : System.Windows.Forms.Control { } }
+namespace DevExpress.XtraBars.Ribbon { public partial class RibbonControl { } }
+namespace DevExpress.XtraBars.Alerter { public partial class AlertControl { } }
+namespace DevExpress.XtraEditors.Filtering { public partial class FilterControl { } }
