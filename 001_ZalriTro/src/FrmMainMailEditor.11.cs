@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using QUARITIX.RFCMail;
 using QUARITIXAddInManager;
 using System.Data;
 using QUARITIXEmailCommon;

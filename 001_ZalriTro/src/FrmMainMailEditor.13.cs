@@ -16,13 +16,10 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraSpellChecker;
 
 using AutoUnsubscription;
-using CSVReaderUI;
 using System.Xml.Serialization.Advanced;
 using Microsoft.Win32;
 
-using QUARITIXSplashScreenManager;
 using QUARITIXMailQueueController;
-using ContactsManager;
 
 
 using EmailSender;

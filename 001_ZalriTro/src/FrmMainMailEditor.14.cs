@@ -4,23 +4,17 @@ using System.Xml.Serialization;
 
 using System.Text;
 using System.Windows.Forms;
-using MWSDataManager;
-using MWSData.Manager;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraSpellChecker;
 using ScintillaNet;
 using DevExpress.XtraBars;
-using MessageManager2;
 using System.IO;
-using MWSEmailCommon.Objects;
 using MWSEmailCommon.Datasets;
 using MWSEmailCommon;
 using QUARITIXEmailCommon;
 using Microsoft.Win32;
-using EmailMessageProcessor;
-using MWSApplicationObjects;
 
 namespace ZalriTro
 {

@@ -10,25 +10,19 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using DataBaseITransferServices;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraSpellChecker;
 using DevExpress.XtraVerticalGrid;
 using EmailSender;
-using FileITransferServices;
 using TA;
 using Microsoft.Win32;
-using MWAutoUpdater;
 using QUARITIXScheduler;
-using ScintillaControl;
-using ZetaColorEditor;
 
 namespace ZalriTro
 {

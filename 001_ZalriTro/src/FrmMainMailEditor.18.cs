@@ -16,13 +16,10 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 
-using QUARITIX.RFCMail;
 
 using ZalriTro.Properties;
 
 
-using QUARITIXEmailSenderEditor;
-using EmailSenderViaMailEditor;
 using EmailSender;
 
 public partial class FrmMainMailEditor : XtraForm {

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraSpellChecker;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.Data.Filtering;
 using System.Diagnostics;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Xml.XPath;
@@ -31,7 +30,6 @@ using Microsoft.Win32;
 using WindowsForms = System.Windows.Forms;
 using DevExpress.XtraBars;
 using System.Net.NetworkInformation;
-using ScintillaNet.Configuration;
 
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;

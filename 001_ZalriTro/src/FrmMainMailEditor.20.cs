@@ -21,14 +21,10 @@ using DevExpress.XtraEditors.DXErrorProvider;
 
 using MailBee.Mime;
 using MailBee.SmtpMail;
-using MailBee.Global;
-using MailBee.AntispamObjects;
 
 using MWSEmailCommon;
 using QUARITIXEmailCommon;
 
-using MWSFileImport;
-using MWSDatabaseImport;
 
 
 using HtmlAgilityPack;

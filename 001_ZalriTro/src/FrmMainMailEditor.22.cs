@@ -14,11 +14,7 @@ using System.Timers;
 using System.Net.NetworkInformation;
 
 using Microsoft.Win32;
-using ADODB;
-using DExc = DevExpress.Data.Export;
-using Ini.Net;
 using MailBee;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
@@ -26,33 +22,20 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Localization;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.Data.Filtering;
-using DevExpress.XtraHtmlEditor;
 using DevExpress.XtraSpellChecker;
-using DevExpress.XtraRichEdit.Commands;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraSpellChecker.Parser;
-using DevExpress.XtraSpellChecker.Native;
-using DevExpress.XtraSpellChecker.Commands;
-using DevExpress.XtraSpellChecker.Localization;
-using DevExpress.XtraExport;
-using DevExpress.XtraExport.Implementation;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 
-using QUARITIX.RFCMail.Net;
 using QUARITIXHtmlEditor;
 using QUARITIXHtmlEditor.Forms;
 using QUARITIXImageLibrary;
 using QUARITIXAddInManager;
 using QUARITIXEmailCommon;
-using ZetaColorEditor;
-using CompareList;
 using QUARITIXBulkMailLoading;
 using QUARITIXFileImport;
 using ZalriTro.SplashScreen;
 using NET2CsSQL.UI;
-using NET2CsSQL.CRUDAssist;
 using EmailSender;
 
 

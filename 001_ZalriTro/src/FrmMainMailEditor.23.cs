@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraSpellChecker;
 using TA;
 using MIL.Html;
-using QUARITIXEmailCommon.Connection;
-using QUARITIXEmailCommon.Properties;
-using QUARITIXEmailCommon.UCtrl.UserControls;
 using MyOE.Utils;
 using MyOE.Utils.Message;
 

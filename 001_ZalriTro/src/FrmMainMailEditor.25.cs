@@ -8,18 +8,15 @@ using System.IO;
 using System.Web;
 using System.Windows.Forms;
 
-using DevExpress.Data.Filtering;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors.Repository;
 
-using QUARITIX.RFCMail.Net;
 using DevExpress.XtraSpellChecker;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraVerticalGrid;

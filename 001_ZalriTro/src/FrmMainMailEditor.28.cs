@@ -42,7 +42,6 @@ using QUARITIXEmailCommon;
 using UICultureChanger;
 using QUARITIXAddInManager;
 using QUARITIXScheduler;
-using QUARITIXAutoUpdater;
 using QUARITIXMailQueueController;
 
 #endregion USING_DIRECTIVES

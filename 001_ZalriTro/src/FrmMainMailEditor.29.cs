@@ -12,16 +12,11 @@ namespace ZalriTro
     using MailBee.SmtpMail;
     using QUARITIXAddInManager;
     using QUARITIXBulkMailLoading;
-    using QUARITIXCodeLibrary;
     using QUARITIXEmailCommon;
     using ZalriTro.Properties;
-    using QUARITIXEmailSendClass2L;
-    using QUARITIXEmailSendLevel2;
     using QUARITIXFileImport;
     using QUARITIXHtmlEditor;
     using QUARITIXImageLibrary;
-    using MWSNLogAnalysis;
-    using QUARITIXReferenceApp.QUARITIXMain;
     using QUARITIXScheduler;
     using SchedulerClass;
     using System;
@@ -34,7 +29,6 @@ namespace ZalriTro
     using System.Text;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
-    using ZetaErrorMessage;
 
     public partial class FrmMainMailEditor : DevExpress.XtraEditors.XtraForm
     {

@@ -6,37 +6,26 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using MailBee;
 using MailBee.Mime;
-using MailBee.Outlook;
 using MailBee.SmtpMail;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using ZalriTro.Properties;
-using QUARITIX.Email.Setting;
-using QUARITIX.Email.ThreadSpace;
-using QUARITIX.Email.Embed.Utility;
-using QUARITIX.Email.Signature;
-using QUARITIX.Email.QM;
 using System.Web;  
 
-using QUARITIX.RFCMail.Net;
 
-using MTP = QUARITIX.Email.UI.MailTemplateEditor;
 using QUARITIXEmailCommon.Datasets;
 using QUARITIXHtmlEditor;
 
 using System.Resources;
 
 using System.Data.SqlClient;
-using ZalriTro.ClassManager;
-using QUARITIX.Email.Base;
 
 
 using System.ComponentModel;
 
 using QUARITIXAddInManager;
-using QUARITIXAutoUpdater;
 using QUARITIXScheduler;
 
 namespace ZalriTro

@@ -8,9 +8,7 @@ namespace ZalriTro
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Controls;
     using DevExpress.XtraGrid.Views.Base;
-    using DevExpress.XtraGrid.Views.Card;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraSpellChecker;
     using DevExpress.XtraVerticalGrid;

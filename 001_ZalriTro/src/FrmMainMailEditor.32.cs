@@ -16,7 +16,6 @@ using System.Windows.Forms;
 using ZalriTro.Properties;
 using QUARITIXEmailCommon;
 using DevExpress.XtraBars;
-using DevExpress.XtraTabbedMdi;
 using System.Drawing;
 
 using DevExpress.XtraVerticalGrid;
@@ -26,7 +25,6 @@ using System.CodeDom.Compiler;
 
 using System.Xml.Serialization;
 
-using ZetaColorEditor;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;

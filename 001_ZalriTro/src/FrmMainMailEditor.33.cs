@@ -14,17 +14,14 @@ using System.Web;
 using ScintillaNet;
 using System.Net.Mail;
 using DevExpress.LookAndFeel;
-using DevExpress.UserSkins;
 using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
 using QUARITIXMailQueueController;
-using ZetaColorEditor;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraColorDialog;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors.ViewInfo;
 

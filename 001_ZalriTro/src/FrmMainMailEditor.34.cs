@@ -15,7 +15,6 @@ using System.Drawing;
 using System.Drawing.Text;
 using System.Drawing.Imaging;
 using System.Data.OleDb;
-using DevExpress.XtraPrinting;
 using QUARITIXEmailCommon;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
@@ -23,7 +22,6 @@ using QUARITIXFileImport;
 using QUARITIXDatabaseImport;
 using System.Web;
 using ScintillaNet;
-using QUARITIXFileImportNameSpace;
 
 
 

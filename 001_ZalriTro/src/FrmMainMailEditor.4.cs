@@ -7,8 +7,6 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSpellChecker;
 using ScintillaNet;
@@ -18,7 +16,6 @@ using QUARITIXImageLibrary;
 using UICultureChanger;
 using static ZalriTro.ColorEditorForm;
 using DevExpress.XtraVerticalGrid;
-using QUARITIX.RFCMail;
 
 namespace ZalriTro
 {

@@ -9,7 +9,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Microsoft.Win32;
-using DevExpress.XtraSpellChecker.Forms;
 namespace ZalriTro
 {
     public partial class FrmMainMailEditor : XtraForm

@@ -8,11 +8,9 @@ using System.Security.Cryptography;
 
 using QUARITIXEmailCommon;
 using ScintillaNet;
-using QUARITIX.RFCMail.Net;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;

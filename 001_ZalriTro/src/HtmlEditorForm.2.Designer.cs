@@ -9,7 +9,6 @@ namespace ZalriTro {
     using Microsoft.Win32;
     using System.Text;
     using ZalriTro;
-    using DevExpress.Data.Filtering;
     using System.ComponentModel;
     using DevExpress.XtraEditors;
     using DevExpress.XtraBars;
@@ -18,8 +17,6 @@ namespace ZalriTro {
     using System.Drawing.Imaging;
     using System.Drawing.Printing;
     using DevExpress.XtraGrid.Columns;
-    using ZalriTro.HTMLParser;
-    using Zeta.LibColorEditor;
     
     public partial class HtmlEditorForm : DevExpress.XtraEditors.XtraUserControl {
         

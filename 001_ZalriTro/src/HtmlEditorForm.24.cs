@@ -12,8 +12,6 @@ using mshtml;
 using TA.Helpers;
 using TA;
 using TA.Core;
-using QUARITIX.RFCMail.Net;
-using DevExpress.XtraSpellChecker.Localization;
 using System.Security.Principal;
 using System.Diagnostics;
 

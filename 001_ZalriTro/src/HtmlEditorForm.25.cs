@@ -15,19 +15,14 @@ using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraSpellChecker;
-using DevExpress.XtraSpellChecker.Dialogs;
 
-using ZetaColorEditor.Runtime;
 using ScintillaNet;
 using QUARITIXHtmlEditor.StyleEditor;
 using QUARITIXHtmlEditor.Forms;
-using QUARITIXHtmlEditor.ContextMenuStripItems;
-using QUARITIXHtmlEditor.ContextMenuStripItems.FountainEditor;
 
 using TA;
 using TA.ElementProperties;
 using QUARITIXHtmlEditor;
-using QUARITIXHtmlEditor.Forms.Tools;
 
 
 

@@ -7,8 +7,6 @@ using DevExpress.XtraBars;
 using System.Drawing.Imaging;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSpellChecker;
-using QuaritixTemplateGen;
-using QUARITIX.RFCMail.Net;
 
 namespace ZalriTro
 {

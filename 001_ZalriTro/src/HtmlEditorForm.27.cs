@@ -7,18 +7,12 @@ using System.Drawing.Imaging;
 using System.Resources;
 
 using QUARITIXHtmlEditor;
-using QUARITIXHtmlEditor.PublicCommandClasses;
 
 using UICultureChanger;
 using QUARITIXEmailCommon;
 
-using ZetaColorEditor;
 
-using QUARITIX.RFCMail.Net;
 using MailBee.Mime;
-using QUARITIX.ProtApi;
-using QUARITIX.ProtApi.ImapApi;
-using QUARITIX.ProtApi.Pop3Api;
 
 using System.Data.OleDb;
 using System.Data.Odbc;

@@ -13,7 +13,6 @@ using TA.ElementProperties;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraSpellChecker;
-using DevExpress.XtraSpellChecker.DictionaryDlls;
 using De=DevExpress.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid;

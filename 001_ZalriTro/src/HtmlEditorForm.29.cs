@@ -15,7 +15,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTab;
 
 using DevExpress.XtraSpellChecker;
-using QUARITIXAutoUpdater;
 using QUARITIXImageLibrary;
 using TA;
 using TA.ElementProperties;

@@ -32,7 +32,6 @@ using System.Data.SqlClient;
 using System.Resources;
 using System.Windows.Forms.VisualStyles;
 using System.Diagnostics.CodeAnalysis;
-using ColorEditor;
 using System.Reflection.Emit;
 
 namespace ZalriTro

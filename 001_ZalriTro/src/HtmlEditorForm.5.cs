@@ -19,7 +19,6 @@ namespace ZalriTro
 {
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
-    using QUARITIX.RFCMail.Net;
     using mshtml;
 
     public partial class HtmlEditorForm : DevExpress.XtraEditors.XtraUserControl

@@ -17,7 +17,6 @@ namespace ZalriTro {
     using DevExpress.XtraEditors.ViewInfo;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Drawing;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;

@@ -6,8 +6,6 @@ using mshtml;
 
 using TA;
 
-using ShDocVw;
-using ADODB;
 using System.Web;
 using TA.ElementProperties;
 
