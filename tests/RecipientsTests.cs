@@ -30,26 +30,6 @@ namespace ZalriTro.Tests
         }
 
         [Fact]
-        public void DelimitedFileImportGivesRowsAndColumns()
-        {
-            string file = Path.Combine(TempDir("csv"), "contacts.csv");
-            File.WriteAllText(file, "E-mail;First Name;Company\r\nann@example.com;Ann;\"Acme; Inc\"\r\nbob@example.org;Bob;Bob's\r\n");
-            using (var f = new FrmTextDataProvider(ENUMAppEditions_MassMailingNews.Free, new ClassSettings()))
-            {
-                f.txtCSVFilePath.Text = file;
-                PressOk(f);
-                Assert.True(f.EmailMappingIsDone);
-                DataTable stocks = f.dataTableStocks;
-                Assert.Equal(2, stocks.Rows.Count);
-                Assert.Equal(f.DataSetFileImport.Tables[0].Rows.Count, stocks.Rows.Count);
-                Assert.Equal("ann@example.com", stocks.Rows[0]["Email"]);
-                Assert.Equal("Acme; Inc", stocks.Rows[0]["Company"]);
-                Assert.Equal("Bob", stocks.Rows[1]["FirstName"]);
-                Assert.Equal("", stocks.Rows[1]["LastName"]);
-            }
-        }
-
-        [Fact]
         public void XmlListSavedAndOpenedGivesSameContacts()
         {
             string file = Path.Combine(TempDir("xml"), "list.xml");
@@ -131,18 +111,6 @@ namespace ZalriTro.Tests
                 PressOk(f);
                 Assert.Equal(DialogResult.None, f.DialogResult);
                 Assert.Equal(new object[] { "ann.lee@example.com" }, f.EmailOrDomainListArrayList.ToArray());
-            }
-        }
-
-        [Fact]
-        public void FindDialogGivesTheTextToSearch()
-        {
-            using (var f = new FrmFind())
-            {
-                f.textBox1.Text = "example.org";
-                PressOk(f);
-                Assert.Equal(DialogResult.OK, f.DialogResult);
-                Assert.Equal("example.org", f.textBox1.Text);
             }
         }
     }

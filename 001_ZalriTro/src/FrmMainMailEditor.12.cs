@@ -68,7 +68,7 @@ namespace ZalriTro
                         if (gridView1.GetRowCellDisplayText(LoopBlackedDomain, colEmail) != null)
                         {
                             PariclDomain = DomainOfTheEmail(gridView1.GetRowCellDisplayText(LoopBlackedDomain, colEmail));
-                            if (PariclDomain.ToLower() == (BlackDomain.ToLower().Replace("http://", "").Replace("https://", "").Replace("http://www.", "").Replace("https://www.", "")))
+                            if (PariclDomain.ToLower() == (BlackDomain.ToLower().Replace("http://www.", "").Replace("https://www.", "").Replace("http://", "").Replace("https://", "")))
                             {
                                 gridView1.SelectRow(LoopBlackedDomain);
                                 SearchResult++;

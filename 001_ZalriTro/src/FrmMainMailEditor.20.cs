@@ -47,7 +47,7 @@ namespace ZalriTro
                 JobsPendingTotal = 0;
                 openFileDialogECLFiles.Title = ZalriTro.Properties.Resources.SelectTheFiles;
                 openFileDialogECLFiles.Multiselect = true;
-                openFileDialogECLFiles.Filter = StringResource.EmailAddressOnly + "(*.txt,*.html,*.htm,*.xml)|*.txt;*.html;*.htm;*.xml|" + StringResource.AllFiles + "(*)|*";
+                openFileDialogECLFiles.Filter = StringResource.EmailAddressOnly + "(*.txt,*.html,*.htm,*.xml)|*.txt;*.html;*.htm;*.xml|" + StringResource.AllFiles;
                 openFileDialogECLFiles.FilterIndex = 1;
                 if (openFileDialogECLFiles.ShowDialog(this) == DialogResult.OK)
                 {

@@ -593,9 +593,9 @@ namespace ZalriTro
             this.repositoryItemComboBoxInformationToUseForInbox = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.bindingSourceContactList = new System.Windows.Forms.BindingSource(this.components);
             this.quariTixAdvanceSendingOptionsBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.dataSetQUARITIXContactListDB = new QUARITIXEmailCommon.Datasets.DataSetQUARITIXContactList();
+            this.dataSetQUARITIXContactListDB = new MWSEmailCommon.Datasets.DataSetMWSContactList();
             this.quaritixContactListTableAdapter1 = new QUARITIXEmailCommon.Datasets.DataSetQUARITIXContactListTableAdapters.QUARITIXContactListTableAdapter();
-            this.dataSetMWSContactListDB = new MWSEmailCommon.Datasets.DataSetMWSContactList();
+            this.dataSetMWSContactListDB = (MWSEmailCommon.Datasets.DataSetMWSContactList)this.dataSetQUARITIXContactListDB;
             this.dataSetQUARITIXAdvanceSendingOptions = new QUARITIXEmailCommon.Datasets.DataSetQUARITIXAdvanceSendingOptions();
             this.userControlAdvanceSendController = new ZalriTro.userControlAdvanceSendingController();
             this.spellChecker1 = new DevExpress.XtraSpellChecker.SpellChecker();
@@ -3053,7 +3053,6 @@ namespace ZalriTro
             this.dataSetQUARITIXAdvanceSendingOptions.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             this.quariTixAdvanceSendingOptionsBindingSource.DataMember = "QUARITIXAdvanceSendingOptions";
             this.quariTixAdvanceSendingOptionsBindingSource.DataSource = this.dataSetQUARITIXAdvanceSendingOptions;
-            this.dataSetMWSContactListDB.DataSetName = "DataSetMWSContactList";
             this.gridControlContacts.AllowDrop = true;
             this.gridControlContacts.DataSource = this.bindingSourceContactList;
             this.gridControlContacts.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -33,13 +33,8 @@ namespace EmailSender
                     servers.Click += (s, e) => EditServers();
                     page.Controls.Add(servers);
                 }
-                if (tab == ENUMOptionstabToView.SubscribeSite)
-                {
-                    var password = new TextBox { Dock = DockStyle.Top, UseSystemPasswordChar = true };
-                    password.TextChanged += (s, e) => settings._optInPassword = QUARITIXStringAndFileCrypto.Encrypt(password.Text, "ENCRYPTION_KEY_PLACEHOLDER");
-                    page.Controls.Add(password);
-                    page.Controls.Add(new Label { Text = "Mailbox password:", Dock = DockStyle.Top });
-                }
+                if (tab == ENUMOptionstabToView.SubscribeSite) PasswordBox(page, "Mailbox password:", v => settings._optInPassword = v);
+                if (tab == ENUMOptionstabToView.SchedulingTasks) PasswordBox(page, "Tracking account password:", v => settings.EmailTrackingPassword = v);
                 tabs.TabPages.Add(page);
                 grid.Target = settings;
                 if (tab == tabToView) tabs.SelectedTab = page;
@@ -47,6 +42,14 @@ namespace EmailSender
             Controls.Add(tabs);
             Controls.Add(SMTPSettings.Buttons(this));
             FormClosing += (s, e) => { if (DialogResult == DialogResult.OK) Write(); };
+        }
+
+        static void PasswordBox(TabPage page, string caption, Action<string> store)
+        {
+            var password = new TextBox { Dock = DockStyle.Top, UseSystemPasswordChar = true };
+            password.TextChanged += (s, e) => store(QUARITIXStringAndFileCrypto.Encrypt(password.Text, "ENCRYPTION_KEY_PLACEHOLDER"));
+            page.Controls.Add(password);
+            page.Controls.Add(new Label { Text = caption, Dock = DockStyle.Top });
         }
 
         static readonly string[] Captions = { "SMTP servers", "Send method", "Subscriptions", "Import", "Spelling", "Scheduled tasks", "Layout", "Registration" };
@@ -60,8 +63,8 @@ namespace EmailSender
                 case ENUMOptionstabToView.SubscribeSite: return "Subscri|OptIn|OptOut|Bounce";
                 case ENUMOptionstabToView.iImportOptions: return "Import|Contact";
                 case ENUMOptionstabToView.spell: return "Spell";
-                case ENUMOptionstabToView.SchedulingTasks: return "Task|Schedul";
-                case ENUMOptionstabToView.LayoutSettings: return "Layout|Skin|View";
+                case ENUMOptionstabToView.SchedulingTasks: return "Task|Schedul|Tracking";
+                case ENUMOptionstabToView.LayoutSettings: return "Layout|Skin|View|Workspace";
                 default: return "Registr|Language|Update";
             }
         }

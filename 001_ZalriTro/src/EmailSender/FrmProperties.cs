@@ -112,6 +112,7 @@ namespace EmailSender
             checkEditBCC = Add(p, new CheckBox { Text = "Send a blind copy (BCC) to" }, 10, 146, 300);
             memoEditBCC = Add(p, new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical }, 10, 172, 500, 100);
 
+            textBoxMemo = Add(Page(tabs, "Memo"), new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical }, 10, 10, 500, 300);
             p = Page(tabs, "Tracking");
             txtDateAdd = Field(p, "Added on", new ValueTextBox { EditValue = DateTime.Now }, 10, 10);
             txtLastSendDate = Field(p, "Last sent on", new ValueTextBox(), 10, 38);

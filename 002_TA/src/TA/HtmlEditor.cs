@@ -240,7 +240,7 @@ namespace TA
 		}
 		public void InsertHTML(string html) => PasteHTML(html);
 		public void InsertSymbol(string html) => PasteHTML(html);
-		public string InsertField { set => PasteHTML(value); }
+		public string InsertField { set => PasteHTML(HtmlAgilityPack.HtmlDocument.HtmlEncode(value)); }
 		public void InsertEmailLink(string text, string email) => PasteHTML("<a href=\"mailto:" + email + "\">" + HtmlAgilityPack.HtmlDocument.HtmlEncode(text) + "</a>");
 		public void InsertNamedAnchor(string name) => PasteHTML("<a name=\"" + name + "\"></a>");
 		public void InsertBreakClearAllMargins() => PasteHTML("<br clear=\"all\">");

@@ -13,6 +13,9 @@ namespace QUARITIXEmailCommon.Datasets
             Tables.Add(new QUARITIXAdvanceSendingOptionsDataTable());
         }
 
+        // The send sets it before each run (FrmMainMailEditor.28.cs).
+        public override SchemaSerializationMode SchemaSerializationMode { get; set; } = SchemaSerializationMode.IncludeSchema;
+
         public QUARITIXAdvanceSendingOptionsDataTable QUARITIXAdvanceSendingOptions => (QUARITIXAdvanceSendingOptionsDataTable)Tables["QUARITIXAdvanceSendingOptions"];
 
         [Serializable]

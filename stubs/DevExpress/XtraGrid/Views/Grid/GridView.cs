@@ -131,7 +131,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 			}
 		}
 
-		void DataChanged(object sender, System.ComponentModel.ListChangedEventArgs e) { groups = null; sourceIndex = null; }
+		// With ImmediateUpdateRowPosition off, an edited row keeps its handle: the order is held until the view is reset.
+		List<DataRowView> held;
+		void DataChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+		{
+			if (held != null && (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged || e.ListChangedType == System.ComponentModel.ListChangedType.ItemMoved)) return;
+			groups = null; sourceIndex = null; held = null;
+		}
 
 		public object DataSource { get { return Data; } }
 
@@ -205,6 +211,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			{
 				DataView v = Data;
 				if (groups != null) return groups;
+				held = v != null && !OptionsBehavior.ImmediateUpdateRowPosition ? v.Cast<DataRowView>().ToList() : null;
 				List<int[]> list = new List<int[]>();
 				List<GridColumn> gc = v == null ? new List<GridColumn>() : GroupedColumns.Where(c => v.Table.Columns.Contains(c.FieldName)).ToList();
 				string prev = null;
@@ -270,6 +277,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		DataRowView RowView(int rowHandle)
 		{
 			DataView v = Data;
+			if (held != null && groups != null) return rowHandle >= 0 && rowHandle < held.Count ? held[rowHandle] : null;
 			return v != null && rowHandle >= 0 && rowHandle < v.Count ? v[rowHandle] : null;
 		}
 		static string Field(object column) { return column is GridColumn c ? c.FieldName : Convert.ToString(column); }
