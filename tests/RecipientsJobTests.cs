@@ -1,0 +1,234 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using EmailSender;
+using Xunit;
+using static ZalriTro.Tests.TestKit;
+
+namespace ZalriTro.Tests
+{
+	// The recipients jobs (6-12) run from the main window's menus, as a user runs them.
+	public class RecipientsJobTests
+	{
+		const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+		static DataTable List(FrmMainMailEditor form) => Field<DataSet>(form, "dataSetQUARITIXContactListDB").Tables[0];
+		static GridView Grid(FrmMainMailEditor form) => Field<GridView>(form, "gridView1");
+		static object[] Emails(FrmMainMailEditor form) => List(form).Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => r["Email"]).ToArray();
+		static object[] Selected(FrmMainMailEditor form) => Grid(form).GetSelectedRows().Select(i => Grid(form).GetRowCellValue(i, "Email")).ToArray();
+		static string Temp(string name) { string dir = Path.Combine(Path.GetTempPath(), "recipientsjob-" + Guid.NewGuid().ToString("N")); Directory.CreateDirectory(dir); return Path.Combine(dir, name); }
+
+		// A list as an opened file gives it: one row per address, with its status.
+		static void Load(FrmMainMailEditor form, params string[] emails)
+		{
+			foreach (string[] e in emails.Select(x => (x + "|New").Split('|')))
+			{
+				DataRow r = List(form).NewRow();
+				r["Email"] = e[0]; r["Status"] = e[1];
+				List(form).Rows.Add(r);
+			}
+			Application.DoEvents();
+		}
+
+		static void Select(FrmMainMailEditor form, params int[] rows)
+		{
+			Grid(form).ClearSelection();
+			foreach (int i in rows) Grid(form).SelectRow(i);
+		}
+
+		// Runs the menu item and answers the message box it ends with.
+		static void ClickAndAnswer(FrmMainMailEditor form, string item, DialogResult answer = DialogResult.OK)
+		{
+			OnNextDialog(d => d.DialogResult = answer);
+			Click(form, item);
+		}
+
+		static void AnswerFileDialog(FileDialog dialog, string path, Action<Form> next = null)
+		{
+			OnNextDialog(d =>
+			{
+				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
+				if (next != null) OnNextDialog(next);
+				((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+			});
+		}
+
+		// Closes without saving; the prompt shows only for a changed list or message.
+		static void Close(FrmMainMailEditor form)
+		{
+			if ((bool)typeof(FrmMainMailEditor).GetProperty("IfDirty", Any).GetValue(form) || Field<HtmlEditorForm>(form, "htmlEditorControl1").DocumentMidified)
+				OnNextDialog(d => d.DialogResult = DialogResult.No);
+			form.Close();
+		}
+
+		[Fact]
+		public void RecipientIsAddedEditedFoundAndDeleted()
+		{
+			var form = Start();
+			foreach (string email in new[] { "ann@example.com", "bob@example.org", "cy@example.org" })
+			{
+				OnNextDialog(d => { ((FrmProperties)d).textBoxEmail.Text = email; d.DialogResult = DialogResult.OK; });
+				Click(form, "menuRecipients_AddNewEmail");
+			}
+			Assert.Equal(new object[] { "ann@example.com", "bob@example.org", "cy@example.org" }, Emails(form));
+			Grid(form).FocusedRowHandle = 0;
+			OnNextDialog(d => { ((FrmFind)d).textBox1.Text = "EXAMPLE.ORG"; d.DialogResult = DialogResult.OK; });
+			Click(form, "menuRecipients_Find");
+			Assert.Equal(1, Grid(form).FocusedRowHandle);
+			Click(form, "menuRecipients_FindNext");
+			Assert.Equal(2, Grid(form).FocusedRowHandle);
+			OnNextDialog(d => { Assert.Equal("cy@example.org", ((FrmProperties)d).textBoxEmail.Text); ((FrmProperties)d).textBoxCompany.Text = "Acme"; d.DialogResult = DialogResult.OK; });
+			Click(form, "menuRecipients_ContactProperties");
+			Assert.Equal("Acme", List(form).Rows[2]["Company"]);
+			Select(form, 0);
+			ClickAndAnswer(form, "menuRecipients_DeleteSelectedEmail", DialogResult.Yes);
+			Assert.Equal(new object[] { "bob@example.org", "cy@example.org" }, Emails(form));
+			Close(form);
+		}
+
+		[Fact]
+		public void AddRefusesABadAddressAndKeepsTheDialogOpen()
+		{
+			var form = Start();
+			string warning = null;
+			DialogResult afterOk = DialogResult.OK;
+			OnNextDialog(d =>
+			{
+				((FrmProperties)d).textBoxEmail.Text = "ann lee@example";
+				OnNextDialog(m => { warning = m.Text; m.Close(); });
+				d.AcceptButton.PerformClick();
+				afterOk = d.DialogResult;
+				d.DialogResult = DialogResult.Cancel;
+			});
+			Click(form, "menuRecipients_AddNewEmail");
+			Assert.NotNull(warning);
+			Assert.Equal(DialogResult.None, afterOk);
+			Assert.Empty(Emails(form));
+			Close(form);
+		}
+
+		[Fact]
+		public void DelimitedTextFileIsImported()
+		{
+			var form = Start();
+			bool done = false;
+			string file = Temp("contacts.csv");
+			File.WriteAllText(file, "E-mail;First Name;Company\r\nann@example.com;Ann;\"Acme; Inc\"\r\nbob@example.org;Bob;Bob's\r\n");
+			AnswerFileDialog(Field<OpenFileDialog>(form, "openFileDialogECLFiles"), file, d => { OnNextDialog(m => { m.Close(); done = true; }); d.AcceptButton.PerformClick(); });
+			Click(form, "menuRecipients_ImportFIle");
+			Until(() => done);
+			Assert.Equal(new object[] { "ann@example.com", "bob@example.org" }, Emails(form));
+			Assert.Equal("Acme; Inc", List(form).Rows[0]["Company"]);
+			Assert.Equal("Bob", List(form).Rows[1]["FirstName"]);
+			// Outlook is not on this machine: its import says so and offers nothing to import.
+			bool canImport = true;
+			OnNextDialog(d => { canImport = ((Button)d.AcceptButton).Enabled; d.DialogResult = DialogResult.Cancel; });
+			Click(form, "iIMportOutlookContacts");
+			Assert.False(canImport);
+			Assert.Equal(2, Emails(form).Length);
+			Close(form);
+		}
+
+		[Fact]
+		public void AddressesAreExtractedFromText()
+		{
+			var form = Start();
+			bool done = false;
+			string file = Temp("page.html");
+			File.WriteAllText(file, "<p>Write to ann@example.com or <a href=\"mailto:Bob.Lee@Example.org\">Bob</a>; not me@localhost</p>");
+			AnswerFileDialog(Field<OpenFileDialog>(form, "openFileDialogECLFiles"), file, m => { m.Close(); done = true; });
+			Click(form, "menuRecipients_ExtractionEmailFromTxt");
+			Until(() => done);
+			Assert.Equal(new object[] { "ann@example.com", "Bob.Lee@Example.org" }, Emails(form));
+			Close(form);
+		}
+
+		[Fact]
+		public void ExportIsRefusedInTheFreeEdition()
+		{
+			var form = Start();
+			Load(form, "ann@example.com", "bob@example.org");
+			Form shown = null;
+			OnNextDialog(d => { shown = d; d.DialogResult = DialogResult.Cancel; });
+			Click(form, "menuRecipients_ExportAllToFile");
+			Assert.IsType<QUARITIXAddInManager.dlgProgramFeatureOptions>(shown);
+			Close(form);
+		}
+
+		[Fact]
+		public void SelectionMenusPickTheRightRows()
+		{
+			var form = Start();
+			Load(form, "ann@example.com|Send completed", "bad address|New", "ann@example.com|Sending fialed", "bob@example.org|New");
+			Click(form, "menuRecipients_SelectAll");
+			Assert.Equal(4, Grid(form).SelectedRowsCount);
+			Select(form, 0, 1);
+			ClickAndAnswer(form, "menuRecipients_InverseSelect");
+			Assert.Equal(new object[] { "ann@example.com", "bob@example.org" }, Selected(form));
+			Select(form);
+			ClickAndAnswer(form, "menuRecipients_SelectBadEmail");
+			Assert.Equal(new object[] { "bad address" }, Selected(form));
+			Select(form);
+			ClickAndAnswer(form, "menuRecipients_SelectFailed");
+			Assert.Equal(new object[] { "ann@example.com" }, Selected(form));
+			Assert.Equal(2, Grid(form).GetSelectedRows()[0]);
+			Select(form);
+			ClickAndAnswer(form, "menuRecipients_SelectUnsent");
+			Assert.Equal(new[] { 1, 2, 3 }, Grid(form).GetSelectedRows());
+			Select(form);
+			ClickAndAnswer(form, "menuRecipients_SelectDuplicates", DialogResult.Yes);
+			Until(() => Emails(form).Length == 3);
+			Assert.Equal(new object[] { "ann@example.com", "bad address", "bob@example.org" }, Emails(form));
+			Close(form);
+		}
+
+		[Fact]
+		public void ToolsSetStatusAndDeactivateSelectedContacts()
+		{
+			var form = Start();
+			bool done = false;
+			Load(form, "ann@example.com", "bob@example.org");
+			Select(form, 1);
+			Click(form, "iContactDeactivateSelectedContact");
+			Assert.Equal(false, List(form).Rows[1]["ContactIsEnable"]);
+			Assert.NotEqual(false, List(form).Rows[0]["ContactIsEnable"]);
+			OnNextDialog(d => { d.Controls.OfType<ComboBox>().First().Text = "Bounced"; OnNextDialog(m => { m.Close(); done = true; }); d.DialogResult = DialogResult.OK; });
+			Click(form, "iTools_ChangeSelectedContactStatus");
+			Until(() => done);
+			Assert.Equal("Bounced", List(form).Rows[1]["Status"]);
+			Assert.Equal("New", List(form).Rows[0]["Status"]);
+			Close(form);
+		}
+
+		[Fact]
+		public void BlackListedDomainsAreSelected()
+		{
+			var form = Start();
+			// The Free edition keeps its lists as they are: editing them is refused.
+			OnNextDialog(d => { ((FrmList)d).textBox1.Text = "ann@example.com"; OnNextDialog(m => m.DialogResult = DialogResult.No); d.DialogResult = DialogResult.OK; });
+			Click(form, "menuView_EmailBlackList");
+			var settings = Field<ClassSettings>(form, "mySetting");
+			Assert.Empty(settings.emailBlackList);
+			Load(form, "cy@example.org", "ann@example.com", "bob@www.example.org", "dan@example.org.uk");
+			ArrayList saved = settings.domainBlackList;
+			try
+			{
+				settings.domainBlackList = new ArrayList { "http://www.EXAMPLE.org" };
+				typeof(FrmMainMailEditor).GetMethod("SaveSethings", Any).Invoke(form, null);
+				ClickAndAnswer(form, "iSelectBlackListedDomains");
+				Assert.Equal(new object[] { "cy@example.org" }, Selected(form));
+			}
+			finally
+			{
+				Field<ClassSettings>(form, "mySetting").domainBlackList = saved;
+				typeof(FrmMainMailEditor).GetMethod("SaveSethings", Any).Invoke(form, null);
+			}
+			Close(form);
+		}
+
+	}
+}
