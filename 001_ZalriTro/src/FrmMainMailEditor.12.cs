@@ -636,9 +636,9 @@ namespace ZalriTro
         private void menuRecipients_ImportExtFiles_ItemClick(object sender, ItemClickEventArgs e)
         {
             Application.DoEvents();
-            openFileDialog2.Filter = StringResource.CommaDelimitedTextFile + "(*.txt)|*.txt|" +
-                                 StringResource.TabDelimited + "(*.txt)|*.txt|" +
-                                 StringResource.XMLFile + "(*.xml)|*.xml|" +
+            openFileDialog2.Filter = StringResource.CommaDelimitedTextFile + "|" +
+                                 StringResource.TabDelimited + "|" +
+                                 StringResource.XMLFile + "|" +
                                  Properties.Resources.DelimiterSemiColon + "(*.txt)|*.txt";
             openFileDialog2.FilterIndex = 1;
             if (openFileDialog2.ShowDialog(this) == DialogResult.OK)

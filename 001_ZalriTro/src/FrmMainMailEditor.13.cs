@@ -35,9 +35,9 @@ namespace ZalriTro
         {
             Application.DoEvents();
             Cursor.Current = Cursors.WaitCursor;
-            saveFileDialog2.Filter = StringResource.CommaDelimitedTextFile + "(*.txt)|*.txt|"
-                + StringResource.TabDelimited + "(*.txt)|*.txt|"
-                + StringResource.XMLFile + "(*.xml)|*.xml|"
+            saveFileDialog2.Filter = StringResource.CommaDelimitedTextFile + "|"
+                + StringResource.TabDelimited + "|"
+                + StringResource.XMLFile + "|"
                 + StringResource.EmailAddressOnly + "(*.txt)|*.txt|"
                 + ZalriTro.Properties.Resources.DelimiterSemiColon + "(*.txt)|*.txt|"
                 + ZalriTro.Properties.Resources.CustomDelimiter + "(*.txt)|*.txt|"
