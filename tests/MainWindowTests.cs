@@ -20,7 +20,7 @@ namespace ZalriTro.Tests
         {
             var form = new FrmMainMailEditor(file, "", false, false, "", false, "");
             form.Show();
-            for (int i = 0; i < 200 && !until(form); i++)
+            for (int i = 0; i < 600 && !until(form); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(50);

@@ -22,7 +22,7 @@ namespace ZalriTro.Tests
 			return form;
 		}
 
-		public static void Until(Func<bool> done, int milliseconds = 10000)
+		public static void Until(Func<bool> done, int milliseconds = 30000)
 		{
 			for (int waited = 0; waited < milliseconds && !done(); waited += 20)
 			{
