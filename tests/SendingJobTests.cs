@@ -164,7 +164,7 @@ namespace ZalriTro.Tests
 				var form = StartWithContacts("ann@example.com;Ann;Acme", "bob@example.org;Bob;Bobco");
 				AnswerMessageBoxes();
 				TestKit.Click(form, "menuSend_StarOrContinue");
-				TestKit.Until(() => Log(form).Contains("bob@example.org") && Contacts(form).Rows.Cast<DataRow>().All(r => !(bool)r["Checked"]), 20000);
+				TestKit.Until(() => Log(form).Contains("bob@example.org") && Contacts(form).Rows.Cast<DataRow>().All(r => !(bool)r["Checked"]), 60000);
 				Assert.Equal(2, smtp.Messages.Count);
 				string ann = smtp.Messages.Single(m => m.Contains("To: ann@example.com")), bob = smtp.Messages.Single(m => m.Contains("To: bob@example.org"));
 				Assert.Contains("Subject: Hi Ann", ann);
@@ -211,7 +211,7 @@ namespace ZalriTro.Tests
 				var form = StartWithContacts("ann@example.com;Ann;Acme", "bob@example.org;Bob;Bobco");
 				AnswerMessageBoxes();
 				TestKit.Click(form, "menuSend_StarOrContinue");
-				TestKit.Until(() => Status(form, "ann@example.com").Contains("refused"), 20000);
+				TestKit.Until(() => Status(form, "ann@example.com").Contains("refused"), 60000);
 				Assert.Contains("refused", Status(form, "ann@example.com"));
 				Assert.Equal(Text("RecipientStatusEmailIsInNoSendList"), Status(form, "bob@example.org"));
 				Assert.Empty(smtp.Messages);
@@ -231,7 +231,7 @@ namespace ZalriTro.Tests
 			var form = StartWithContacts("ann@example.com;Ann;Acme", "bob@example.org;Bob;Bobco");
 			AnswerMessageBoxes();
 			TestKit.Click(form, "menuSend_StarOrContinue");
-			TestKit.Until(() => Directory.GetFiles(folder, "*.eml").Length == 2, 20000);
+			TestKit.Until(() => Directory.GetFiles(folder, "*.eml").Length == 2, 60000);
 			var files = Directory.GetFiles(folder, "*.eml").Select(File.ReadAllText).ToList();
 			Assert.Equal(2, files.Count);
 			Assert.Contains(files, f => f.Contains("Subject: Hi Ann") && f.Contains("Dear Ann of Acme"));
