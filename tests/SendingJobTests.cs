@@ -164,7 +164,7 @@ namespace ZalriTro.Tests
 				var form = StartWithContacts("ann@example.com;Ann;Acme", "bob@example.org;Bob;Bobco");
 				AnswerMessageBoxes();
 				TestKit.Click(form, "menuSend_StarOrContinue");
-				TestKit.Until(() => Log(form).Contains("bob@example.org") && Contacts(form).Rows.Cast<DataRow>().All(r => !(bool)r["Checked"]), 60000);
+				TestKit.Until(() => Log(form).Contains(Text("RecipientStatusSendCompleted")) && Log(form).Contains("bob@example.org") && Contacts(form).Rows.Cast<DataRow>().All(r => !(bool)r["Checked"]), 60000);
 				Assert.Equal(2, smtp.Messages.Count);
 				string ann = smtp.Messages.Single(m => m.Contains("To: ann@example.com")), bob = smtp.Messages.Single(m => m.Contains("To: bob@example.org"));
 				Assert.Contains("Subject: Hi Ann", ann);
@@ -184,7 +184,7 @@ namespace ZalriTro.Tests
 		[Fact]
 		public void StopEndsTheRunAndMarksTheContactsNotYetSent()
 		{
-			using (var smtp = Smtp(false, 1500))
+			using (var smtp = Smtp(false, 5000))
 			{
 				UseSettings(s => s.AddSMTPServer(Server(smtp)));
 				var form = StartWithContacts("ann@example.com;Ann;Acme", "bob@example.org;Bob;Bobco", "cy@example.net;Cy;Cyco");
