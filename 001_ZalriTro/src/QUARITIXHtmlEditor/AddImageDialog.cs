@@ -20,7 +20,6 @@ namespace QUARITIXHtmlEditor
 
 		public AddImageDialog(string trackingServer, IHTMLElement element) : base(element == null ? "Insert image" : "Image properties")
 		{
-			Load += (s, e) => { int h = Height; AutoSize = false; Size = new System.Drawing.Size(System.Math.Max(Width, 420), h); };
 			this.trackingServer = trackingServer;
 			txtImageUrl = Row("Image URL:", new TextBox());
 			var browse = Row("", new Button { Text = "Browse..." });

@@ -11,7 +11,6 @@ namespace ZalriTro
 
 		public ColorEditorForm() : base("Color")
 		{
-			Load += (s, e) => { int h = Height; AutoSize = false; Size = new System.Drawing.Size(System.Math.Max(Width, 420), h); };
 			swatch = Row("Color:", new Panel { Height = 40, BorderStyle = BorderStyle.FixedSingle, Cursor = Cursors.Hand });
 			code = Row("HTML code:", new TextBox());
 			var pick = Row("", new Button { Text = "More colors..." });

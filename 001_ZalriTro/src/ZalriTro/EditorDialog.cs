@@ -21,7 +21,7 @@ namespace ZalriTro.Dialogs
 			Controls.Add(table);
 			AcceptButton = ok;
 			CancelButton = cancel;
-			Load += (s, e) => ClientSize = new System.Drawing.Size(System.Math.Max(table.PreferredSize.Width, buttons.PreferredSize.Width) + Padding.Horizontal, table.PreferredSize.Height + buttons.PreferredSize.Height + Padding.Vertical);
+			Load += (s, e) => ClientSize = new System.Drawing.Size(System.Math.Max(System.Math.Max(table.PreferredSize.Width, buttons.PreferredSize.Width) + Padding.Horizontal, 420), table.PreferredSize.Height + buttons.PreferredSize.Height + Padding.Vertical);
 		}
 
 		protected T Row<T>(string label, T control) where T : Control

@@ -20,7 +20,6 @@ namespace QUARITIX.GradientMaker
 
 		public frmGradientMaker(bool standAlone) : base("Fade image")
 		{
-			Load += (s, e) => { int h = Height; AutoSize = false; Size = new System.Drawing.Size(System.Math.Max(Width, 420), h); };
 			this.standAlone = standAlone;
 			startColor = Row("Start color:", new DevExpress.XtraEditors.ColorEdit { EditValue = Color.White });
 			endColor = Row("End color:", new DevExpress.XtraEditors.ColorEdit { EditValue = Color.SteelBlue });

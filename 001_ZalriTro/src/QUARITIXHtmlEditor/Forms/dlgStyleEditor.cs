@@ -18,7 +18,6 @@ namespace QUARITIXHtmlEditor.Forms
 
 		public dlgStyleEditor(ENUMHtmlObjectType objectType, IHTMLElement element, string cssStyle) : base("Style editor - " + (element?.tagName ?? objectType.ToString()))
 		{
-			Load += (s, e) => { int h = Height; AutoSize = false; Size = new System.Drawing.Size(System.Math.Max(Width, 420), h); };
 			memoEditStyle = Row("Style:", new DevExpress.XtraEditors.MemoEdit { Height = 120 });
 			property = Row("Property:", new TextBox());
 			value = Row("Value:", new TextBox());

@@ -18,7 +18,6 @@ namespace QUARITIXHtmlEditor.Forms
 
 		public frmAddAndEditLink(string trackingServer, EmailSender.TagsTextSettings tags) : base("Hyperlink")
 		{
-			Load += (s, e) => { int h = Height; AutoSize = false; Size = new System.Drawing.Size(System.Math.Max(Width, 420), h); };
 			this.trackingServer = trackingServer;
 			this.tags = tags ?? new EmailSender.TagsTextSettings();
 			textEditURLText = Row("Text:", new TextEdit());
@@ -59,7 +58,6 @@ namespace QUARITIXHtmlEditor.Forms
 
 		public frmAddAndEditLinkLibrary(string trackingServer, EmailSender.TagsTextSettings tags) : base("Link library")
 		{
-			Load += (s, e) => { int h = Height; AutoSize = false; Size = new System.Drawing.Size(System.Math.Max(Width, 420), h); };
 			list = Row("Links:", new ListBox { Height = 150 });
 			name = Row("Name:", new TextBox());
 			url = Row("URL:", new TextBox { Text = "http://" });
