@@ -53,5 +53,16 @@ namespace ZalriTro.Tests
             form.Close();
             File.Delete(path);
         }
+
+        [Fact]
+        public void ScheduledTaskStartWithoutALicenceEndsQuietly()
+        {
+            string html = Path.Combine(Path.GetTempPath(), "mainwindow-task.html");
+            File.WriteAllText(html, "<html><body>task</body></html>");
+            typeof(FrmMainMailEditor).Assembly.GetType("ZalriTro.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new[] { "/task", "1", Path.Combine(Path.GetTempPath(), "mainwindow-task.ecl"), html } });
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FrmMainMailEditor);
+            File.Delete(html);
+        }
     }
 }

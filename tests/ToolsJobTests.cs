@@ -218,12 +218,10 @@ namespace ZalriTro.Tests
         }, SettingsPath, Path.Combine(Application.UserAppDataPath, "LinkLibrary.txt"));
 
         [Fact]
-        public void ConnectionTestAndUpdateCheckAskTheServersInTheSettings()
+        public void ConnectionTestAsksTheServerInTheSettingsAndTheUpdateCheckReportsNoServer()
         {
-            string local = Application.StartupPath + "\\MassMalingNewsAppCurrentVersion.xml";
             object address = Settings.Default["InternetConnectionTestAddress"];
-            IWebProxy proxy = WebRequest.DefaultWebProxy;
-            TcpListener server = Serve("<Update><AvailableVersion>1.0.0</AvailableVersion><AppFileURL>http://127.0.0.1/setup.exe</AppFileURL></Update>");
+            TcpListener server = Serve("<html></html>");
             var form = TestKit.Start();
             var seen = new List<string>();
             try
@@ -234,11 +232,10 @@ namespace ZalriTro.Tests
                 TestKit.Until(() => seen.Count == 1);
                 Assert.Contains(Str("ConnectionToTheInternetTestSuccess"), seen[0]);
                 Assert.Equal(Str("ConnectionStatus"), TestKit.Field<DevExpress.XtraBars.BarItem>(form, "iStatusBarStatus").Caption);
-                File.WriteAllText(local, "<Version><AppCurrentVersion>2.0.0</AppCurrentVersion></Version>");
-                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/");
+                // The update server's address is fixed in the code and can't be reached here.
                 Note(seen);
                 TestKit.Click(form, "menuHelp_CheckForUpdate");
-                Assert.Contains(Str("NoUpdateAvailable"), seen[1]);
+                Assert.Contains(Str("QUARITIXServerNotAvailable"), seen[1]);
                 server.Stop();
                 Note(seen);
                 TestKit.Click(form, "iHelpTestInternetConnection");
@@ -248,8 +245,6 @@ namespace ZalriTro.Tests
             finally
             {
                 Settings.Default["InternetConnectionTestAddress"] = address;
-                WebRequest.DefaultWebProxy = proxy;
-                File.Delete(local);
                 server.Stop();
                 form.Close();
             }

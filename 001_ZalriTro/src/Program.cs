@@ -6,7 +6,7 @@ namespace ZalriTro
     static class Program
     {
         /// <summary>
-        /// ZalriTro.exe [message file] | ZalriTro.exe /task &lt;task id&gt; [html file] [text file]
+        /// ZalriTro.exe [message file] | ZalriTro.exe /task &lt;task id&gt; &lt;message file&gt; [html file] [text file]
         /// </summary>
         [STAThread]
         static void Main(string[] args)
@@ -20,9 +20,13 @@ namespace ZalriTro
             }
             ZalriTro.SplashScreen.AutoSplashScreen.ShowSplashScreen();
             bool task = args.Length > 1 && args[0] == "/task";
-            string html = task && args.Length > 2 ? args[2] : "";
-            string text = task && args.Length > 3 ? args[3] : "";
-            Application.Run(new FrmMainMailEditor(!task && args.Length > 0 ? args[0] : "", task ? args[1] : "", task, html != "", html, text != "", text));
+            string file = task ? (args.Length > 2 ? args[2] : "") : (args.Length > 0 ? args[0] : "");
+            string html = task && args.Length > 3 ? args[3] : "";
+            string text = task && args.Length > 4 ? args[4] : "";
+            FrmMainMailEditor form = new FrmMainMailEditor(file, task ? args[1] : "", task, html != "", html, text != "", text);
+            // A service start that the licence check refuses closes the window in its constructor.
+            if (!form.IsDisposed)
+                Application.Run(form);
         }
     }
 }
