@@ -226,7 +226,7 @@ namespace TA
 
 		public string SelectedHTML
 		{
-			get => (doc.selection.createRange() as IHTMLTxtRange)?.htmlText ?? (doc.sel.Element?.outerHTML ?? "");
+			get => doc.sel.Element == null ? null : (doc.selection.createRange() as IHTMLTxtRange)?.htmlText ?? doc.sel.Element.outerHTML;
 			set => PasteHTML(value ?? "");
 		}
 		public string SelectedText => (doc.selection.createRange() as IHTMLTxtRange)?.text ?? doc.sel.Element?.innerText ?? "";
