@@ -1,11 +1,15 @@
 // Stand-in for DevExpress XtraVerticalGrid VGridControl (not served): a two-column DataGridView of row
-// captions and values; an edit by the user or by SetCellValue raises CellValueChanged.
+// captions and values; an edit by the user or by SetCellValue raises CellValueChanged; a button editor's
+// buttons raise its ButtonClick.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraVerticalGrid.Rows;
 
@@ -58,6 +62,7 @@ namespace DevExpress.XtraVerticalGrid
 				int i = base.Rows.Add(row.Properties.Caption, Display(row.Properties.Value));
 				DataGridViewRow r = base.Rows[i];
 				r.Tag = row;
+				r.Cells[1].Style.Padding = new Padding(0, 0, ButtonsOf(r).Sum(WidthOf), 0);
 				if (row is CategoryRow)
 				{
 					r.ReadOnly = true;
@@ -114,13 +119,60 @@ namespace DevExpress.XtraVerticalGrid
 		protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
 		{
 			base.OnCellDoubleClick(e);
-			BaseRow row = e.RowIndex < 0 ? null : base.Rows[e.RowIndex].Tag as BaseRow;
+			PickColor(e.RowIndex < 0 ? null : base.Rows[e.RowIndex].Tag as BaseRow);
+		}
+		void PickColor(BaseRow row)
+		{
 			if (row == null || row.Properties.ReadOnly || !(row.Properties.Value is Color || (row.Properties.RowEdit?.GetType().Name.Contains("Color") ?? false))) return;
 			using (ColorDialog d = new ColorDialog())
 			{
 				if (row.Properties.Value is Color c) d.Color = c;
 				if (d.ShowDialog(this) == DialogResult.OK) SetCellValue(row, FocusedRecord, d.Color);
 			}
+		}
+
+		// A row whose editor is a button editor shows its buttons, in their order, at the right of the
+		// value; a click on one raises the editor's ButtonClick (a colour row picks its colour first).
+		static List<EditorButton> ButtonsOf(DataGridViewRow r)
+		{
+			RepositoryItemButtonEdit p = (r.Tag as BaseRow)?.Properties.RowEdit as RepositoryItemButtonEdit;
+			if (p == null || p is RepositoryItemComboBox) return new List<EditorButton>();
+			List<EditorButton> list = p.Buttons.Count > 0 ? p.Buttons.ToList() : new List<EditorButton> { new EditorButton() };
+			for (int i = 0; i < list.Count; i++) list[i].Index = i;
+			list.Reverse();
+			return list.Where(b => b.Visible).ToList();
+		}
+		static int WidthOf(EditorButton b) { return b.Width > 0 ? b.Width : 18; }
+		protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+		{
+			base.OnCellPainting(e);
+			if (e.Handled || e.ColumnIndex != 1 || e.RowIndex < 0 || ButtonsOf(base.Rows[e.RowIndex]).Count == 0) return;
+			e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+			int x = e.CellBounds.Right - 1;
+			foreach (EditorButton b in ButtonsOf(base.Rows[e.RowIndex]))
+			{
+				x -= WidthOf(b);
+				Rectangle r = new Rectangle(x, e.CellBounds.Top, WidthOf(b), e.CellBounds.Height - 1);
+				ControlPaint.DrawButton(e.Graphics, r, b.Enabled ? ButtonState.Normal : ButtonState.Inactive);
+				TextRenderer.DrawText(e.Graphics, Edit.Glyph(b), Font, r, SystemColors.ControlText);
+				if (b.Image != null) e.Graphics.DrawImage(b.Image, r.X + (r.Width - b.Image.Width) / 2, r.Y + (r.Height - b.Image.Height) / 2);
+			}
+			e.Handled = true;
+		}
+		protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
+		{
+			base.OnCellMouseClick(e);
+			if (e.ColumnIndex != 1 || e.RowIndex < 0 || e.Button != MouseButtons.Left) return;
+			BaseRow row = base.Rows[e.RowIndex].Tag as BaseRow;
+			int x = GetCellDisplayRectangle(1, e.RowIndex, false).Width - 1;
+			foreach (EditorButton b in ButtonsOf(base.Rows[e.RowIndex]))
+				if (e.X >= (x -= WidthOf(b)))
+				{
+					if (!b.Enabled) return;
+					PickColor(row);
+					((RepositoryItemButtonEdit)row.Properties.RowEdit).RaiseButton(this, b);
+					return;
+				}
 		}
 	}
 
