@@ -286,9 +286,9 @@ namespace ZalriTro
 					FocusRow = gridView1.FocusedRowHandle;
 				string mergedHtml = HtmlMailMerge(sendHtml, FocusRow, fromEmail, 
 				                                  fromName, replyEmail, true);
-	        	// Opening a new document drops whatever the browser still holds before the merged
-	        	// HTML is assigned.
-	        	webBrowser1.Document.OpenNew(true);
+	        	// Opening a new document, when the browser has one, drops whatever it still holds
+	        	// before the merged HTML is assigned.
+	        	webBrowser1.Document?.OpenNew(true);
         		webBrowser1.DocumentText = mergedHtml; // merged htm
 				return;
 			}
