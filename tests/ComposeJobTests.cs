@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -260,6 +261,45 @@ namespace ZalriTro.Tests
 			AnswerInput("world", () => AnswerInput("reader", () => TestKit.OnNextDialog(d => d.Close())));
 			TestKit.Click(form, "iReplace");
 			Assert.Equal("<p class=\"world\">Hello reader, reader</p>", Editor(form).GetDocumentBodyHtml.Trim());
+			Close(form);
+		}
+
+		// Job 3: a spell check of the whole message (nothing selected) puts the chosen correction into the HTML.
+		[Fact]
+		public void SpellCheckOfTheWholeMessageCorrectsTheHtml()
+		{
+			var form = TestKit.Start();
+			string dic = Path.Combine(Path.GetDirectoryName(typeof(FrmMainMailEditor).Assembly.Location), "Dic", "en_US.");
+			TestKit.Field<DevExpress.XtraSpellChecker.SharedDictionaryStorage>(form, "sharedDictionaryStorage1").Dictionaries.Add(
+				new DevExpress.XtraSpellChecker.SpellCheckerOpenOfficeDictionary { Culture = new CultureInfo("en"), DictionaryPath = dic + "dic", GrammarPath = dic + "aff" });
+			TestKit.Field<DevExpress.XtraSpellChecker.SpellChecker>(form, "spellChecker1").Culture = new CultureInfo("en");
+			Editor(form).htmlEditor1.BodyHtml = "<p>Dear reciever, welcome.</p>";
+			TestKit.OnNextDialog(d =>
+			{
+				TestKit.OnNextDialog(done => done.Close());
+				d.Controls.OfType<TextBox>().First().Text = "receiver";
+				d.Controls.OfType<Button>().First(b => b.Text == "Change").PerformClick();
+			});
+			TestKit.Click(form, "iSpellCheckEmailMesage");
+			Assert.Equal("<p>Dear receiver, welcome.</p>", Editor(form).GetDocumentBodyHtml.Trim());
+			Close(form);
+		}
+
+		// Job 13: the HTML merge preview of a selected contact leaves the window open, with no web engine under it.
+		[Fact]
+		public void MergePreviewOfASelectedContactKeepsTheWindowOpen()
+		{
+			var form = TestKit.Start();
+			var contacts = TestKit.Field<System.Data.DataSet>(form, "dataSetQUARITIXContactListDB").Tables[0];
+			var row = contacts.NewRow();
+			row["Checked"] = true; row["Email"] = "ann@example.com"; row["FirstName"] = "Ann";
+			contacts.Rows.Add(row);
+			TestKit.Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").SelectRow(0);
+			Editor(form).htmlEditor1.BodyHtml = "<p>Dear <=FirstName></p>";
+			TestKit.Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControlEditor").SelectedTabPageIndex = 2;
+			Application.DoEvents();
+			Assert.True(form.Visible);
+			Assert.False(form.IsDisposed);
 			Close(form);
 		}
 	}
