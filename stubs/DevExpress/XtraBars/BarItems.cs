@@ -247,6 +247,18 @@ namespace DevExpress.XtraBars
 				EditValueChanged?.Invoke(this, EventArgs.Empty);
 			}
 		}
+		// The caption label beside the editor follows the caption, as the view's text does for the other items.
+		internal override void Apply(ToolStripItem v)
+		{
+			base.Apply(v);
+			if (!(v is ToolStripControlHost h && h.Control.Controls.OfType<Label>().FirstOrDefault() is Label l)) return;
+			int before = l.PreferredWidth;
+			l.Text = (v.Tag as BarItemLink)?.Caption ?? Caption;
+			h.Control.MinimumSize = Size.Empty;
+			h.Control.Width += l.PreferredWidth - before;
+			h.Control.MinimumSize = h.Control.Size;
+			h.Size = h.Control.Size;
+		}
 		static Control Editor(ToolStripItem v) => (v as ToolStripControlHost)?.Control.Controls.Cast<Control>().FirstOrDefault(c => !(c is Label));
 		internal override ToolStripItem NewView(BarItemLink link, bool menu)
 		{

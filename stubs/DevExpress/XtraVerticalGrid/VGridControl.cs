@@ -79,6 +79,7 @@ namespace DevExpress.XtraVerticalGrid
 			DataGridViewRow r = GridRowOf(row);
 			if (r == null) return;
 			showing = true;
+			r.Cells[0].Value = row.Properties.Caption;
 			r.Cells[1].Value = Display(row.Properties.Value);
 			showing = false;
 		}

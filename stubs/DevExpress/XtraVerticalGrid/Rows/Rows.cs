@@ -8,7 +8,8 @@ namespace DevExpress.XtraVerticalGrid.Rows
 	{
 		internal BaseRow Row;
 		object value;
-		public string Caption { get; set; }
+		string caption;
+		public string Caption { get { return caption; } set { caption = value; Row.Grid?.ShowValue(Row); } }
 		public int ImageIndex { get; set; } = -1;
 		public bool ReadOnly { get; set; }
 		public DevExpress.XtraEditors.Repository.RepositoryItem RowEdit { get; set; }
