@@ -1,9 +1,5 @@
 using System;
-using System.ComponentModel;
-using System.Globalization;
 using System.IO;
-using System.Threading;
-using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using EmailSender;
@@ -14,20 +10,6 @@ using Xunit;
 
 namespace ZalriTro.Tests
 {
-    // A form localized in English and French (CultureTestForm.resx, CultureTestForm.fr.resx).
-    public class CultureTestForm : Form
-    {
-        public readonly Label labelCaption = new Label { Name = "labelCaption" };
-
-        public CultureTestForm()
-        {
-            Controls.Add(labelCaption);
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(CultureTestForm));
-            resources.ApplyResources(this, "$this");
-            resources.ApplyResources(labelCaption, "labelCaption");
-        }
-    }
-
     public class StartupTests
     {
         [Fact]
@@ -71,31 +53,6 @@ namespace ZalriTro.Tests
             Assert.Equal(ENUMAppEditions_MassMailingNews.Free, ENUMAppEditions_MassMailingNews.FreeVersion);
             using (dlgTransferingLicense dlg = new dlgTransferingLicense("id", "", "", ""))
                 Assert.Contains("refused", dlg.ErrorMessage);
-        }
-
-        [Fact]
-        public void CultureSwitchChangesCaptions()
-        {
-            CultureInfo before = Thread.CurrentThread.CurrentUICulture;
-            try
-            {
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
-                using (CultureTestForm form = new CultureTestForm())
-                {
-                    Assert.Equal("Language", form.labelCaption.Text);
-                    UICultureChanger.UICultureChanger changer = new UICultureChanger.UICultureChanger();
-                    changer.AddForm(form);
-                    changer.ApplyCulture(new CultureInfo("fr"));
-                    Assert.Equal("Paramètres", form.Text);
-                    Assert.Equal("Langue", form.labelCaption.Text);
-                    changer.ApplyCulture(new CultureInfo("en"));
-                    Assert.Equal("Settings", form.Text);
-                }
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentUICulture = before;
-            }
         }
     }
 }

@@ -125,14 +125,20 @@ namespace ZalriTro.Tests
             var form = TestKit.Start();
             try
             {
+                ToolStripItem fileMenu = All<MenuStrip>(form).First().Items[0];
+                Control recipientsTab = TestKit.Field<Control>(form, "xtraTabPageRecipients");
                 TestKit.Click(form, "iViewLanguage_French");
                 Assert.Equal("fr", Thread.CurrentThread.CurrentUICulture.Name);
                 Assert.False(TestKit.Field<DevExpress.XtraBars.BarCheckItem>(form, "iViewLanguage_English").Checked);
                 Assert.Contains("<_programUILanguage>fr</_programUILanguage>", File.ReadAllText(SettingsPath));
+                Assert.Equal("&Fichier", fileMenu.Text);
+                Assert.Equal("Destinataires", recipientsTab.Text);
                 TestKit.Click(form, "iViewLanguage_Spanish");
                 Assert.Contains("<_programUILanguage>es</_programUILanguage>", File.ReadAllText(SettingsPath));
                 TestKit.Click(form, "iViewLanguage_English");
                 Assert.Equal("en", Thread.CurrentThread.CurrentUICulture.Name);
+                Assert.Equal("&File", fileMenu.Text);
+                Assert.Equal("Recipients", recipientsTab.Text);
             }
             finally { Thread.CurrentThread.CurrentUICulture = before; }
             foreach (string item in new[] { "iSecurityLevel", "iUserManager" })

@@ -18,6 +18,13 @@ namespace ZalriTro
                 MessageBox.Show(Properties.Resources.AppISRunning, Properties.Resources.AppISRunningtitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            // The saved language is the UI culture that the window's resources and LoadSettings read; an unreadable file is left to LoadSettings.
+            try
+            {
+                using (var reader = new System.IO.StreamReader(Application.CommonAppDataPath + Properties.Settings.Default.AppSettingsFileName))
+                    System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(((EmailSender.ClassSettings)new System.Xml.Serialization.XmlSerializer(typeof(EmailSender.ClassSettings)).Deserialize(reader))._programUILanguage);
+            }
+            catch (Exception) { }
             ZalriTro.SplashScreen.AutoSplashScreen.ShowSplashScreen();
             bool task = args.Length > 1 && args[0] == "/task";
             string html = task && args.Length > 2 ? args[2] : "";

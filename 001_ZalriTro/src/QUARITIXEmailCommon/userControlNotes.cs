@@ -1,9 +1,11 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using static QUARITIXEmailCommon.DialogKit;
 
@@ -26,16 +28,17 @@ namespace QUARITIXEmailCommon
             notes.Columns.Add("NoteDate", typeof(DateTime));
             notes.Columns.Add("Subject", typeof(string));
             notes.Columns.Add("Note", typeof(string));
-            groupControl1 = new GroupControl { Name = "groupControl1", Text = "Note", Dock = DockStyle.Bottom, Height = 150 };
-            txtSubject = Field(groupControl1, "Subject", new TextBox { Name = "txtSubject" }, 10, 20, 400, 70);
+            groupControl1 = new GroupControl { Name = "groupControl1", Dock = DockStyle.Bottom, Height = 150 };
+            Add(groupControl1, new Label { Name = "labelSubject", TextAlign = System.Drawing.ContentAlignment.MiddleLeft }, 10, 20, 70, 21);
+            txtSubject = Add(groupControl1, new TextBox { Name = "txtSubject" }, 80, 20, 400);
             txtNote = Add(groupControl1, new TextBox { Name = "txtNote", Multiline = true, ScrollBars = ScrollBars.Vertical }, 80, 46, 400, 70);
-            Add(groupControl1, new Button { Name = "btnAddNote", Text = "Add" }, 490, 20, 80).Click += (s, e) =>
+            Add(groupControl1, new Button { Name = "btnAddNote" }, 490, 20, 80).Click += (s, e) =>
             {
                 notes.Rows.Add(DateTime.Now, txtSubject.Text, txtNote.Text);
                 txtSubject.Text = txtNote.Text = "";
                 noteModified = true;
             };
-            Add(groupControl1, new Button { Name = "btnDeleteNote", Text = "Delete" }, 490, 50, 80).Click += (s, e) =>
+            Add(groupControl1, new Button { Name = "btnDeleteNote" }, 490, 50, 80).Click += (s, e) =>
             {
                 gridViewNotes.DeleteSelectedRows();
                 notes.AcceptChanges();
@@ -47,6 +50,11 @@ namespace QUARITIXEmailCommon
             gridControlNotes.DataSource = notes;
             Controls.Add(gridControlNotes);
             Controls.Add(groupControl1);
+            // The texts come from userControlNotes.resx under the UI culture, by the names that ApplyUISelectedLanguage uses.
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(userControlNotes));
+            resources.ApplyResources(groupControl1, groupControl1.Name);
+            foreach (Control c in groupControl1.Controls) resources.ApplyResources(c, c.Name);
+            foreach (GridColumn c in gridViewNotes.Columns) resources.ApplyResources(c, c.Name);
         }
 
         public void LoadNotes()
