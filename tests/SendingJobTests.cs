@@ -165,6 +165,8 @@ namespace ZalriTro.Tests
 				AnswerMessageBoxes();
 				TestKit.Click(form, "menuSend_StarOrContinue");
 				TestKit.Until(() => Log(form).Contains(Text("RecipientStatusSendCompleted")) && Log(form).Contains("bob@example.org") && Contacts(form).Rows.Cast<DataRow>().All(r => !(bool)r["Checked"]), 60000);
+				TestKit.Until(() => Status(form, "bob@example.org") == Text("SendJobCompleted"));
+				Assert.All(Contacts(form).Rows.Cast<DataRow>(), r => Assert.Contains("completed", r["Status"].ToString()));
 				Assert.Equal(2, smtp.Messages.Count);
 				string ann = smtp.Messages.Single(m => m.Contains("To: ann@example.com")), bob = smtp.Messages.Single(m => m.Contains("To: bob@example.org"));
 				Assert.Contains("Subject: Hi Ann", ann);

@@ -25,7 +25,7 @@ namespace QUARITIXEmailCommon.Datasets
             new object[] { "Email", typeof(string), 250 }, new object[] { "Title", typeof(string), 50 },
             new object[] { "FullName", typeof(string), 250 }, new object[] { "JobTitle", typeof(string), 50 },
             new object[] { "Company", typeof(string), 250 }, new object[] { "Memo", typeof(string), 4000 },
-            new object[] { "Status", typeof(string), 250 }, new object[] { "Carrier", typeof(string), 250 },
+            new object[] { "Status", typeof(string), 4000 }, new object[] { "Carrier", typeof(string), 250 },
             new object[] { "FirstName", typeof(string), 250 }, new object[] { "LastName", typeof(string), 250 },
             new object[] { "NickName", typeof(string), 250 }, new object[] { "GroupClassification", typeof(string), 4000 },
             new object[] { "HomePhone", typeof(string), 50 }, new object[] { "WorkPhone", typeof(string), 50 },
