@@ -223,14 +223,41 @@ namespace ZalriTro.Tests
 			}
 		}
 
+		static IEnumerable<T> All<T>(Control root) where T : Control =>
+			root.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c)));
+
+		// Types a value into the dialog's field grid row of that name, on its tab, as the user does.
+		static void Edit(Form dialog, string name, string value)
+		{
+			DataGridView grid = All<DataGridView>(dialog).First(g => g.Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells[0].Value == name));
+			if (grid.Parent is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+			grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == name).Cells[1];
+			grid.BeginEdit(true);
+			grid.EditingControl.Text = value;
+			grid.EndEdit();
+		}
+
 		[Fact]
-		public void PickUpFolderSendingWritesOneMergedMessagePerContact()
+		public void PickUpFolderAddedInTheOptionsGetsOneMergedMessagePerContact()
 		{
 			string folder = Path.Combine(Path.GetTempPath(), "sendingjob-pickup");
 			if (Directory.Exists(folder)) Directory.Delete(folder, true);
 			Directory.CreateDirectory(folder);
-			UseSettings(s => { s._ifSMTP = false; s._ifSendPickUpRepository = true; s.PickUpFolders = new[] { new PickUpFolder { FolderPath = folder, HostID = 1 } }; });
 			var form = StartWithContacts("ann@example.com;Ann;Acme", "bob@example.org;Bob;Bobco");
+			TestKit.OnNextDialog(options =>
+			{
+				Edit(options, "_ifSMTP", "False");
+				Edit(options, "_ifSendPickUpRepository", "True");
+				TestKit.OnNextDialog(folders =>
+				{
+					All<Button>(folders).First(b => b.Text == "Add").PerformClick();
+					Edit(folders, "FolderPath", folder);
+					folders.DialogResult = DialogResult.OK;
+				});
+				All<Button>(options).First(b => b.Text == "Pick-up folders...").PerformClick();
+				options.DialogResult = DialogResult.OK;
+			});
+			TestKit.Click(form, "menuView_Options");
 			AnswerMessageBoxes();
 			TestKit.Click(form, "menuSend_StarOrContinue");
 			TestKit.Until(() => Directory.GetFiles(folder, "*.eml").Length == 2, 60000);

@@ -33,6 +33,12 @@ namespace EmailSender
                     servers.Click += (s, e) => EditServers();
                     page.Controls.Add(servers);
                 }
+                if (tab == ENUMOptionstabToView.ENUMOptions_SendMethodTab)
+                {
+                    var folders = new Button { Text = "Pick-up folders...", Dock = DockStyle.Top };
+                    folders.Click += (s, e) => EditPickUpFolders();
+                    page.Controls.Add(folders);
+                }
                 if (tab == ENUMOptionstabToView.SubscribeSite) PasswordBox(page, "Mailbox password:", v => settings._optInPassword = v);
                 if (tab == ENUMOptionstabToView.SchedulingTasks) PasswordBox(page, "Tracking account password:", v => settings.EmailTrackingPassword = v);
                 tabs.TabPages.Add(page);
@@ -80,6 +86,12 @@ namespace EmailSender
             settings._maxThreads = (int)frm.numericUpDownMaxThread.Value;
             settings.SMTPClearServers();
             foreach (SMTPServer s in frm.m_smtpServers) settings.AddSMTPServer(s);
+        }
+
+        void EditPickUpFolders()
+        {
+            var frm = new SMTPSettings { mySetting = settings, m_pickUpFolders = new System.Collections.Generic.List<PickUpFolder>(settings.PickUpFolders) };
+            if (frm.ShowDialog(this) == DialogResult.OK) settings.PickUpFolders = frm.m_pickUpFolders.ToArray();
         }
 
         ClassSettings Read()
