@@ -9,10 +9,9 @@ namespace EmailSender
         public dlgAdvanceSendOptions(bool activateTheAdvanceSendingFeature, QUARITIXEmailCommon.ENUMAppName appName)
         {
             Text = "Advanced sending options";
-            Width = 640; Height = 520;
+            Width = 420; Height = 130;
             StartPosition = FormStartPosition.CenterParent;
             activate.Checked = activateTheAdvanceSendingFeature;
-            Controls.Add(new ZalriTro.userControlAdvanceSendingController { Dock = DockStyle.Fill });
             Controls.Add(activate);
             Controls.Add(SMTPSettings.Buttons(this));
         }

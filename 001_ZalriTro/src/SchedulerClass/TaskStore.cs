@@ -24,12 +24,12 @@ namespace SchedulerClass
             return ds;
         }
 
-        public static DataRow AddTask(DataSet ds, string name, DateTime when, string fileName)
+        public static DataRow AddTask(DataSet ds, string name, DateTime when, string fileName, int sendOption = 0, string ranges = "")
         {
             DataTable table = ds.Tables[TableName];
             int id = 0;
             foreach (DataRow r in table.Rows) id = Math.Max(id, Convert.ToInt32(r["TaskID"]));
-            return table.Rows.Add(id + 1, name, true, when.ToString("s"), fileName, 0, "", "");
+            return table.Rows.Add(id + 1, name, true, when.ToString("s"), fileName, sendOption, ranges, "");
         }
 
         public static void Save(DataSet ds, string path)
