@@ -26,7 +26,6 @@ namespace LumiSoft.Net.POP3.Client
 
 		public void Connect(string host, int port, bool ssl)
 		{
-			client.ServerCertificateValidationCallback = (s, c, h, e) => true;
 			client.Connect(host, port, ssl ? MailKit.Security.SecureSocketOptions.SslOnConnect : MailKit.Security.SecureSocketOptions.StartTlsWhenAvailable);
 		}
 		public void Authenticate(string userName, string password, bool tryApop)

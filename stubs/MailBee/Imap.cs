@@ -51,7 +51,6 @@ namespace MailBee.ImapMail
 
 		public bool Connect(string serverName, int port) => Run(() =>
 		{
-			Security.Ssl.Prepare(client);
 			client.Timeout = Timeout;
 			var ssl = SslMode == Security.SslStartupMode.Manual ? MailKit.Security.SecureSocketOptions.Auto : Security.Ssl.Options(SslMode);
 			client.Connect(serverName, port, ssl, cancel.Token);

@@ -121,11 +121,6 @@ namespace MailBee.Security
 				default: return System.Security.Authentication.SslProtocols.None;
 			}
 		}
-		// Like the stood-in library by default, the server certificate is not checked.
-		internal static void Prepare(MailKit.MailService client)
-		{
-			client.ServerCertificateValidationCallback = (s, c, h, e) => true;
-		}
 		// Picks the SASL mechanisms the AuthMethods flags allow, as MailKit names them.
 		internal static void Limit(MailKit.MailService client, AuthenticationMethods methods, AuthenticationOptions options)
 		{

@@ -321,7 +321,6 @@ namespace MailBee.SmtpMail
 		{
 			var log = new ProtocolLog(Log, Entry);
 			var c = new Client(log) { Owner = this };
-			Security.Ssl.Prepare(c);
 			if (server != null)
 			{
 				c.Timeout = server.Timeout > 0 ? server.Timeout : 180000;
