@@ -395,7 +395,7 @@ namespace ZalriTro
                     Cursor.Current = Cursors.Default;
 
                     // The count is read after the deletion, so it shows the rows that remain.
-                    this.iStatusBarTotal.Caption = StringResource.TotalRecipients + " " + this.gridView1.RowCount.ToString();
+                    this.iStatusBarTotal.Caption = string.Format(StringResource.TotalRecipients, this.gridView1.RowCount);
                 }
             }
         }
@@ -542,7 +542,7 @@ namespace ZalriTro
             LoadSettings();
             // Updates the total from the grid after any additions, including when the limit
             // blocked the add.
-            this.iStatusBarTotal.Caption = StringResource.TotalRecipients + " " + this.gridView1.RowCount.ToString();
+            this.iStatusBarTotal.Caption = string.Format(StringResource.TotalRecipients, this.gridView1.RowCount);
             Cursor.Current = Cursors.Default;
             return result;
         }

@@ -317,7 +317,7 @@ namespace ZalriTro
 
             ActivateAfterImport();
             Cursor.Current = Cursors.Default;
-            iStatusBarTotal.Caption = StringResource.TotalRecipients + " " + gridView1.RowCount.ToString();
+            iStatusBarTotal.Caption = string.Format(StringResource.TotalRecipients, gridView1.RowCount);
             iImportCancel.Visibility = BarItemVisibility.Never;
             // The keys are no longer needed once the user has answered, so they are released here.
             _ht.Clear();
@@ -669,14 +669,14 @@ namespace ZalriTro
                                 break;
                         }
                     }
-                    MessageBox.Show((ImportCounter + 1) + " " + StringResource.ImportedRecordCount, mOldFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(string.Format(StringResource.ImportedRecordCount, ImportCounter + 1), mOldFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                iStatusBarStatus.Caption = (ImportCounter + 1) + " " + StringResource.ImportedRecordCount + "  ";
+                iStatusBarStatus.Caption = string.Format(StringResource.ImportedRecordCount, ImportCounter + 1) + "  ";
                 iStatusBarStatus.Caption = StringResource.Ready;
                 //Update the Caption for the Grid
                 iStatusBarTotal.Caption = StringResource.Total + " " + gridView1.RowCount.ToString();

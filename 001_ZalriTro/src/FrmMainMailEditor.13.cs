@@ -113,7 +113,7 @@ namespace ZalriTro
                     // is not interrupted by a modal dialog. The status bar is still updated.
                     if (!unsubscriotionJobInProgress)
                     {
-                        MessageBox.Show(System.Convert.ToString(numberExported) + " " + (string)StringResource.ExportedRecords, mOldFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(string.Format(StringResource.ExportedRecords, numberExported), mOldFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
                 catch (Exception eee)
@@ -121,7 +121,7 @@ namespace ZalriTro
                     Cursor.Current = Cursors.Default;
                     MessageBox.Show(eee.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                iStatusBarStatus.Caption = System.Convert.ToString(numberExported) + " " + StringResource.ExportedRecords + "  ";
+                iStatusBarStatus.Caption = string.Format(StringResource.ExportedRecords, numberExported) + "  ";
                 iStatusBarTotal.Caption = StringResource.Total + " " + gridView1.RowCount.ToString();
                 // The pending-job counter drops only when the save dialog was confirmed.
                 // Cancelling the dialog leaves it unchanged.

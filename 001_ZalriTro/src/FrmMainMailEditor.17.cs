@@ -743,7 +743,7 @@ namespace ZalriTro
                     menuView_Log.Enabled = true;
                     menuRecipients_ContactProperties1.Enabled = true;
 
-                    iStatusBarTotal.Caption = StringResource.TotalRecipients + " " + gridView1.RowCount;
+                    iStatusBarTotal.Caption = string.Format(StringResource.TotalRecipients, gridView1.RowCount);
                     break;
                 case 3:
                     //attachement

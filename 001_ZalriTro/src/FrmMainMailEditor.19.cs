@@ -637,7 +637,7 @@ namespace ZalriTro
                 iStatusBarPressbar.EditValue = 0;
                 iStatusBarPressbar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                 iProgressbarMarquee.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-                iStatusBarTotal.Caption = StringResource.TotalRecipients + " " + gridView1.RowCount.ToString();
+                iStatusBarTotal.Caption = string.Format(StringResource.TotalRecipients, gridView1.RowCount);
               
                 ActivateAfterImport();
               

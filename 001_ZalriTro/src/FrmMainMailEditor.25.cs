@@ -102,7 +102,7 @@ namespace ZalriTro
                 Cursor.Current = Cursors.WaitCursor;
                 gridView1.DeleteSelectedRows();
                 #region Show Message
-                iStatusBarTotal.Caption = StringResource.TotalRecipients + " " + gridView1.RowCount.ToString();
+                iStatusBarTotal.Caption = string.Format(StringResource.TotalRecipients, gridView1.RowCount);
                 IfDirty = true;
                 #endregion
                 Cursor.Current = Cursors.Default;

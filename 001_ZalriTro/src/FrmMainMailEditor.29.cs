@@ -532,7 +532,7 @@ namespace ZalriTro
         {
             try
             {
-                errorMessageWhileSending = string.Format(ZalriTro.Properties.Resources.SendingErrorMessageCode, e.Reason.ErrorCode) + "\r\n" + string.Format(Resources.SendingErrorMessage, e.Reason.Message) + "\r\n" + string.Format(Resources.SendingErrorMessage, e.Reason.HelpLink);
+                errorMessageWhileSending = string.Format(ZalriTro.Properties.Resources.SendingErrorMessageCode, e.Reason.ErrorCode) + "\r\n" + string.Format(Resources.SendingErrorMessage, e.Reason.Message) + "\r\n" + string.Format(Resources.SendingErrorMessageHelpLink, e.Reason.HelpLink);
                 runningJob = runningJob - 1;
                 string[] theJobTags = e.Tag.ToString().Split(';');
                 int intJobID = int.Parse(theJobTags[1].ToString());

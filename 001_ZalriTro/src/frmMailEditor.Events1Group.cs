@@ -286,11 +286,10 @@ namespace ZalriTro
                
                 
                     // Only the latest error is kept, because each error overwrites the previous
-                    // message. The help link is formatted with the same resource as the message
-                    // text.
+                    // message.
                     this.errorMessageWhileSending = string.Format(ZalriTro.Properties.Resources.SendingErrorMessageCode, e.Reason.ErrorCode) + "\r\n" 
                         + string.Format(ZalriTro.Properties.Resources.SendingErrorMessage, e.Reason.Message)+"\r\n"
-                        + string.Format(ZalriTro.Properties.Resources.SendingErrorMessage, e.Reason.HelpLink);    
+                        + string.Format(ZalriTro.Properties.Resources.SendingErrorMessageHelpLink, e.Reason.HelpLink);    
                     
                 
             }
