@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 using System.Windows.Forms;
 
 namespace QUARITIXImageLibrary
@@ -40,8 +41,10 @@ namespace QUARITIXImageLibrary
                 var dlg = new SaveFileDialog { Filter = "PNG|*.png|JPEG|*.jpg|GIF|*.gif|BMP|*.bmp" };
                 if (dlg.ShowDialog(this) != DialogResult.OK) return;
                 var area = new Rectangle((int)values[0].Value, (int)values[1].Value, (int)values[2].Value, (int)values[3].Value);
+                string ext = System.IO.Path.GetExtension(dlg.FileName).ToLowerInvariant();
+                ImageFormat format = ext == ".jpg" || ext == ".jpeg" ? ImageFormat.Jpeg : ext == ".gif" ? ImageFormat.Gif : ext == ".bmp" ? ImageFormat.Bmp : ImageFormat.Png;
                 using (Bitmap result = Crop(picture.Image, area, new Size((int)values[4].Value, (int)values[5].Value)))
-                    result.Save(dlg.FileName);
+                    result.Save(dlg.FileName, format);
             };
             Controls.Add(picture);
             Controls.Add(bar);
