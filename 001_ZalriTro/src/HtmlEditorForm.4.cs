@@ -1,7 +1,8 @@
 using System.ComponentModel;
 using System.Text;
 using DevExpress.XtraBars;
-using HtmlEditor = TA.HtmlEditor; using TA.Core;
+using HtmlEditor = TA.HtmlEditor;
+using TA.Core;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
