@@ -11,19 +11,6 @@ public class EditorTests
 	static string Temp(string name) => Path.Combine(Path.GetTempPath(), "editortests-" + name + ".html");
 
 	[Fact]
-	public void FileWithCharsetComesBackTheSame()
-	{
-		var path = Temp("latin1");
-		File.WriteAllText(path, Page, Encoding.GetEncoding("iso-8859-1"));
-		var ed = new HtmlEditor();
-		ed.LoadUrl(path);
-		Assert.Equal("iso-8859-1", ed.charset);
-		Assert.Equal("Caf\u00e9", ed.HtmlDocument2.title);
-		Assert.Equal(Page, ed.GetDocumentSource(true));
-		Assert.Equal(path, ed.SavedHtmlFilePath);
-	}
-
-	[Fact]
 	public void BodySetAndRead()
 	{
 		var ed = new HtmlEditor();
@@ -41,6 +28,7 @@ public class EditorTests
 		ed.Save(null, false);
 		var again = new HtmlEditor();
 		again.LoadUrl(ed.SavedHtmlFilePath);
+		Assert.Equal("iso-8859-1", again.charset);
 		Assert.Equal(ed.GetDocumentSource(true), again.GetDocumentSource(true));
 		Assert.Contains("Cr\u00e8me", File.ReadAllText(ed.SavedHtmlFilePath, Encoding.GetEncoding("iso-8859-1")));
 	}

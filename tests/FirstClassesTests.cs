@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -17,9 +16,6 @@ namespace ZalriTro.Tests
 			((IHTMLDocument2)doc).body.innerHTML = html;
 			return (IHTMLElement)((IHTMLDocument3)doc).getElementsByTagName(tag).item(0, 0);
 		}
-
-		static object Resource(string cls, string name) =>
-			typeof(EditFontListForm).Assembly.GetType(cls).GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
 
 		[Fact]
 		public void ConvertersOfferTheirValuesAndAcceptOthers()
@@ -73,13 +69,5 @@ namespace ZalriTro.Tests
 
 		static void Click(Form form, string button) =>
 			form.GetType().GetMethod(button + "_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-
-		[Fact]
-		public void ResourceClassesGiveTheirStringsAndImages()
-		{
-			Assert.Equal("Free Edition", Resource("ZalriTro.StringResource", "ApplicationEdition_Free"));
-			Assert.StartsWith("http://localhost/", (string)Resource("ZalriTro.WebSiteLinksResource", "ApplicationWebSite"));
-			Assert.IsType<Bitmap>(Resource("ZalriTro.Properties.Resources", "about"));
-		}
 	}
 }

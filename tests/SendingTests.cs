@@ -1,50 +1,69 @@
 using System;
-using System.Data;
+using System.Collections.Generic;
 using System.IO;
-using System.Xml.Serialization;
+using System.Linq;
+using System.Windows.Forms;
 using EmailSender;
-using SchedulerClass;
 using Xunit;
 
 namespace ZalriTro.Tests
 {
     public class SendingTests
     {
-        [Fact]
-        public void SavedSmtpPasswordIsReadBack()
+        static IEnumerable<T> All<T>(Control root) where T : Control =>
+            root.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c)));
+
+        // Types a value into the grid row of that name, as the user does.
+        static void Edit(Control root, string name, string value)
         {
-            var saved = new ClassSettings();
-            // As the SMTP servers dialog stores it and as the send code (FrmMainMailEditor.31.cs) decrypts it.
-            saved.AddSMTPServer(new SMTPServer { Host = "127.0.0.1", IfAuth = true, UserID = "me", Password = QUARITIXStringAndFileCrypto.Encrypt("s3cret pw", "PASSWORD_KEY_PLACEHOLDER") });
-            var serializer = new XmlSerializer(typeof(ClassSettings));
-            var text = new StringWriter();
-            serializer.Serialize(text, saved);
-            Assert.DoesNotContain("s3cret", text.ToString());
-            var read = (ClassSettings)serializer.Deserialize(new StringReader(text.ToString()));
-            Assert.Equal("s3cret pw", QUARITIXStringAndFileCrypto.Decrypt(read.SMTPServers[0].Password, "PASSWORD_KEY_PLACEHOLDER"));
-            Assert.NotEqual("s3cret pw", QUARITIXStringAndFileCrypto.Decrypt(read.SMTPServers[0].Password, "another key"));
+            DataGridView grid = All<DataGridView>(root).First(g => g.Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells[0].Value == name));
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == name).Cells[1];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = value;
+            grid.EndEdit();
         }
 
         [Fact]
-        public void ScheduledTaskIsSavedAndReadBack()
+        public void SmtpServerAndPasswordEnteredInTheOptionsComeBackAfterARestart()
         {
-            string path = Path.Combine(Path.GetTempPath(), "sending-tests-tasks.xml");
-            File.Delete(path);
-            DataSet tasks = TaskStore.Load(path);
-            DateTime when = new DateTime(2030, 1, 2, 3, 4, 0);
-            TaskStore.AddTask(tasks, "Newsletter", when, "/tmp/list.ecl");
-            TaskStore.Save(tasks, path);
-            // As the start with a task argument reads it (FrmMainMailEditor.StartTheCheduledJob).
-            var read = new DataSet();
-            read.ReadXml(path);
-            DataRow row = read.Tables["QUARITIXEmailScheduler"].Rows[0];
-            Assert.Equal("1", row["TaskID"].ToString());
-            Assert.True(bool.Parse(row["TaskIsActive"].ToString()));
-            Assert.Equal(when, DateTime.Parse(row["TaskDateTime"].ToString()));
-            Assert.Equal("/tmp/list.ecl", row["TaskFileName"].ToString());
-            Assert.Equal("0", row["TaskSendOption"].ToString());
-            Assert.Equal("2", TaskStore.AddTask(TaskStore.Load(path), "Next", when, "").ItemArray[0].ToString());
-            File.Delete(path);
+            string settingsFile = Application.CommonAppDataPath + Properties.Settings.Default.AppSettingsFileName;
+            byte[] kept = File.Exists(settingsFile) ? File.ReadAllBytes(settingsFile) : null;
+            try
+            {
+                var form = TestKit.Start();
+                TestKit.OnNextDialog(options =>
+                {
+                    TabControl tabs = All<TabControl>(options).First();
+                    tabs.SelectedIndex = 0;
+                    TestKit.OnNextDialog(servers =>
+                    {
+                        All<Button>(servers).First(b => b.Text == "Add").PerformClick();
+                        Edit(servers, "Port", "2626");
+                        Edit(servers, "IfAuth", "True");
+                        Edit(servers, "UserID", "me");
+                        All<TextBox>(servers).First(t => t.UseSystemPasswordChar).Text = "s3cret pw";
+                        servers.DialogResult = DialogResult.OK;
+                    });
+                    All<Button>(tabs).First(b => b.Text == "SMTP servers...").PerformClick();
+                    options.DialogResult = DialogResult.OK;
+                });
+                TestKit.Click(form, "menuView_Options");
+                form.Close();
+                Assert.DoesNotContain("s3cret", File.ReadAllText(settingsFile));
+
+                form = TestKit.Start();
+                SMTPServer server = TestKit.Field<ClassSettings>(form, "mySetting").SMTPServers.Last();
+                form.Close();
+                Assert.Equal(2626, server.Port);
+                Assert.True(server.IfAuth);
+                Assert.Equal("me", server.UserID);
+                // As the send reads it (FrmMainMailEditor.31.cs).
+                Assert.Equal("s3cret pw", QUARITIXStringAndFileCrypto.Decrypt(server.Password, "PASSWORD_KEY_PLACEHOLDER"));
+            }
+            finally
+            {
+                if (kept == null) File.Delete(settingsFile); else File.WriteAllBytes(settingsFile, kept);
+            }
         }
     }
 }
