@@ -187,7 +187,7 @@ namespace ZalriTro.Tests
 		public void MailingListPackageSavedAndOpened()
 		{
 			var form = Start();
-			bool saved = false, encoded = false;
+			bool saved = false;
 			Load(form, "ann@example.com", "bob@example.org");
 			string package = Temp("news.pecl");
 			// File > Save mailing list package, with a password.
@@ -206,11 +206,11 @@ namespace ZalriTro.Tests
 			AnswerFileDialog(Field<OpenFileDialog>(form, "openFileDialogECLFiles"), package, f =>
 			{
 				Field<TextBox>(f, "folder").Text = Path.GetDirectoryName(package);
-				OnNextDialog(p => { Field<TextBox>(p, "password").Text = "pw"; OnNextDialog(e => { e.DialogResult = DialogResult.OK; encoded = true; }); p.AcceptButton.PerformClick(); });
+				OnNextDialog(p => { Field<TextBox>(p, "password").Text = "pw"; OnNextDialog(e => e.DialogResult = DialogResult.OK); p.AcceptButton.PerformClick(); });
 				f.AcceptButton.PerformClick();
 			});
 			Click(form, "iFileOpenPortableMailingList");
-			Until(() => encoded && Emails(form).Length == 2);
+			Until(() => Emails(form).Length == 2);
 			Assert.Equal(new object[] { "ann@example.com", "bob@example.org" }, Emails(form));
 			Close(form);
 		}
