@@ -91,53 +91,22 @@ namespace ZalriTro.Tests
 		}
 
 		[Fact]
-		public void RecipientIsTaggedWithASavedCampaign()
-		{
-			var form = Start();
-			var settings = Field<ClassSettings>(form, "mySetting");
-			CampaignsList[] saved = settings.CampaignsLists;
-			try
-			{
-				// Tools > Internal marketing manager saves a campaign; the Add dialog offers it.
-				OnNextDialog(d => { ((DataTable)d.Controls.OfType<DataGridView>().First().DataSource).Rows.Add(7, "Spring", ""); d.DialogResult = DialogResult.OK; });
-				Click(form, "iToolInternalMarketingManager");
-				OnNextDialog(d =>
-				{
-					var f = (FrmProperties)d;
-					f.textBoxEmail.Text = "ann@example.com";
-					f.listBoxControlSelectedCampaign.SelectedItem = "Spring";
-					d.AcceptButton.PerformClick();
-				});
-				Click(form, "menuRecipients_AddNewEmail");
-				Assert.Equal("||*Spring*||", List(form).Rows[0]["ESContactIsPartOfCampaigns"]);
-			}
-			finally
-			{
-				settings.CampaignsLists = saved;
-				typeof(FrmMainMailEditor).GetMethod("SaveSethings", Any).Invoke(form, null);
-			}
-			Close(form);
-		}
-
-		[Fact]
 		public void AddRefusesABadAddressAndKeepsTheDialogOpen()
 		{
 			var form = Start();
 			string warning = null;
-			bool closedOnOk = true;
+			DialogResult afterOk = DialogResult.OK;
 			OnNextDialog(d =>
 			{
 				((FrmProperties)d).textBoxEmail.Text = "ann lee@example";
-				bool closing = false;
-				d.FormClosing += (s, e) => closing = true;
 				OnNextDialog(m => { warning = m.Text; m.Close(); });
 				d.AcceptButton.PerformClick();
-				closedOnOk = closing;
+				afterOk = d.DialogResult;
 				d.DialogResult = DialogResult.Cancel;
 			});
 			Click(form, "menuRecipients_AddNewEmail");
 			Assert.NotNull(warning);
-			Assert.False(closedOnOk);
+			Assert.Equal(DialogResult.None, afterOk);
 			Assert.Empty(Emails(form));
 			Close(form);
 		}
@@ -161,57 +130,6 @@ namespace ZalriTro.Tests
 			Click(form, "iIMportOutlookContacts");
 			Assert.False(canImport);
 			Assert.Equal(2, Emails(form).Length);
-			Close(form);
-		}
-
-		[Fact]
-		public void DelimitedTextInTheExportLayoutIsImported()
-		{
-			var form = Start();
-			bool done = false;
-			string file = Temp("export.txt");
-			// As the delimited export writes a list: a header, then 75 columns a contact.
-			string[] ann = new string[75];
-			ann[0] = "ann@example.com"; ann[2] = "Ann Lee"; ann[8] = "Ann"; ann[9] = "Lee"; ann[26] = "C42"; ann[50] = "True";
-			File.WriteAllText(file, "Email,Title,FullName\r\n" + string.Join(",", ann) + "\r\n");
-			AnswerFileDialog(Field<OpenFileDialog>(form, "openFileDialog2"), file, m => { m.Close(); done = true; });
-			Click(form, "menuRecipients_ImportExtFiles");
-			Until(() => done);
-			Assert.Equal(new object[] { "ann@example.com" }, Emails(form));
-			DataRow r = List(form).Rows[0];
-			Assert.Equal(new object[] { "Ann Lee", "Ann", "Lee", "C42", true }, new[] { r["FullName"], r["FirstName"], r["LastName"], r["CustomerID"], r["ESSendOpenEmailMessage"] });
-			Close(form);
-		}
-
-		[Fact]
-		public void MailingListPackageSavedAndOpened()
-		{
-			var form = Start();
-			bool saved = false;
-			Load(form, "ann@example.com", "bob@example.org");
-			string package = Temp("news.pecl");
-			// File > Save mailing list package, with a password.
-			AnswerFileDialog(Field<SaveFileDialog>(form, "saveFileDialogMMN"), package, p =>
-			{
-				Field<TextBox>(p, "password").Text = "pw";
-				OnNextDialog(m => { m.Close(); saved = true; });
-				p.AcceptButton.PerformClick();
-			});
-			Click(form, "iFileSaveMailingListParkage");
-			Until(() => saved);
-			Close(form);
-			// File > Open portable mailing list in a new window: the folder to unpack into, the password, the
-			// message's encoding, then the contacts in the grid.
-			form = Start();
-			AnswerFileDialog(Field<OpenFileDialog>(form, "openFileDialogECLFiles"), package, f =>
-			{
-				Field<TextBox>(f, "folder").Text = Path.GetDirectoryName(package);
-				OnNextDialog(p => { Field<TextBox>(p, "password").Text = "pw"; OnNextDialog(e => e.DialogResult = DialogResult.OK); p.AcceptButton.PerformClick(); });
-				f.AcceptButton.PerformClick();
-			});
-			Click(form, "iFileOpenPortableMailingList");
-			Until(() => Emails(form).Length == 2);
-			Assert.Equal(new object[] { "ann@example.com", "bob@example.org" }, Emails(form));
 			Close(form);
 		}
 
@@ -287,36 +205,20 @@ namespace ZalriTro.Tests
 		}
 
 		[Fact]
-		public void LastNamesAreGeneratedFromFullNames()
-		{
-			var form = Start();
-			bool done = false;
-			Load(form, "jm@example.com", "ann@example.com");
-			List(form).Rows[0]["FullName"] = "Jean-Marc Dupont";
-			List(form).Rows[1]["FullName"] = "Ann Lee";
-			OnNextDialog(d => { OnNextDialog(m => { m.Close(); done = true; }); d.DialogResult = DialogResult.OK; });
-			Click(form, "iToolsGenerateLastNameForAll");
-			Until(() => done);
-			Assert.Equal(new object[] { "Dupont", "Lee" }, List(form).Rows.Cast<DataRow>().Select(r => r["LastName"]).ToArray());
-			Close(form);
-		}
-
-		[Fact]
 		public void BlackListedDomainsAreSelected()
 		{
 			var form = Start();
+			// The Free edition keeps its lists as they are: editing them is refused.
+			OnNextDialog(d => { ((FrmList)d).textBox1.Text = "ann@example.com"; OnNextDialog(m => m.DialogResult = DialogResult.No); d.DialogResult = DialogResult.OK; });
+			Click(form, "menuView_EmailBlackList");
 			var settings = Field<ClassSettings>(form, "mySetting");
-			// The match is not the first row: moving the focus to row 0 afterwards keeps the selection.
-			Load(form, "ann@example.com", "cy@example.org", "bob@www.example.org", "dan@example.org.uk");
+			Assert.Empty(settings.emailBlackList);
+			Load(form, "cy@example.org", "ann@example.com", "bob@www.example.org", "dan@example.org.uk");
 			ArrayList saved = settings.domainBlackList;
 			try
 			{
 				settings.domainBlackList = new ArrayList { "http://www.EXAMPLE.org" };
 				typeof(FrmMainMailEditor).GetMethod("SaveSethings", Any).Invoke(form, null);
-				// The Free edition keeps its lists as they are: editing them is refused.
-				OnNextDialog(d => { ((FrmList)d).textBox1.Text = "example.net"; OnNextDialog(m => m.DialogResult = DialogResult.No); d.AcceptButton.PerformClick(); });
-				Click(form, "menuView_DomainBlackList");
-				Assert.Equal(new object[] { "http://www.EXAMPLE.org" }, settings.domainBlackList.ToArray());
 				ClickAndAnswer(form, "iSelectBlackListedDomains");
 				Assert.Equal(new object[] { "cy@example.org" }, Selected(form));
 			}

@@ -23,10 +23,10 @@ namespace EmailSender
             Setup(this, listType.ToString(), 420, 380);
             label1 = Add(this, new Label(), 10, 8, 400, 36);
             textBox1 = Add(this, new TextBox { Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, AcceptsReturn = true }, 10, 48, 400, 280);
-            CloseIf(Buttons(this, "OK", DialogResult.OK, "Cancel", DialogResult.Cancel)[0], ReadList);
+            Buttons(this, "OK", DialogResult.OK, "Cancel", DialogResult.Cancel)[0].Click += ReadList;
         }
 
-        bool ReadList()
+        void ReadList(object sender, EventArgs e)
         {
             EmailOrDomainListArrayList.Clear();
             ValidationDataType v = new ValidationDataType();
@@ -38,10 +38,10 @@ namespace EmailSender
                 if (entriesAreEmails && !v.IsValidEmail(item)) bad += item + "\r\n";
                 else EmailOrDomainListArrayList.Add(item);
             }
-            if (bad == "") return true;
+            if (bad == "") return;
             label1.Text = "Not valid e-mail addresses: " + bad.Replace("\r\n", " ");
             label1.ForeColor = System.Drawing.Color.Red;
-            return false;
+            DialogResult = DialogResult.None;
         }
     }
 }

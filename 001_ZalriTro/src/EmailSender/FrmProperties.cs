@@ -1,9 +1,6 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using QUARITIXEmailCommon;
-using ZalriTro.Properties;
 using static QUARITIXEmailCommon.DialogKit;
 using R = ZalriTro.ResourceContactFormStatusSPECIAL;
 
@@ -37,8 +34,8 @@ namespace EmailSender
             TabControl tabs = new TabControl { Dock = DockStyle.Fill };
             Controls.Add(tabs);
             Button[] buttons = Buttons(this, "OK", DialogResult.OK, "Save and new", DialogResult.Retry, "Cancel", DialogResult.Cancel);
-            CloseIf(buttons[0], EmailIsValid);
-            CloseIf(buttons[1], EmailIsValid);
+            buttons[0].Click += CheckEmail;
+            buttons[1].Click += CheckEmail;
             TabPage p = Page(tabs, "Contact");
             int y = 10;
             textBoxEmail = Field(p, "E-mail", new TextBox(), 10, y, 400);
@@ -94,12 +91,6 @@ namespace EmailSender
             cbSelectCustomTemplate = Field(p, "Template", new ComboBox(), 30, 122, 380, 90);
             Add(p, new Label { Text = "Campaigns" }, 10, 156, 200);
             listBoxControlSelectedCampaign = Add(p, new ListBox { SelectionMode = SelectionMode.MultiExtended }, 10, 178, 500, 150);
-            // The campaigns saved by the internal marketing manager, by name: the contact is tagged with those selected.
-            string settings = Application.CommonAppDataPath + Settings.Default.AppSettingsFileName;
-            if (File.Exists(settings))
-                using (StreamReader reader = new StreamReader(settings))
-                    foreach (CampaignsList c in ((ClassSettings)new XmlSerializer(typeof(ClassSettings)).Deserialize(reader)).CampaignsLists)
-                        listBoxControlSelectedCampaign.Items.Add(c.CampaignName);
 
             p = Page(tabs, "Manager");
             y = 10;
@@ -147,11 +138,11 @@ namespace EmailSender
             return boxes;
         }
 
-        bool EmailIsValid()
+        void CheckEmail(object sender, EventArgs e)
         {
-            if (new ValidationDataType().IsValidEmail(textBoxEmail.Text)) return true;
+            if (new ValidationDataType().IsValidEmail(textBoxEmail.Text)) return;
             MessageBox.Show(this, "The e-mail address is not valid.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            return false;
+            DialogResult = DialogResult.None;
         }
     }
 }

@@ -32,11 +32,10 @@ namespace EmailSender
                 d.Filter = "Contact list (*.ecl)|*.ecl|All files (*.*)|*.*";
                 if (d.ShowDialog(this) == DialogResult.OK) file.Text = d.FileName;
             };
-            CloseIf(Buttons(this, "OK", DialogResult.OK, "Cancel", DialogResult.Cancel)[0], () =>
+            Buttons(this, "OK", DialogResult.OK, "Cancel", DialogResult.Cancel)[0].Click += (s, e) =>
             {
-                if (DatabaseType == 0 && file.Text.Trim() == "") { MessageBox.Show(this, "Choose the list file."); return false; }
-                return true;
-            });
+                if (DatabaseType == 0 && file.Text.Trim() == "") { MessageBox.Show(this, "Choose the list file."); DialogResult = DialogResult.None; }
+            };
         }
     }
 }

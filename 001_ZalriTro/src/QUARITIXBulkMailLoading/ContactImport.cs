@@ -130,11 +130,10 @@ namespace QUARITIXBulkMailLoading
             Controls.Add(mapping);
             Controls.Add(options);
             Controls.Add(SourcePanel);
-            CloseIf(Buttons(this, "Import", DialogResult.OK, "Cancel", DialogResult.Cancel)[0], () =>
+            Buttons(this, "Import", DialogResult.OK, "Cancel", DialogResult.Cancel)[0].Click += (s, e) =>
             {
-                if (!BuildImport()) { MessageBox.Show(this, "Load the source and choose the column that holds the e-mail addresses.", Text); return false; }
-                return true;
-            });
+                if (!BuildImport()) { MessageBox.Show(this, "Load the source and choose the column that holds the e-mail addresses.", Text); DialogResult = DialogResult.None; }
+            };
         }
 
         // Shows the columns of a newly loaded source and matches them to the fields by name.

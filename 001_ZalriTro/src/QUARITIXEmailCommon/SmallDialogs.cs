@@ -51,11 +51,10 @@ namespace QUARITIXEmailCommon
                 FolderBrowserDialog d = new FolderBrowserDialog { SelectedPath = folder.Text };
                 if (d.ShowDialog(this) == DialogResult.OK) folder.Text = d.SelectedPath;
             };
-            CloseIf(Buttons(this, "OK", DialogResult.OK, "Cancel", DialogResult.Cancel)[0], () =>
+            Buttons(this, "OK", DialogResult.OK, "Cancel", DialogResult.Cancel)[0].Click += (s, e) =>
             {
-                if (!Directory.Exists(folder.Text)) { MessageBox.Show(this, "The folder does not exist."); return false; }
-                return true;
-            });
+                if (!Directory.Exists(folder.Text)) { MessageBox.Show(this, "The folder does not exist."); DialogResult = DialogResult.None; }
+            };
         }
     }
 
