@@ -95,18 +95,20 @@ namespace ZalriTro.Tests
 		{
 			var form = Start();
 			string warning = null;
-			DialogResult afterOk = DialogResult.OK;
+			bool closedOnOk = true;
 			OnNextDialog(d =>
 			{
 				((FrmProperties)d).textBoxEmail.Text = "ann lee@example";
+				bool closing = false;
+				d.FormClosing += (s, e) => closing = true;
 				OnNextDialog(m => { warning = m.Text; m.Close(); });
 				d.AcceptButton.PerformClick();
-				afterOk = d.DialogResult;
+				closedOnOk = closing;
 				d.DialogResult = DialogResult.Cancel;
 			});
 			Click(form, "menuRecipients_AddNewEmail");
 			Assert.NotNull(warning);
-			Assert.Equal(DialogResult.None, afterOk);
+			Assert.False(closedOnOk);
 			Assert.Empty(Emails(form));
 			Close(form);
 		}

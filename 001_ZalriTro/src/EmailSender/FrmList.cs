@@ -23,10 +23,10 @@ namespace EmailSender
             Setup(this, listType.ToString(), 420, 380);
             label1 = Add(this, new Label(), 10, 8, 400, 36);
             textBox1 = Add(this, new TextBox { Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, AcceptsReturn = true }, 10, 48, 400, 280);
-            Buttons(this, "OK", DialogResult.OK, "Cancel", DialogResult.Cancel)[0].Click += ReadList;
+            CloseIf(Buttons(this, "OK", DialogResult.OK, "Cancel", DialogResult.Cancel)[0], ReadList);
         }
 
-        void ReadList(object sender, EventArgs e)
+        bool ReadList()
         {
             EmailOrDomainListArrayList.Clear();
             ValidationDataType v = new ValidationDataType();
@@ -38,10 +38,10 @@ namespace EmailSender
                 if (entriesAreEmails && !v.IsValidEmail(item)) bad += item + "\r\n";
                 else EmailOrDomainListArrayList.Add(item);
             }
-            if (bad == "") return;
+            if (bad == "") return true;
             label1.Text = "Not valid e-mail addresses: " + bad.Replace("\r\n", " ");
             label1.ForeColor = System.Drawing.Color.Red;
-            DialogResult = DialogResult.None;
+            return false;
         }
     }
 }

@@ -34,8 +34,8 @@ namespace EmailSender
             TabControl tabs = new TabControl { Dock = DockStyle.Fill };
             Controls.Add(tabs);
             Button[] buttons = Buttons(this, "OK", DialogResult.OK, "Save and new", DialogResult.Retry, "Cancel", DialogResult.Cancel);
-            buttons[0].Click += CheckEmail;
-            buttons[1].Click += CheckEmail;
+            CloseIf(buttons[0], EmailIsValid);
+            CloseIf(buttons[1], EmailIsValid);
             TabPage p = Page(tabs, "Contact");
             int y = 10;
             textBoxEmail = Field(p, "E-mail", new TextBox(), 10, y, 400);
@@ -138,11 +138,11 @@ namespace EmailSender
             return boxes;
         }
 
-        void CheckEmail(object sender, EventArgs e)
+        bool EmailIsValid()
         {
-            if (new ValidationDataType().IsValidEmail(textBoxEmail.Text)) return;
+            if (new ValidationDataType().IsValidEmail(textBoxEmail.Text)) return true;
             MessageBox.Show(this, "The e-mail address is not valid.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            DialogResult = DialogResult.None;
+            return false;
         }
     }
 }

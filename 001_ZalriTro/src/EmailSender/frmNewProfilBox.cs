@@ -32,10 +32,11 @@ namespace EmailSender
                 d.Filter = "Contact list (*.ecl)|*.ecl|All files (*.*)|*.*";
                 if (d.ShowDialog(this) == DialogResult.OK) file.Text = d.FileName;
             };
-            Buttons(this, "OK", DialogResult.OK, "Cancel", DialogResult.Cancel)[0].Click += (s, e) =>
+            CloseIf(Buttons(this, "OK", DialogResult.OK, "Cancel", DialogResult.Cancel)[0], () =>
             {
-                if (DatabaseType == 0 && file.Text.Trim() == "") { MessageBox.Show(this, "Choose the list file."); DialogResult = DialogResult.None; }
-            };
+                if (DatabaseType == 0 && file.Text.Trim() == "") { MessageBox.Show(this, "Choose the list file."); return false; }
+                return true;
+            });
         }
     }
 }

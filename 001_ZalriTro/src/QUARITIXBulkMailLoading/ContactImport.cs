@@ -130,10 +130,11 @@ namespace QUARITIXBulkMailLoading
             Controls.Add(mapping);
             Controls.Add(options);
             Controls.Add(SourcePanel);
-            Buttons(this, "Import", DialogResult.OK, "Cancel", DialogResult.Cancel)[0].Click += (s, e) =>
+            CloseIf(Buttons(this, "Import", DialogResult.OK, "Cancel", DialogResult.Cancel)[0], () =>
             {
-                if (!BuildImport()) { MessageBox.Show(this, "Load the source and choose the column that holds the e-mail addresses.", Text); DialogResult = DialogResult.None; }
-            };
+                if (!BuildImport()) { MessageBox.Show(this, "Load the source and choose the column that holds the e-mail addresses.", Text); return false; }
+                return true;
+            });
         }
 
         // Shows the columns of a newly loaded source and matches them to the fields by name.

@@ -27,10 +27,10 @@ namespace QUARITIXEmailCommon
             status = Add(this, new Label { Text = "E-mail ID: " + emailID }, 10, 10, 440, 50);
             Button[] b = Buttons(this, "Validate", DialogResult.OK, "Send without tracking", DialogResult.Ignore, "Cancel", DialogResult.Cancel);
             b[1].Width = 150;
-            b[0].Click += Validate;
+            CloseIf(b[0], Validate);
         }
 
-        void Validate(object sender, EventArgs e)
+        bool Validate()
         {
             string url = Settings.Default.EmailTrackingWebServerAddress + "account.aspx?aid=" + Uri.EscapeDataString(MySettings?.EmailTrackingAccountID ?? "") + "&eid=" + Uri.EscapeDataString(emailID);
             try
@@ -38,11 +38,12 @@ namespace QUARITIXEmailCommon
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 request.Timeout = 10000;
                 using (request.GetResponse()) { }
+                return true;
             }
             catch (Exception ex)
             {
                 status.Text = "The tracking server could not validate the account: " + ex.Message;
-                DialogResult = DialogResult.None;
+                return false;
             }
         }
     }

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -30,6 +31,15 @@ namespace QUARITIXEmailCommon
             }
             f.Controls.Add(p);
             return result;
+        }
+
+        // Under Mono a button carrying a DialogResult closes its dialog whatever its Click handler does afterwards:
+        // a button whose input is checked carries none and gives the dialog its result only when check passes.
+        internal static void CloseIf(Button b, Func<bool> check)
+        {
+            DialogResult result = b.DialogResult;
+            b.DialogResult = DialogResult.None;
+            b.Click += (s, e) => { if (check()) b.FindForm().DialogResult = result; };
         }
 
         internal static T Add<T>(Control parent, T c, int x, int y, int width, int height = 0) where T : Control

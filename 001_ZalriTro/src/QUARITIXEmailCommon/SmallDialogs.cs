@@ -51,10 +51,11 @@ namespace QUARITIXEmailCommon
                 FolderBrowserDialog d = new FolderBrowserDialog { SelectedPath = folder.Text };
                 if (d.ShowDialog(this) == DialogResult.OK) folder.Text = d.SelectedPath;
             };
-            Buttons(this, "OK", DialogResult.OK, "Cancel", DialogResult.Cancel)[0].Click += (s, e) =>
+            CloseIf(Buttons(this, "OK", DialogResult.OK, "Cancel", DialogResult.Cancel)[0], () =>
             {
-                if (!Directory.Exists(folder.Text)) { MessageBox.Show(this, "The folder does not exist."); DialogResult = DialogResult.None; }
-            };
+                if (!Directory.Exists(folder.Text)) { MessageBox.Show(this, "The folder does not exist."); return false; }
+                return true;
+            });
         }
     }
 

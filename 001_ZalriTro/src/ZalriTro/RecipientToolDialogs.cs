@@ -188,10 +188,11 @@ namespace ZalriTro
                 SaveFileDialog d = new SaveFileDialog { Filter = "Contact list (*.ecl)|*.ecl", DefaultExt = "ecl" };
                 if (d.ShowDialog(this) == DialogResult.OK) file.Text = d.FileName;
             };
-            Buttons(this, "OK", DialogResult.OK, "Cancel", DialogResult.Cancel)[0].Click += (s, e) =>
+            CloseIf(Buttons(this, "OK", DialogResult.OK, "Cancel", DialogResult.Cancel)[0], () =>
             {
-                if (!file.Text.EndsWith(".ecl", StringComparison.OrdinalIgnoreCase)) { MessageBox.Show(this, "Choose a .ecl file name."); DialogResult = DialogResult.None; }
-            };
+                if (!file.Text.EndsWith(".ecl", StringComparison.OrdinalIgnoreCase)) { MessageBox.Show(this, "Choose a .ecl file name."); return false; }
+                return true;
+            });
         }
     }
 
