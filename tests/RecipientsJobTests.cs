@@ -136,6 +136,25 @@ namespace ZalriTro.Tests
 		}
 
 		[Fact]
+		public void DelimitedTextInTheExportLayoutIsImported()
+		{
+			var form = Start();
+			bool done = false;
+			string file = Temp("export.txt");
+			// As the delimited export writes a list: a header, then 75 columns a contact.
+			string[] ann = new string[75];
+			ann[0] = "ann@example.com"; ann[2] = "Ann Lee"; ann[8] = "Ann"; ann[9] = "Lee"; ann[26] = "C42"; ann[50] = "True";
+			File.WriteAllText(file, "Email,Title,FullName\r\n" + string.Join(",", ann) + "\r\n");
+			AnswerFileDialog(Field<OpenFileDialog>(form, "openFileDialog2"), file, m => { m.Close(); done = true; });
+			Click(form, "menuRecipients_ImportExtFiles");
+			Until(() => done);
+			Assert.Equal(new object[] { "ann@example.com" }, Emails(form));
+			DataRow r = List(form).Rows[0];
+			Assert.Equal(new object[] { "Ann Lee", "Ann", "Lee", "C42", true }, new[] { r["FullName"], r["FirstName"], r["LastName"], r["CustomerID"], r["ESSendOpenEmailMessage"] });
+			Close(form);
+		}
+
+		[Fact]
 		public void AddressesAreExtractedFromText()
 		{
 			var form = Start();

@@ -692,6 +692,29 @@ string pCarrier, string pStattus, string validationDate, int validationStatus, b
         bool result = false;
         try
         {
+            // The contact joins the list the grid shows, checked and active as every import adds it; each
+            // value goes into the column of its name, and an empty one leaves the column at its default.
+            object[] values = { "Checked", true, "ContactIsEnable", true, "Email", email, "Title", title, "FullName", contact, "JobTitle", jobTitle,
+                "Company", company, "Memo", memo, "FirstName", firstName, "LastName", lastName, "NickName", nickName, "GroupClassification", group,
+                "HomePhone", homePhone, "WorkPhone", phone, "WorkPhoneExt", extension, "WorkFax", fax, "Mobile", mobile, "OtherPhone", otherPhone,
+                "WorkAddress", myAddress, "WorkCity", city, "WorkState", state, "WorkZipCode", zipCode, "WorkCountry", country, "WorkWebSite", webSite,
+                "ValidationType", validationType, "Address2", myAddress2, "ValidationNote", validationNote, "CustomerID", customerID, "Birthday", birthday,
+                "SaveToOutlook", saveToOutlook, "HomeAddress", homeAddress, "HomeAddress2", homeAddress2, "HomeCity", homeCity, "HomeState", homeState,
+                "HomeZipCode", homeZipCode, "HomeCountry", homeCountry, "OtherAddress", otherAddress, "OtherAddress2", otherAddress2, "OtherCity", otherCity,
+                "OtherState", otherState, "OtherZipCode", otherZipCode, "OtherCountry", otherCountry, "CustomField1", customField1, "CustomField2", customField2,
+                "CustomField3", customField3, "CustomField4", customField4, "CustomField5", customField5, "CustomField6", customField6,
+                "CustomField7", customField7, "CustomField8", customField8, "CustomField9", customField9, "CustomField10", customField10,
+                "ESSendOpenEmailMessage", eSSendOpenEmailMessage, "ESSendExternalEmailMessage", eSSendExternalEmailMessage,
+                "ESExternalEmailMessagePath", eSExternalEmailMessagePath, "ESSendSelectedtemplate", eSSendSelectedtemplate,
+                "ESSelectedTemplateName", eSSelectedTemplateName, "ESContactIsPartOfCampaigns", eSContactIsPartOfCampaigns,
+                "InformationToUseForTheInboxTo", informationToUseForTheInboxTo, "Carrier", pCarrier, "Status", pStattus, "ValidationDate", validationDate,
+                "ValidationStatus", validationStatus, "SelectForValidation", selectForValidation };
+            System.Data.DataRow row = dataSetQUARITIXContactListDB.Tables[0].NewRow();
+            for (int i = 0; i < values.Length; i += 2)
+                if (values[i + 1] != null && values[i + 1].ToString() != "")
+                    row[(string)values[i]] = values[i + 1];
+            dataSetQUARITIXContactListDB.Tables[0].Rows.Add(row);
+            IfDirty = true;
             result = true;
         }
         catch (Exception ex)

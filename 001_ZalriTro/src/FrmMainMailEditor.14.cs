@@ -47,12 +47,12 @@ namespace ZalriTro
                         if (line != "")
                         {
                             Log(String.Format(StringResource.Parsing, line));
-                            // Splitting stops at 60 pieces. Any further separators stay inside the
-                            // last piece, so with a 60 limit the 60th element holds the remainder
-                            // of the line.
-                            string[] fields = line.Split(separator, 60);
+                            // A line holds the 75 columns the delimited export writes (DoDelimitedExport),
+                            // in its order; any other count, such as the export's header, is logged and
+                            // skipped. Splitting stops at 75 pieces, so further separators stay in the last.
+                            string[] fields = line.Split(separator, 75);
 
-                            if (fields.Length == 6)
+                            if (fields.Length == 75)
                             {
                                 string email = fields[0];
                                 string title = fields[1];
@@ -60,106 +60,106 @@ namespace ZalriTro
                                 string jobtitle = fields[3];
                                 string company = fields[4];
                                 string memo = fields[5];
-                                string status = fields[6];
-                                string firstname = fields[7];
-                                string lastname = fields[8];
-                                string nickname = fields[9];
-                                string homephone = fields[10];
-                                string workphone = fields[11];
-                                string workphoneext = fields[12];
-                                string workfax = fields[13];
-                                string mobile = fields[14];
-                                string otherphone = fields[15];
-                                string address = fields[16];
-                                string city = fields[17];
-                                string state = fields[18];
-                                string zipcode = fields[19];
-                                string country = fields[20];
-                                string website = fields[21];
-                                string grpclassification = fields[22];
-                                string carrier = fields[23];
+                                string carrier = fields[6];
+                                string status = fields[7];
+                                string firstname = fields[8];
+                                string lastname = fields[9];
+                                string nickname = fields[10];
+                                string grpclassification = fields[11];
+                                string homephone = fields[12];
+                                string workphone = fields[13];
+                                string workphoneext = fields[14];
+                                string workfax = fields[15];
+                                string mobile = fields[16];
+                                string otherphone = fields[17];
+                                string address = fields[18];
+                                string address2 = fields[19];
+                                string city = fields[20];
+                                string state = fields[21];
+                                string zipcode = fields[22];
+                                string country = fields[23];
+                                string website = fields[24];
                                 
-                                string validationdate = fields[24];
+                                string validationdate = null;
                                
                                 string bday = DateTime.Now.ToString();
                                 bday = fields[25].ToString();
-                                int customerid = 0;
-                                string CarrierCode = null;
-                                string myCarrierName = null;
-                                // These values are not read from the file. Every delimited import
-                                // gets no customer id, no carrier code or name, validation status
-                                // 0 and selection for validation.
+                                int validationtype = 0;
+                                string validationnote = null;
+                                // These values are not in the file. Every delimited import gets
+                                // no validation date, type or note, validation status 0 and
+                                // selection for validation.
                                 bool blnSelectForValidation = true;
                                 int ValidationStatus = 0;
-                                string campaignid = fields[31];
+                                string customerid = fields[26];
                                 bool botupdated = false;
                                 // Optional boolean columns keep their default unless the text
                                 // passes IsValidBoolean. A blank or malformed flag therefore does
                                 // not stop the import of the line.
-                                if (v.IsValidBoolean(fields[32].ToString()))
+                                if (v.IsValidBoolean(fields[27].ToString()))
                                 {
-                                    botupdated = Boolean.Parse(fields[32].ToString());
+                                    botupdated = Boolean.Parse(fields[27].ToString());
                                 }
                                 
-                                string HomeAddress = fields[33];
-                                string HomeAddress2 = fields[34];
-                                string HomeCity = fields[35];
-                                string HomeState = fields[36];
-                                string HomeZipCode = fields[37];
-                                string HomeCountry = fields[38];
-                                string OtherAddress = fields[39];
-                                string OtherAddress2 = fields[40];
-                                string OtherCity = fields[41];
-                                string OtherState = fields[42];
-                                string OtherZipCode = fields[43];
-                                string OtherCountry = fields[44];
-                                string CustomField1 = fields[45];
-                                string CustomField2 = fields[46];
-                                string CustomField3 = fields[47];
-                                string CustomField4 = fields[48];
-                                string CustomField5 = fields[49];
-                                string CustomField6 = fields[50];
-                                string CustomField7 = fields[51];
-                                string CustomField8 = fields[52];
-                                string CustomField9 = fields[53];
-                                string CustomField10 = fields[54];
+                                string HomeAddress = fields[28];
+                                string HomeAddress2 = fields[29];
+                                string HomeCity = fields[30];
+                                string HomeState = fields[31];
+                                string HomeZipCode = fields[32];
+                                string HomeCountry = fields[33];
+                                string OtherAddress = fields[34];
+                                string OtherAddress2 = fields[35];
+                                string OtherCity = fields[36];
+                                string OtherState = fields[37];
+                                string OtherZipCode = fields[38];
+                                string OtherCountry = fields[39];
+                                string CustomField1 = fields[40];
+                                string CustomField2 = fields[41];
+                                string CustomField3 = fields[42];
+                                string CustomField4 = fields[43];
+                                string CustomField5 = fields[44];
+                                string CustomField6 = fields[45];
+                                string CustomField7 = fields[46];
+                                string CustomField8 = fields[47];
+                                string CustomField9 = fields[48];
+                                string CustomField10 = fields[49];
                                 // The default is true here, while the other two ES flags default
                                 // to false.
                                 bool ESSendOpenEmailMessage = true;
-                                if (v.IsValidBoolean(fields[55].ToString()))
+                                if (v.IsValidBoolean(fields[50].ToString()))
                                 {
-                                    ESSendOpenEmailMessage = Boolean.Parse(fields[55].ToString());
+                                    ESSendOpenEmailMessage = Boolean.Parse(fields[50].ToString());
                                 }
                                 bool ESSendExternalEmailMessage = false;
-                                if (v.IsValidBoolean(fields[56].ToString()))
+                                if (v.IsValidBoolean(fields[51].ToString()))
                                 {
-                                    ESSendExternalEmailMessage = Boolean.Parse(fields[56].ToString());
+                                    ESSendExternalEmailMessage = Boolean.Parse(fields[51].ToString());
                                 }
-                                string ESExternalEmailMessagePath = fields[57];
+                                string ESExternalEmailMessagePath = fields[52];
                                 bool ESSendSelectedtemplate = false;
-                                if (v.IsValidBoolean(fields[58].ToString()))
+                                if (v.IsValidBoolean(fields[53].ToString()))
                                 {
-                                    ESSendSelectedtemplate = Boolean.Parse(fields[58].ToString());
+                                    ESSendSelectedtemplate = Boolean.Parse(fields[53].ToString());
                                 }
 
-                                string ESSelectedTemplateName = fields[59];
-                                string ContactIsPartOfCampaigns = fields[60];
+                                string ESSelectedTemplateName = fields[54];
+                                string ContactIsPartOfCampaigns = fields[55];
                                 // This stays 0 unless the column text passes IsValidInteger.
                                 int InformationToUseForTheInboxTo = 0;
-                                if (v.IsValidInteger(fields[61].ToString()))
+                                if (v.IsValidInteger(fields[56].ToString()))
                                 {
-                                    InformationToUseForTheInboxTo = int.Parse(fields[61].ToString());
+                                    InformationToUseForTheInboxTo = int.Parse(fields[56].ToString());
                                 }
-                                            ImportAddr(email, title, name, jobtitle, company, memo, lastname, nickname, homephone,
-                                                  workphone, workphoneext, workfax, mobile, otherphone, address, city, state, country,
-                                                  website, grpclassification, carrier, validationdate, customerid, zipcode, CarrierCode,
-                                                  campaignid, bday, botupdated,
+                                            ImportAddr(email, title, name, jobtitle, company, memo, firstname, lastname, nickname,
+                                                  grpclassification, homephone, workphone, workphoneext, workfax, mobile, otherphone,
+                                                  address, city, state, zipcode, country, website, validationtype, address2, validationnote,
+                                                  customerid, bday, botupdated,
                                                   HomeAddress, HomeAddress2, HomeCity, HomeState, HomeZipCode, HomeCountry, OtherAddress,
                                                   OtherAddress2, OtherCity, OtherState, OtherZipCode, OtherCountry, CustomField1, CustomField2,
                                                   CustomField3, CustomField4, CustomField5, CustomField6, CustomField7, CustomField8,
                                                   CustomField9, CustomField10, ESSendOpenEmailMessage, ESSendExternalEmailMessage,
                                                   ESExternalEmailMessagePath, ESSendSelectedtemplate, ESSelectedTemplateName, ContactIsPartOfCampaigns,
-                                                  InformationToUseForTheInboxTo, status, firstname, myCarrierName, ValidationStatus,
+                                                  InformationToUseForTheInboxTo, carrier, status, validationdate, ValidationStatus,
                                                   blnSelectForValidation);
 
                                 cnt++;
