@@ -98,6 +98,20 @@ namespace ZalriTro.Tests
         }
 
         [Fact]
+        public void MySqlImportOpensItsConnector()
+        {
+            // The MySQL import (behind the Free refusal) opens MySqlConnector by name: with nothing
+            // listening, it fails to connect rather than to load the type.
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            Exception ex = Assert.ThrowsAny<Exception>(() => QUARITIXDatabaseImport.DatabaseSource.Tables(NET2CsSQL.UI.DatabaseTypeEnum.MySQL,
+                "Server=127.0.0.1;Port=" + port + ";User ID=ann;Password=;Database=list;Connection Timeout=5"));
+            Assert.Equal("MySqlConnector.MySqlException", ex.GetType().FullName);
+        }
+
+        [Fact]
         public void BadAddressIsFlaggedByTheValidationRules()
         {
             var v = new ValidationDataType();
