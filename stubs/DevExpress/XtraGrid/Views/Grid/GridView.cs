@@ -332,7 +332,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 				DataGridView g = Grid;
 				if (g == null || value < 0 || value >= g.Rows.Count) return;
 				DataGridViewCell cell = g.Rows[value].Cells.Cast<DataGridViewCell>().FirstOrDefault(x => x.Visible);
+				int[] selected = GetSelectedRows();
 				try { if (cell != null) g.CurrentCell = cell; } catch (InvalidOperationException) { }
+				// Moving the focus keeps the selected rows, as the grid does; with none, the focused row is selected.
+				if (selected.Length > 0) g.ClearSelection();
+				foreach (int i in selected) g.Rows[i].Selected = true;
 				focusedGroup = 0;
 			}
 		}
