@@ -229,17 +229,18 @@ namespace ZalriTro.Tests
 		public void BlackListedDomainsAreSelected()
 		{
 			var form = Start();
-			// The Free edition keeps its lists as they are: editing them is refused.
-			OnNextDialog(d => { ((FrmList)d).textBox1.Text = "ann@example.com"; OnNextDialog(m => m.DialogResult = DialogResult.No); d.DialogResult = DialogResult.OK; });
-			Click(form, "menuView_EmailBlackList");
 			var settings = Field<ClassSettings>(form, "mySetting");
-			Assert.Empty(settings.emailBlackList);
-			Load(form, "cy@example.org", "ann@example.com", "bob@www.example.org", "dan@example.org.uk");
+			// The match is not the first row: moving the focus to row 0 afterwards keeps the selection.
+			Load(form, "ann@example.com", "cy@example.org", "bob@www.example.org", "dan@example.org.uk");
 			ArrayList saved = settings.domainBlackList;
 			try
 			{
 				settings.domainBlackList = new ArrayList { "http://www.EXAMPLE.org" };
 				typeof(FrmMainMailEditor).GetMethod("SaveSethings", Any).Invoke(form, null);
+				// The Free edition keeps its lists as they are: editing them is refused.
+				OnNextDialog(d => { ((FrmList)d).textBox1.Text = "example.net"; OnNextDialog(m => m.DialogResult = DialogResult.No); d.AcceptButton.PerformClick(); });
+				Click(form, "menuView_DomainBlackList");
+				Assert.Equal(new object[] { "http://www.EXAMPLE.org" }, settings.domainBlackList.ToArray());
 				ClickAndAnswer(form, "iSelectBlackListedDomains");
 				Assert.Equal(new object[] { "cy@example.org" }, Selected(form));
 			}

@@ -140,12 +140,9 @@ public partial class FrmMainMailEditor : XtraForm {
         }
         if (dlg.ShowDialog(this) == DialogResult.OK)
         {
-            // The list is cleared before the edition check. On the Free edition, confirming the
-            // dialog leaves the e-mail blocklist empty, and SaveSethings below then stores it
-            // empty.
-            mySetting.emailBlackList.Clear();
             if (APP_CURRENT_EDITION!=QUARITIXEmailCommon.ENUMAppEditions_MassMailingNews.Free)
             {
+                mySetting.emailBlackList.Clear();
                 foreach (string item in dlg.EmailOrDomainListArrayList)
                 {
                     // Entries are stored lower-cased, so anything that matches against this list
@@ -182,11 +179,9 @@ public partial class FrmMainMailEditor : XtraForm {
         }
         if(dlg.ShowDialog(this) == DialogResult.OK)
         {
-            // The name blocklist is cleared before the edition check, so on the Free edition an OK
-            // leaves it empty and the empty list is saved.
-            mySetting.nameBlackList.Clear();
             if (APP_CURRENT_EDITION!=QUARITIXEmailCommon.ENUMAppEditions_MassMailingNews.Free)
             {
+                mySetting.nameBlackList.Clear();
                 foreach (string item in dlg.EmailOrDomainListArrayList)
                 {
                     mySetting.nameBlackList.Add(item.ToLower());
@@ -217,11 +212,9 @@ public partial class FrmMainMailEditor : XtraForm {
         }
         if(dlg.ShowDialog(this) == DialogResult.OK)
         {
-            // The domain blocklist is cleared before the edition check, so on the Free edition an
-            // OK leaves it empty and the empty list is saved.
-            mySetting.domainBlackList.Clear();
             if (APP_CURRENT_EDITION!=QUARITIXEmailCommon.ENUMAppEditions_MassMailingNews.Free)
             {
+                mySetting.domainBlackList.Clear();
                 foreach (string item in dlg.EmailOrDomainListArrayList)
                 {
                     mySetting.domainBlackList.Add(item.ToLower());
@@ -252,11 +245,9 @@ public partial class FrmMainMailEditor : XtraForm {
         }
         if(dlg.ShowDialog(this) == DialogResult.OK)
         {
-            // The do-not-send list is cleared before the edition check, so on the Free edition an
-            // OK leaves it empty and the empty list is saved.
-            mySetting.noSendList.Clear();
             if (APP_CURRENT_EDITION!=QUARITIXEmailCommon.ENUMAppEditions_MassMailingNews.Free)
             {
+                mySetting.noSendList.Clear();
                 foreach (string item in dlg.EmailOrDomainListArrayList)
                 {
                     mySetting.noSendList.Add(item.ToLower());
