@@ -226,6 +226,21 @@ namespace ZalriTro.Tests
 		}
 
 		[Fact]
+		public void LastNamesAreGeneratedFromFullNames()
+		{
+			var form = Start();
+			bool done = false;
+			Load(form, "jm@example.com", "ann@example.com");
+			List(form).Rows[0]["FullName"] = "Jean-Marc Dupont";
+			List(form).Rows[1]["FullName"] = "Ann Lee";
+			OnNextDialog(d => { OnNextDialog(m => { m.Close(); done = true; }); d.DialogResult = DialogResult.OK; });
+			Click(form, "iToolsGenerateLastNameForAll");
+			Until(() => done);
+			Assert.Equal(new object[] { "Dupont", "Lee" }, List(form).Rows.Cast<DataRow>().Select(r => r["LastName"]).ToArray());
+			Close(form);
+		}
+
+		[Fact]
 		public void BlackListedDomainsAreSelected()
 		{
 			var form = Start();

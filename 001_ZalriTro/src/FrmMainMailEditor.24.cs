@@ -729,9 +729,9 @@ namespace ZalriTro
         }
 
         /// <summary>
-        /// Removes the first word (and, in the hyphen case, the hyphens and the third word) from
-        /// the input. Example: "John Smith" becomes " Smith" with its leading space kept, because
-        /// the word is replaced before the variant with a trailing space is tried. Replace removes
+        /// Removes the first name that fullNameAnalyseGetFirstName gives (the first word, or in the
+        /// hyphen case the first two words and the hyphens) with the space after it. Example:
+        /// "John Smith" becomes "Smith", "Jean-Marc Dupont" becomes "Dupont". Replace removes
         /// every occurrence, so a repeated word elsewhere in the name is also removed.
         /// </summary>
         private string fullNameAnalyseGetLastName(string inputValue)
@@ -743,11 +743,11 @@ namespace ZalriTro
             String outPut = "";
             if (matchResults.Count > 2 && inputValue.Contains("-"))
             {
-                outPut = inputValue.Replace(matchResults[0].Value, "").Replace("-", "").Replace(matchResults[2].Value,"").Replace(matchResults[2].Value + " ", "");
+                outPut = inputValue.Replace(matchResults[0].Value, "").Replace("-", "").Replace(matchResults[1].Value + " ", "").Replace(matchResults[1].Value,"");
             }
             else if (matchResults.Count > 0)
             {
-                outPut = inputValue.Replace(matchResults[0].Value, "").Replace(matchResults[0].Value + " ", ""); 
+                outPut = inputValue.Replace(matchResults[0].Value + " ", "").Replace(matchResults[0].Value, ""); 
             }           
 
             return outPut;
