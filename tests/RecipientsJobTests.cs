@@ -91,6 +91,35 @@ namespace ZalriTro.Tests
 		}
 
 		[Fact]
+		public void RecipientIsTaggedWithASavedCampaign()
+		{
+			var form = Start();
+			var settings = Field<ClassSettings>(form, "mySetting");
+			CampaignsList[] saved = settings.CampaignsLists;
+			try
+			{
+				// Tools > Internal marketing manager saves a campaign; the Add dialog offers it.
+				OnNextDialog(d => { ((DataTable)d.Controls.OfType<DataGridView>().First().DataSource).Rows.Add(7, "Spring", ""); d.DialogResult = DialogResult.OK; });
+				Click(form, "iToolInternalMarketingManager");
+				OnNextDialog(d =>
+				{
+					var f = (FrmProperties)d;
+					f.textBoxEmail.Text = "ann@example.com";
+					f.listBoxControlSelectedCampaign.SelectedItem = "Spring";
+					d.AcceptButton.PerformClick();
+				});
+				Click(form, "menuRecipients_AddNewEmail");
+				Assert.Equal("||*Spring*||", List(form).Rows[0]["ESContactIsPartOfCampaigns"]);
+			}
+			finally
+			{
+				settings.CampaignsLists = saved;
+				typeof(FrmMainMailEditor).GetMethod("SaveSethings", Any).Invoke(form, null);
+			}
+			Close(form);
+		}
+
+		[Fact]
 		public void AddRefusesABadAddressAndKeepsTheDialogOpen()
 		{
 			var form = Start();

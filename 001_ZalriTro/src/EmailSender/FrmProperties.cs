@@ -1,6 +1,9 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using QUARITIXEmailCommon;
+using ZalriTro.Properties;
 using static QUARITIXEmailCommon.DialogKit;
 using R = ZalriTro.ResourceContactFormStatusSPECIAL;
 
@@ -91,6 +94,12 @@ namespace EmailSender
             cbSelectCustomTemplate = Field(p, "Template", new ComboBox(), 30, 122, 380, 90);
             Add(p, new Label { Text = "Campaigns" }, 10, 156, 200);
             listBoxControlSelectedCampaign = Add(p, new ListBox { SelectionMode = SelectionMode.MultiExtended }, 10, 178, 500, 150);
+            // The campaigns saved by the internal marketing manager, by name: the contact is tagged with those selected.
+            string settings = Application.CommonAppDataPath + Settings.Default.AppSettingsFileName;
+            if (File.Exists(settings))
+                using (StreamReader reader = new StreamReader(settings))
+                    foreach (CampaignsList c in ((ClassSettings)new XmlSerializer(typeof(ClassSettings)).Deserialize(reader)).CampaignsLists)
+                        listBoxControlSelectedCampaign.Items.Add(c.CampaignName);
 
             p = Page(tabs, "Manager");
             y = 10;
