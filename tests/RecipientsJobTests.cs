@@ -184,6 +184,38 @@ namespace ZalriTro.Tests
 		}
 
 		[Fact]
+		public void MailingListPackageSavedAndOpened()
+		{
+			var form = Start();
+			bool saved = false;
+			Load(form, "ann@example.com", "bob@example.org");
+			string package = Temp("news.pecl");
+			// File > Save mailing list package, with a password.
+			AnswerFileDialog(Field<SaveFileDialog>(form, "saveFileDialogMMN"), package, p =>
+			{
+				Field<TextBox>(p, "password").Text = "pw";
+				OnNextDialog(m => { m.Close(); saved = true; });
+				p.AcceptButton.PerformClick();
+			});
+			Click(form, "iFileSaveMailingListParkage");
+			Until(() => saved);
+			Close(form);
+			// File > Open portable mailing list in a new window: the folder to unpack into, the password, the
+			// message's encoding, then the contacts in the grid.
+			form = Start();
+			AnswerFileDialog(Field<OpenFileDialog>(form, "openFileDialogECLFiles"), package, f =>
+			{
+				Field<TextBox>(f, "folder").Text = Path.GetDirectoryName(package);
+				OnNextDialog(p => { Field<TextBox>(p, "password").Text = "pw"; OnNextDialog(e => e.DialogResult = DialogResult.OK); p.AcceptButton.PerformClick(); });
+				f.AcceptButton.PerformClick();
+			});
+			Click(form, "iFileOpenPortableMailingList");
+			Until(() => Emails(form).Length == 2);
+			Assert.Equal(new object[] { "ann@example.com", "bob@example.org" }, Emails(form));
+			Close(form);
+		}
+
+		[Fact]
 		public void AddressesAreExtractedFromText()
 		{
 			var form = Start();

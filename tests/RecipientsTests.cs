@@ -2,11 +2,9 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using EmailSender;
 using QUARITIXEmailCommon;
 using QUARITIXEmailCommon.Datasets;
-using QUARITIXFileImport;
 using Xunit;
 
 namespace ZalriTro.Tests
@@ -62,39 +60,6 @@ namespace ZalriTro.Tests
             staged.Tables[0].Rows[0]["Email"] = "cy@example.net";
             read.Tables[0].Merge(staged.Tables[0], true, MissingSchemaAction.Ignore);
             Assert.Equal(3, read.QUARITIXContactList.Count);
-        }
-
-        [Fact]
-        public void MailingListPackageSavedAndOpened()
-        {
-            // The steps of createPackage_DoWork and OpenPackage (FrmMainMailEditor.24.cs, .13.cs).
-            string work = TempDir("package") , folder = Path.Combine(work, "news123");
-            Directory.CreateDirectory(Path.Combine(folder, "MMNAttachments"));
-            File.WriteAllText(Path.Combine(folder, "MailingListDB.pecl"), "<ClassFile />");
-            File.WriteAllText(Path.Combine(folder, "MMNAttachments", "terms.txt"), "terms");
-            using (TextWriter w = new StreamWriter(Path.Combine(folder, "MWSMMNPackageFileInfo.xml")))
-                new XmlSerializer(typeof(Package)).Serialize(w, new Package { PackageName = "news", PackageType = PackageType.MailingListPackage, PackageVersion = "1.0", PackageIsPasswordProtected = true });
-            var zip = new ZipAndUnzip();
-            zip.ZipFolderAllFilesAndSubFolder(new System.Collections.Generic.List<string> { folder + "\\MailingListDB.pecl", folder + "\\MMNAttachments//terms.txt" },
-                folder + "\\MWSMMNPackageFiles.zip", "pw", true);
-            File.Delete(Path.Combine(folder, "MailingListDB.pecl"));
-            Directory.Delete(Path.Combine(folder, "MMNAttachments"), true);
-            string package = Path.Combine(work, "news.pecl");
-            zip.ZipFolderWithAllFilesAndSubFolders(folder, package, true);
-            Assert.False(Directory.Exists(folder));
-
-            string open = Path.Combine(work, "opened");
-            var unzip = new ZipAndUnzip();
-            unzip.unzip(package, open, null, false, true, true, PackageEnum.MailingList);
-            Package info;
-            using (TextReader tr = new StreamReader(Path.Combine(open, "MWSMMNPackageFileInfo.xml")))
-                info = (Package)new XmlSerializer(typeof(Package)).Deserialize(tr);
-            Assert.Equal("news", info.PackageName);
-            Assert.Equal(PackageType.MailingListPackage, info.PackageType);
-            Assert.ThrowsAny<Exception>(() => unzip.unzip(open + "\\MWSMMNPackageFiles.zip", open, "wrong", info.PackageIsPasswordProtected, false, true, PackageEnum.MailingList));
-            unzip.unzip(open + "\\MWSMMNPackageFiles.zip", open, "pw", info.PackageIsPasswordProtected, unzip.AskQuestionIfFileExist, unzip.OverWriteAll, PackageEnum.MailingList);
-            Assert.Equal("<ClassFile />", File.ReadAllText(Path.Combine(open, "MailingListDB.pecl")));
-            Assert.Equal("terms", File.ReadAllText(Path.Combine(open, "MMNAttachments", "terms.txt")));
         }
 
         [Fact]

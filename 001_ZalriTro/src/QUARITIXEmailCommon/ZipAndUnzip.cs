@@ -6,7 +6,8 @@ using System.Security.Cryptography;
 
 namespace QUARITIXEmailCommon
 {
-    public enum PackageEnum { Letter, MailingList, PackageMessageEditor, NotEnterprisePackage }
+    // File > Open names a mailing-list package NotEnterprisePackage, OpenPackage loads the list for MailingList: one kind.
+    public enum PackageEnum { Letter, MailingList, PackageMessageEditor, NotEnterprisePackage = MailingList }
 
     // Message and mailing-list packages are zip files (System.IO.Compression). The framework's zip has
     // no encryption, so a protected inner archive is encrypted as a whole (AES, key from the password).
