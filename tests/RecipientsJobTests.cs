@@ -187,7 +187,7 @@ namespace ZalriTro.Tests
 		public void MailingListPackageSavedAndOpened()
 		{
 			var form = Start();
-			bool saved = false;
+			bool saved = false, encoded = false;
 			Load(form, "ann@example.com", "bob@example.org");
 			string package = Temp("news.pecl");
 			// File > Save mailing list package, with a password.
@@ -206,13 +206,14 @@ namespace ZalriTro.Tests
 			AnswerFileDialog(Field<OpenFileDialog>(form, "openFileDialogECLFiles"), package, f =>
 			{
 				Field<TextBox>(f, "folder").Text = Path.GetDirectoryName(package);
-				OnNextDialog(p => { Field<TextBox>(p, "password").Text = "pw"; OnNextDialog(e => e.DialogResult = DialogResult.OK); p.AcceptButton.PerformClick(); });
+				OnNextDialog(p => { Field<TextBox>(p, "password").Text = "pw"; OnNextDialog(e => { e.DialogResult = DialogResult.OK; encoded = true; }); p.AcceptButton.PerformClick(); });
 				f.AcceptButton.PerformClick();
 			});
 			Click(form, "iFileOpenPortableMailingList");
-			Until(() => Emails(form).Length == 2);
+			Until(() => encoded && Emails(form).Length == 2);
 			Assert.Equal(new object[] { "ann@example.com", "bob@example.org" }, Emails(form));
 			Close(form);
+			Until(() => false, 3000);
 		}
 
 		[Fact]
