@@ -10,19 +10,6 @@ namespace ZalriTro.Tests
 {
     public class SendingTests
     {
-        static IEnumerable<T> All<T>(Control root) where T : Control =>
-            root.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c)));
-
-        // Types a value into the grid row of that name, as the user does.
-        static void Edit(Control root, string name, string value)
-        {
-            DataGridView grid = All<DataGridView>(root).First(g => g.Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells[0].Value == name));
-            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == name).Cells[1];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = value;
-            grid.EndEdit();
-        }
-
         [Fact]
         public void SmtpServerAndPasswordEnteredInTheOptionsComeBackAfterARestart()
         {
@@ -33,18 +20,18 @@ namespace ZalriTro.Tests
                 var form = TestKit.Start();
                 TestKit.OnNextDialog(options =>
                 {
-                    TabControl tabs = All<TabControl>(options).First();
+                    TabControl tabs = ToolsJobTests.All<TabControl>(options).First();
                     tabs.SelectedIndex = 0;
                     TestKit.OnNextDialog(servers =>
                     {
-                        All<Button>(servers).First(b => b.Text == "Add").PerformClick();
-                        Edit(servers, "Port", "2626");
-                        Edit(servers, "IfAuth", "True");
-                        Edit(servers, "UserID", "me");
-                        All<TextBox>(servers).First(t => t.UseSystemPasswordChar).Text = "s3cret pw";
+                        ToolsJobTests.All<Button>(servers).First(b => b.Text == "Add").PerformClick();
+                        ToolsJobTests.Edit(servers, "Port", "2626");
+                        ToolsJobTests.Edit(servers, "IfAuth", "True");
+                        ToolsJobTests.Edit(servers, "UserID", "me");
+                        ToolsJobTests.All<TextBox>(servers).First(t => t.UseSystemPasswordChar).Text = "s3cret pw";
                         servers.DialogResult = DialogResult.OK;
                     });
-                    All<Button>(tabs).First(b => b.Text == "SMTP servers...").PerformClick();
+                    ToolsJobTests.All<Button>(tabs).First(b => b.Text == "SMTP servers...").PerformClick();
                     options.DialogResult = DialogResult.OK;
                 });
                 TestKit.Click(form, "menuView_Options");

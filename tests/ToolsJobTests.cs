@@ -24,7 +24,7 @@ namespace ZalriTro.Tests
     {
         static string SettingsPath => Application.CommonAppDataPath + Settings.Default.AppSettingsFileName;
 
-        static IEnumerable<T> All<T>(Control root) where T : Control =>
+        internal static IEnumerable<T> All<T>(Control root) where T : Control =>
             root.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c)));
 
         static Button Button(Control root, string text) => All<Button>(root).First(b => b.Text.Replace("&", "") == text);
@@ -40,7 +40,7 @@ namespace ZalriTro.Tests
         });
 
         // Types a value into the options grid row of that name, as the user does.
-        static void Edit(Control root, string name, string value)
+        internal static void Edit(Control root, string name, string value)
         {
             DataGridView grid = All<DataGridView>(root).First(g => g.Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells[0].Value == name));
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == name).Cells[1];
