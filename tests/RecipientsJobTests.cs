@@ -174,12 +174,50 @@ namespace ZalriTro.Tests
 			string[] ann = new string[75];
 			ann[0] = "ann@example.com"; ann[2] = "Ann Lee"; ann[8] = "Ann"; ann[9] = "Lee"; ann[26] = "C42"; ann[50] = "True";
 			File.WriteAllText(file, "Email,Title,FullName\r\n" + string.Join(",", ann) + "\r\n");
-			AnswerFileDialog(Field<OpenFileDialog>(form, "openFileDialog2"), file, m => { m.Close(); done = true; });
+			string count = null;
+			AnswerFileDialog(Field<OpenFileDialog>(form, "openFileDialog2"), file, m => { count = Field<string>(m, "msgbox_text"); m.Close(); done = true; });
 			Click(form, "menuRecipients_ImportExtFiles");
 			Until(() => done);
+			Assert.Equal("Imported 1 records.", count);
 			Assert.Equal(new object[] { "ann@example.com" }, Emails(form));
 			DataRow r = List(form).Rows[0];
 			Assert.Equal(new object[] { "Ann Lee", "Ann", "Lee", "C42", true }, new[] { r["FullName"], r["FirstName"], r["LastName"], r["CustomerID"], r["ESSendOpenEmailMessage"] });
+			Close(form);
+		}
+
+		[Fact]
+		public void DatabaseTableIsImported()
+		{
+			var form = Start();
+			string done = null;
+			string file = Temp("contacts.xml");
+			// A table of the database import's XML kind; the fields it has no column for (TotalSend...) stay unmapped.
+			File.WriteAllText(file, "<contacts><contact><email>ann@example.com</email><FirstName>Ann</FirstName><LastName>Lee</LastName><Company>Acme</Company></contact>"
+				+ "<contact><email>bob@example.org</email><FirstName>Bob</FirstName><LastName>Ray</LastName><Company>Bob's</Company></contact></contacts>");
+			OnNextDialog(d =>
+			{
+				Field<TextBox>(d, "connection").Text = file;
+				d.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Button>()).First(b => b.Text == "Load").PerformClick();
+				// An error the import shows comes before its count, and is answered too, the newest box first.
+				Action<Form> answer = null;
+				answer = m =>
+				{
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType() == m.GetType()).Reverse().ToList())
+					{
+						string text = Field<string>(box, "msgbox_text");
+						box.Close();
+						if (text.EndsWith("contacts imported")) done = text;
+					}
+					if (done == null) OnNextDialog(answer);
+				};
+				OnNextDialog(answer);
+				d.AcceptButton.PerformClick();
+			});
+			Click(form, "iImportXML");
+			Until(() => done != null);
+			Assert.Equal("2 contacts imported", done);
+			Assert.Equal(new object[] { "ann@example.com", "bob@example.org" }, Emails(form));
+			Assert.Equal(new object[] { "Ann Lee Acme", "Bob Ray Bob's" }, List(form).Rows.Cast<DataRow>().Select(r => r["FirstName"] + " " + r["LastName"] + " " + r["Company"]).ToArray());
 			Close(form);
 		}
 

@@ -669,14 +669,14 @@ namespace ZalriTro
                                 break;
                         }
                     }
-                    MessageBox.Show(string.Format(StringResource.ImportedRecordCount, ImportCounter + 1), mOldFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(string.Format(StringResource.ImportedRecordCount, ImportCounter), mOldFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                iStatusBarStatus.Caption = string.Format(StringResource.ImportedRecordCount, ImportCounter + 1) + "  ";
+                iStatusBarStatus.Caption = string.Format(StringResource.ImportedRecordCount, ImportCounter) + "  ";
                 iStatusBarStatus.Caption = StringResource.Ready;
                 //Update the Caption for the Grid
                 iStatusBarTotal.Caption = StringResource.Total + " " + gridView1.RowCount.ToString();

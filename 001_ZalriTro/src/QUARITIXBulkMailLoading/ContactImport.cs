@@ -82,16 +82,18 @@ namespace QUARITIXBulkMailLoading
             return null;
         }
 
-        // One row for each source row, with every field as text ("" when the field is not mapped).
+        // One row for each source row, with every field as text. A field that is not mapped or is empty
+        // holds "" when its contact column is text, else DBNull, which a number, date or yes/no column takes.
         public static DataTable Build(DataTable source, IDictionary<string, string> map)
         {
             DataTable contacts = new DataTable("Contacts");
-            foreach (string f in Fields) contacts.Columns.Add(f, typeof(string)).DefaultValue = "";
+            DataTable list = new QUARITIXEmailCommon.Datasets.DataSetQUARITIXContactList().Tables[0];
+            foreach (string f in Fields) contacts.Columns.Add(f, typeof(string)).DefaultValue = list.Columns[f].DataType == typeof(string) ? "" : (object)DBNull.Value;
             foreach (DataRow r in source.Rows)
             {
                 DataRow n = contacts.NewRow();
                 foreach (KeyValuePair<string, string> m in map)
-                    if (m.Value != null && source.Columns.Contains(m.Value)) n[m.Key] = r[m.Value] == DBNull.Value ? "" : Convert.ToString(r[m.Value]).Trim();
+                    if (m.Value != null && source.Columns.Contains(m.Value) && Convert.ToString(r[m.Value]).Trim() != "") n[m.Key] = Convert.ToString(r[m.Value]).Trim();
                 contacts.Rows.Add(n);
             }
             return contacts;
