@@ -251,7 +251,6 @@ namespace ZalriTro.Tests
 			Until(() => encoded && Emails(form).Length == 2);
 			Assert.Equal(new object[] { "ann@example.com", "bob@example.org" }, Emails(form));
 			Close(form);
-			Until(() => false, 3000);
 		}
 
 		[Fact]

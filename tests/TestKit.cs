@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using Xunit.Sdk;
+
+[assembly: ZalriTro.Tests.TestKit.AnswersEndWithTheirTest]
 
 namespace ZalriTro.Tests
 {
@@ -39,6 +43,8 @@ namespace ZalriTro.Tests
 			Application.DoEvents();
 		}
 
+		static readonly List<System.Windows.Forms.Timer> waiting = new List<System.Windows.Forms.Timer>();
+
 		// Runs answer on the next modal form that opens (the dialog a handler shows), then lets the handler go on.
 		public static void OnNextDialog(Action<Form> answer)
 		{
@@ -50,9 +56,24 @@ namespace ZalriTro.Tests
 				if (dialog == null) return;
 				timer.Stop();
 				timer.Dispose();
+				waiting.Remove(timer);
 				answer(dialog);
 			};
+			waiting.Add(timer);
 			timer.Start();
+		}
+
+		// After each test: an answer still waiting is for a dialog that never came, a failure of that test;
+		// it is stopped, so that it answers no dialog of the next test.
+		public class AnswersEndWithTheirTest : BeforeAfterTestAttribute
+		{
+			public override void After(MethodInfo test)
+			{
+				int left = waiting.Count;
+				waiting.ForEach(t => { t.Stop(); t.Dispose(); });
+				waiting.Clear();
+				if (left > 0) throw new InvalidOperationException(left + " dialog answer(s) of " + test.Name + " waited for a dialog that never came");
+			}
 		}
 	}
 }

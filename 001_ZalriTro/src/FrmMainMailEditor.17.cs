@@ -461,7 +461,6 @@ namespace ZalriTro
                         // 1000 gives 25. Because k * 100 is an int, it overflows once k exceeds
                         // about 21 million.
                         worker.ReportProgress(k * 100 / totalRecords, status);
-                        System.Windows.Forms.Application.DoEvents();
                     }
 
                     if (intCount == 500)
@@ -476,10 +475,9 @@ namespace ZalriTro
                         dataSetQUARITIXContactListDB.Merge(dataSetLoadingOnly.Tables[0], true, MissingSchemaAction.Ignore);
                         dataSetLoadingOnly.Clear();
 
-                        // The short pause and DoEvents give the UI a chance to redraw the grid
-                        // between batches.
+                        // The short pause gives the UI a chance to redraw the grid between
+                        // batches.
                         Thread.Sleep(100);
-                        System.Windows.Forms.Application.DoEvents();
                         intCount = 0;
                     }
                 }

@@ -246,7 +246,6 @@ namespace ZalriTro
             // This handler runs on the worker thread, yet it reads form controls such as text
             // boxes and the grid dataset directly.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            System.Windows.Forms.Application.DoEvents();
 
             FileInfo savingFile = new FileInfo(fileName);
             try
