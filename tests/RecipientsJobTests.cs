@@ -47,13 +47,24 @@ namespace ZalriTro.Tests
 			Click(form, item);
 		}
 
+		// As a user answers a file dialog, whatever folder it starts in: goes to the file's folder, types its name, clicks
+		// Open or Save; next answers the dialog that follows. A file dialog still open 5 s later (it stays, or warns) is
+		// closed with its boxes, so next waits for a dialog that never comes and the test fails.
 		static void AnswerFileDialog(FileDialog dialog, string path, Action<Form> next = null)
 		{
 			OnNextDialog(d =>
 			{
-				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
-				if (next != null) OnNextDialog(next);
+				object view = typeof(FileDialog).GetField("mwfFileView", Any).GetValue(dialog), vfs = typeof(FileDialog).GetField("vfs", Any).GetValue(dialog);
+				// Mono lists a folder on a worker thread that then calls the dialog's window: the dialog may close only after it.
+				Func<bool> listed = () => ((System.Threading.Thread)vfs.GetType().GetField("worker", Any).GetValue(vfs))?.IsAlive != true;
+				view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, Path.GetDirectoryName(path) });
+				Until(listed);
+				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = Path.GetFileName(path);
+				var timer = new Timer { Interval = 5000, Enabled = true };
+				timer.Tick += (s, e) => { timer.Dispose(); if (d.Visible) Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.Cancel); };
 				((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+				Until(listed);
+				if (next != null) OnNextDialog(next);
 			});
 		}
 
