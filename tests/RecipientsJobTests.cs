@@ -47,25 +47,10 @@ namespace ZalriTro.Tests
 			Click(form, item);
 		}
 
-		// As a user answers a file dialog, whatever folder it starts in: goes to the file's folder, types its name, clicks
-		// Open or Save; next answers the dialog that follows. A file dialog still open 5 s later (it stays, or warns) is
-		// closed with its boxes, so next waits for a dialog that never comes and the test fails.
-		static void AnswerFileDialog(FileDialog dialog, string path, Action<Form> next = null)
+		// Chooses the file in the file dialog that opens next; next answers the dialog that follows it.
+		static void AnswerFileDialog(string path, Action<Form> next = null)
 		{
-			OnNextDialog(d =>
-			{
-				object view = typeof(FileDialog).GetField("mwfFileView", Any).GetValue(dialog), vfs = typeof(FileDialog).GetField("vfs", Any).GetValue(dialog);
-				// Mono lists a folder on a worker thread that then calls the dialog's window: the dialog may close only after it.
-				Func<bool> listed = () => ((System.Threading.Thread)vfs.GetType().GetField("worker", Any).GetValue(vfs))?.IsAlive != true;
-				view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, Path.GetDirectoryName(path) });
-				Until(listed);
-				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = Path.GetFileName(path);
-				var timer = new Timer { Interval = 5000, Enabled = true };
-				timer.Tick += (s, e) => { timer.Dispose(); if (d.Visible) Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.Cancel); };
-				((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
-				Until(listed);
-				if (next != null) OnNextDialog(next);
-			});
+			OnNextDialog(d => { ChooseFile(d, path); if (next != null) OnNextDialog(next); });
 		}
 
 		// Closes without saving; the prompt shows only for a changed list or message.
@@ -160,7 +145,7 @@ namespace ZalriTro.Tests
 			bool done = false;
 			string file = Temp("contacts.csv");
 			File.WriteAllText(file, "E-mail;First Name;Company\r\nann@example.com;Ann;\"Acme; Inc\"\r\nbob@example.org;Bob;Bob's\r\n");
-			AnswerFileDialog(Field<OpenFileDialog>(form, "openFileDialogECLFiles"), file, d => { OnNextDialog(m => { m.Close(); done = true; }); d.AcceptButton.PerformClick(); });
+			AnswerFileDialog(file, d => { OnNextDialog(m => { m.Close(); done = true; }); d.AcceptButton.PerformClick(); });
 			Click(form, "menuRecipients_ImportFIle");
 			Until(() => done);
 			Assert.Equal(new object[] { "ann@example.com", "bob@example.org" }, Emails(form));
@@ -186,7 +171,7 @@ namespace ZalriTro.Tests
 			ann[0] = "ann@example.com"; ann[2] = "Ann Lee"; ann[8] = "Ann"; ann[9] = "Lee"; ann[26] = "C42"; ann[50] = "True";
 			File.WriteAllText(file, "Email,Title,FullName\r\n" + string.Join(",", ann) + "\r\n");
 			string count = null;
-			AnswerFileDialog(Field<OpenFileDialog>(form, "openFileDialog2"), file, m => { count = Field<string>(m, "msgbox_text"); m.Close(); done = true; });
+			AnswerFileDialog(file, m => { count = Field<string>(m, "msgbox_text"); m.Close(); done = true; });
 			Click(form, "menuRecipients_ImportExtFiles");
 			Until(() => done);
 			Assert.Equal("Imported 1 records.", count);
@@ -240,7 +225,7 @@ namespace ZalriTro.Tests
 			Load(form, "ann@example.com", "bob@example.org");
 			string package = Temp("news.pecl");
 			// File > Save mailing list package, with a password.
-			AnswerFileDialog(Field<SaveFileDialog>(form, "saveFileDialogMMN"), package, p =>
+			AnswerFileDialog(package, p =>
 			{
 				Field<TextBox>(p, "password").Text = "pw";
 				OnNextDialog(m => { m.Close(); saved = true; });
@@ -252,7 +237,7 @@ namespace ZalriTro.Tests
 			// File > Open portable mailing list in a new window: the folder to unpack into, the password, the
 			// message's encoding, then the contacts in the grid.
 			form = Start();
-			AnswerFileDialog(Field<OpenFileDialog>(form, "openFileDialogECLFiles"), package, f =>
+			AnswerFileDialog(package, f =>
 			{
 				Field<TextBox>(f, "folder").Text = Path.GetDirectoryName(package);
 				OnNextDialog(p => { Field<TextBox>(p, "password").Text = "pw"; OnNextDialog(e => { e.DialogResult = DialogResult.OK; encoded = true; }); p.AcceptButton.PerformClick(); });
@@ -271,7 +256,7 @@ namespace ZalriTro.Tests
 			bool done = false;
 			string file = Temp("page.html");
 			File.WriteAllText(file, "<p>Write to ann@example.com or <a href=\"mailto:Bob.Lee@Example.org\">Bob</a>; not me@localhost</p>");
-			AnswerFileDialog(Field<OpenFileDialog>(form, "openFileDialogECLFiles"), file, m => { m.Close(); done = true; });
+			AnswerFileDialog(file, m => { m.Close(); done = true; });
 			Click(form, "menuRecipients_ExtractionEmailFromTxt");
 			Until(() => done);
 			Assert.Equal(new object[] { "ann@example.com", "Bob.Lee@Example.org" }, Emails(form));

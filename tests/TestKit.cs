@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -41,6 +42,38 @@ namespace ZalriTro.Tests
 			var barItem = Field<BarItem>(form, item);
 			barItem.PerformClick();
 			Application.DoEvents();
+		}
+
+		// Answers a file dialog as a user does, whatever folder it starts in: goes to the file's folder, types its name, clicks
+		// Open or Save. A file dialog still open 5 s later (it stays, or warns) is closed with its boxes, and its test fails.
+		public static void ChooseFile(Form dialog, string path)
+		{
+			Control view = dialog.Controls.Cast<Control>().First(c => c.GetType().Name == "MWFFileView");
+			Settle(view);
+			view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, Path.GetDirectoryName(path) });
+			Settle(view);
+			dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = Path.GetFileName(path);
+			var timer = new System.Windows.Forms.Timer { Interval = 5000, Enabled = true };
+			timer.Tick += (s, e) => { timer.Dispose(); if (dialog.Visible) Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.Cancel); };
+			((Button)dialog.AcceptButton).PerformClick();
+			Settle(view);
+		}
+
+		// Mono's file dialog lists a folder on a worker thread, then makes its images' thumbnails on another that holds a lock
+		// while it waits for the window. Both call the window, which must not close before; a folder change or Open takes
+		// that lock on the window's thread, and the two wait for each other. So before either this waits for the listing,
+		// stops the thumbnails off the window's thread and lets the one it was making reach the window.
+		static void Settle(Control view)
+		{
+			object vfs = Field<object>(view, "vfs");
+			Until(() => Field<Thread>(vfs, "worker")?.IsAlive != true);
+			Application.DoEvents();
+			object thumbs = Field<object>(view, "thumbCreator");
+			if (thumbs == null) return;
+			var stop = System.Threading.Tasks.Task.Run(() => thumbs.GetType().GetMethod("Stop").Invoke(thumbs, null));
+			Until(() => stop.IsCompleted);
+			view.GetType().GetField("thumbCreator", Any).SetValue(view, null);
+			Until(() => false, 100);
 		}
 
 		static readonly List<System.Windows.Forms.Timer> waiting = new List<System.Windows.Forms.Timer>();

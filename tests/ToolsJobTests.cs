@@ -53,13 +53,6 @@ namespace ZalriTro.Tests
         static void OnOptions(Action<TabPage> fill) =>
             TestKit.OnNextDialog(options => { fill(All<TabControl>(options).First().SelectedTab); options.DialogResult = DialogResult.OK; });
 
-        // Answers an open or save file dialog with the path.
-        static void ChooseFile(Form dialog, string path)
-        {
-            All<ComboBox>(dialog).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            All<Button>(dialog).First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
-        }
-
         // A web server on this machine answering every request with body.
         static TcpListener Serve(string body)
         {
@@ -169,18 +162,18 @@ namespace ZalriTro.Tests
             var form = TestKit.Start();
             TestKit.OnNextDialog(d =>
             {
-                TestKit.OnNextDialog(open => ChooseFile(open, source));
+                TestKit.OnNextDialog(open => TestKit.ChooseFile(open, source));
                 Button(d, "Open...").PerformClick();
                 NumericUpDown[] values = All<NumericUpDown>(d).ToArray();
                 values[0].Value = 100; values[2].Value = 100; values[4].Value = 40; values[5].Value = 30;
-                TestKit.OnNextDialog(save => ChooseFile(save, resized));
+                TestKit.OnNextDialog(save => TestKit.ChooseFile(save, resized));
                 Button(d, "Save as...").PerformClick();
                 d.Close();
             });
             TestKit.Click(form, "iToolsImageResizer");
             TestKit.OnNextDialog(d =>
             {
-                TestKit.OnNextDialog(save => ChooseFile(save, fade));
+                TestKit.OnNextDialog(save => TestKit.ChooseFile(save, fade));
                 d.DialogResult = DialogResult.OK;
             });
             TestKit.Click(form, "iToolsFadeImageEditor");
