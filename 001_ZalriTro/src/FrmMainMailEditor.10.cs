@@ -14,11 +14,16 @@ namespace ZalriTro
     {
         #region Contact List Db
 
+        // Set by AddNewContact just before it opens RecipientProperties for its blank row.
+        private bool mRecipientPropertiesForNewRow = false;
+
         /// <summary>
         /// Recipient Properties
         /// </summary>
         private void RecipientProperties()
         {
+            bool isNewRow = mRecipientPropertiesForNewRow;
+            mRecipientPropertiesForNewRow = false;
             // Pending window messages are pumped first so the grid repaints before the wait cursor
             // and the dialog appear.
             Application.DoEvents();
@@ -317,10 +322,9 @@ namespace ZalriTro
                     }
                     else
                     {
-                        // In SQL Server mode a cancelled dialog deletes the focused row and saves
-                        // at once. This removes the blank row added by AddNewContact, but the same
-                        // path runs for any cancelled edit in this mode.
-                        if (this.QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == 1)
+                        // In SQL Server mode a cancelled dialog for the blank row added by
+                        // AddNewContact deletes that row and saves at once.
+                        if (this.QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == 1 && isNewRow)
                         {
                             this.gridView1.DeleteRow(this.gridView1.FocusedRowHandle);
                             SaveDatabaseSQLServer();
@@ -504,6 +508,7 @@ namespace ZalriTro
                     this.gridView1.AddNewRow();
                     this.dataSetQUARITIXContactListDB.QUARITIXContactList.AcceptChanges();
                     this.gridView1.MoveLast();
+                    mRecipientPropertiesForNewRow = true;
                     RecipientProperties(); // Edit contact
                 }
                 else
