@@ -362,5 +362,31 @@ namespace ZalriTro.Tests
 			Close(form);
 		}
 
+		// A black-listed name selects the contacts with that whole name, not those whose name is part of it.
+		[Fact]
+		public void BlackListedNamesAreSelectedWhole()
+		{
+			var form = Start();
+			var settings = Field<ClassSettings>(form, "mySetting");
+			Load(form, "ann@example.com", "jo@example.org");
+			List(form).Rows[0]["FirstName"] = "Ann";
+			List(form).Rows[1]["FirstName"] = "Joanne";
+			ArrayList saved = settings.nameBlackList;
+			try
+			{
+				settings.nameBlackList = new ArrayList { "Joanne" };
+				typeof(FrmMainMailEditor).GetMethod("SaveSethings", Any).Invoke(form, null);
+				OnNextDialog(d => { OnNextDialog(m => m.DialogResult = DialogResult.OK); d.DialogResult = DialogResult.OK; });
+				Click(form, "iSelectBlackListedName");
+				Assert.Equal(new object[] { "jo@example.org" }, Selected(form));
+			}
+			finally
+			{
+				Field<ClassSettings>(form, "mySetting").nameBlackList = saved;
+				typeof(FrmMainMailEditor).GetMethod("SaveSethings", Any).Invoke(form, null);
+			}
+			Close(form);
+		}
+
 	}
 }

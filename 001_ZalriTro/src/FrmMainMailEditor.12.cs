@@ -189,11 +189,11 @@ namespace ZalriTro
                                 break;
                         }
                         ListOfBlackNames.IndexOf(PariclName).ToString();
-                        // The name matches when it appears anywhere in the comma-joined list. For
-                        // example, with the list "bob,ann," the name "ann" is found at index 4.
+                        // The name matches when it equals a whole entry of the comma-joined list. For
+                        // example, with the list "bob,ann," the name "ann" is found as ",ann,".
                         // Empty names are excluded because IndexOf("") returns 0 and would match
                         // every row.
-                        if (ListOfBlackNames.IndexOf(PariclName) != -1 && PariclName != "")
+                        if (("," + ListOfBlackNames).IndexOf("," + PariclName + ",") != -1 && PariclName != "")
                         {
                             this.gridView1.SelectRow(LoopBlackedName);
                             SearchResult++;
@@ -300,7 +300,7 @@ namespace ZalriTro
                                         object sender,
                                         RunWorkerCompletedEventArgs e)
         {
-            if (gridView1.SelectedRowsCount > 0)
+            if (e.Error == null && !e.Cancelled && gridView1.SelectedRowsCount > 0)
             {
                 // Deletion happens only if the user answers Yes; otherwise the duplicates stay
                 // selected.
@@ -310,7 +310,7 @@ namespace ZalriTro
                     this.gridView1.DeleteSelectedRows();
                 }
             }
-            else
+            else if (e.Error == null && !e.Cancelled)
             {
                 MessageBox.Show(this, string.Format(Properties.Resources.TotalDuplicatesFoundOnly, gridView1.SelectedRowsCount.ToString()), Properties.Resources.TotalDuplicatesFoundTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1); ;
             }
@@ -588,7 +588,7 @@ namespace ZalriTro
                 {
                     for (int iVisibleGir = 0; iVisibleGir < gridView1.GetChildRowCount(FocusRowHandle); iVisibleGir++)
                     {
-                        SetGridviewRowCellValue(column, iVisibleGir, Check);
+                        SetGridviewRowCellValue(column, RowHandle, Check);
                         RowHandle++;
                     }
                 }
