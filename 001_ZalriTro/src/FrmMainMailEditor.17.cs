@@ -472,7 +472,7 @@ namespace ZalriTro
                         // Merging with preserveChanges true and MissingSchemaAction.Ignore drops
                         // any staging column the grid table lacks. The staging set is cleared
                         // afterwards, so the next batch starts empty.
-                        dataSetQUARITIXContactListDB.Merge(dataSetLoadingOnly.Tables[0], true, MissingSchemaAction.Ignore);
+                        Invoke((MethodInvoker)delegate { dataSetQUARITIXContactListDB.Merge(dataSetLoadingOnly.Tables[0], true, MissingSchemaAction.Ignore); });
                         dataSetLoadingOnly.Clear();
 
                         // The short pause gives the UI a chance to redraw the grid between
@@ -522,7 +522,7 @@ namespace ZalriTro
                         // Merges the remaining rows, which are fewer than 500 (or all of them for
                         // small files). This has to happen even after an error, so the rows read
                         // so far still reach the grid.
-                        this.dataSetQUARITIXContactListDB.Merge(dataSetLoadingOnly.Tables[0], true, MissingSchemaAction.Ignore);
+                        Invoke((MethodInvoker)delegate { this.dataSetQUARITIXContactListDB.Merge(dataSetLoadingOnly.Tables[0], true, MissingSchemaAction.Ignore); });
                         dataSetLoadingOnly.Clear();
                     }
 
