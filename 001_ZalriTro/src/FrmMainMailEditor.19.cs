@@ -437,7 +437,7 @@ namespace ZalriTro
                         // leaves existing edits in the target intact.
                         if (blockbarcount == 10000)
                         {
-                            dataSetQUARITIXContactListDB.Tables[0].Merge(objDataSetQUARITIXContactList.Tables[0], true, MissingSchemaAction.Ignore);
+                            this.Invoke((MethodInvoker)delegate { dataSetQUARITIXContactListDB.Tables[0].Merge(objDataSetQUARITIXContactList.Tables[0], true, MissingSchemaAction.Ignore); });
                             objDataSetQUARITIXContactList.Clear();
                             blockbarcount = 0;
                             Application.DoEvents();
@@ -455,7 +455,7 @@ namespace ZalriTro
                     // The final merge picks up the rows left over after the last full 10000-row
                     // block, and also the rows read before a cancel.
                     objDataSetQUARITIXContactList.AcceptChanges();
-                    dataSetQUARITIXContactListDB.Tables[0].Merge(objDataSetQUARITIXContactList.Tables[0], true, MissingSchemaAction.Ignore);
+                    this.Invoke((MethodInvoker)delegate { dataSetQUARITIXContactListDB.Tables[0].Merge(objDataSetQUARITIXContactList.Tables[0], true, MissingSchemaAction.Ignore); });
                     objDataSetQUARITIXContactList.Clear();
                     objDataSetQUARITIXContactList.Dispose();
                     frmN = null;
