@@ -170,7 +170,7 @@ namespace ZalriTro
                                 }
                                 if (CurrentImportRecordMax5000BeforeMerge == 5000)
                                 {
-                                    dataSetMWSContactListDB.Merge(MYDATSETTEMP.Tables[0], true, MissingSchemaAction.Ignore);                                   
+                                    this.Invoke((MethodInvoker)delegate { dataSetMWSContactListDB.Merge(MYDATSETTEMP.Tables[0], true, MissingSchemaAction.Ignore); });
                                     MYDATSETTEMP.Clear();
                                     CurrentImportRecordMax5000BeforeMerge = 0;
                                     Application.DoEvents();
@@ -179,13 +179,13 @@ namespace ZalriTro
                                 if (CancelJob)
                                 {
                                     JobsPendingTotal = 0;
-                                    dataSetMWSContactListDB.Merge(MYDATSETTEMP.Tables[0], true, MissingSchemaAction.Ignore);
+                                    this.Invoke((MethodInvoker)delegate { dataSetMWSContactListDB.Merge(MYDATSETTEMP.Tables[0], true, MissingSchemaAction.Ignore); });
                                     MYDATSETTEMP.Clear();
                                     Application.DoEvents();
                                     break;
                                 }
                         }
-                            dataSetMWSContactListDB.Merge(MYDATSETTEMP.Tables[0], true, MissingSchemaAction.Ignore);                     
+                            this.Invoke((MethodInvoker)delegate { dataSetMWSContactListDB.Merge(MYDATSETTEMP.Tables[0], true, MissingSchemaAction.Ignore); });
                             MYDATSETTEMP.Clear();
                     }
                     System.Threading.Thread.Sleep(50);
