@@ -86,10 +86,10 @@ namespace ZalriTro
                 {
                     string colValue1 = gridView1.GetRowCellValue(i, colEmail).ToString().ToLower();
                     string s = strThemail1.IndexOf(colValue1.ToLower()).ToString();
-                    // This is a substring test on the joined address list, so a grid address that
-                    // is contained in a longer found address is also selected. Both sides are
+                    // This is a whole-entry test on the joined address list, so only an exactly
+                    // matching, non-empty grid address is selected. Both sides are
                     // lowercased first, which makes the test case-insensitive.
-                    if (strThemail1.IndexOf(colValue1.ToLower()) > -1)
+                    if (colValue1.Length > 0 && ("," + strThemail1.ToLower() + ",").IndexOf("," + colValue1 + ",") > -1)
                     {
                         gridView1.SelectRow(i);
                         iStatusBarStatus.Caption = string.Format(Resources.TotalSelected, (gridView1.SelectedRowsCount));
@@ -212,25 +212,30 @@ namespace ZalriTro
 
                 int NbRowProcessed = 0;
                 string STatusMessage = "";
-                for (int i = 0; i < gridView1.RowCount; i++)
+                int rowCount = 0;
+                Invoke((MethodInvoker)delegate { rowCount = gridView1.RowCount; });
+                for (int i = 0; i < rowCount; i++)
                 {
-                    string colValue2 = gridView1.GetRowCellValue(i, colEmail).ToString().ToLower();
-                    string s = strThemail2.IndexOf(colValue2.ToLower()).ToString();
-                    if (strThemail2.IndexOf(colValue2.ToLower()) > -1)
+                    Invoke((MethodInvoker)delegate
                     {
-                        SelectOrUnselectGridviewRow(i, true);
-                        totalJob++;
+                        string colValue2 = gridView1.GetRowCellValue(i, colEmail).ToString().ToLower();
+                        string s = strThemail2.IndexOf(colValue2.ToLower()).ToString();
+                        if (colValue2.Length > 0 && ("," + strThemail2.ToLower() + ",").IndexOf("," + colValue2 + ",") > -1)
+                        {
+                            SelectOrUnselectGridviewRow(i, true);
+                            totalJob++;
 
-                    }
+                        }
+                    });
                     NbRowProcessed++;
                     // Progress is reported once every 100 grid rows, so a grid with fewer than 100
                     // rows never updates the bar while the worker runs.
                     if (NbRowProcessed == 100)
                     {
-                        STatusMessage = string.Format(Resources.TotalSelected, (gridView1.SelectedRowsCount));
+                        Invoke((MethodInvoker)delegate { STatusMessage = string.Format(Resources.TotalSelected, (gridView1.SelectedRowsCount)); });
                         // The percentage is based on the row index, not on the number of matches.
                         // For example, with 1,000 rows, row index 99 reports (100*100)/1000 = 10.
-                        int percent = ((i + 1) * 100) / gridView1.RowCount;
+                        int percent = ((i + 1) * 100) / rowCount;
                         worker.ReportProgress(percent, STatusMessage);
                         NbRowProcessed = 0;
                     }
@@ -264,6 +269,11 @@ namespace ZalriTro
             // cursor and calls UnsubsriptionISDone.
             TimeSpan interval = now - start1;
             Cursor.Current = Cursors.Default;
+            if (e.Error != null)
+            {
+                importIsInProgress = false;
+                MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
             UnsubsriptionISDone();
         }
 
@@ -523,10 +533,12 @@ namespace ZalriTro
                     }
                     else if (QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == (int)DatabaseTypeEnum.SQL_SERVER_DATABASE)
                     {
-                        // For the SQL Server contact type, only a blank grid row is added. The
-                        // Email value from the message is not written into it here.
+                        // For the SQL Server contact type, a new grid row is added and the
+                        // Email value from the message is written into it.
                         bindingSourceContactList.EndEdit();
                         gridView1.AddNewRow();
+                        gridView1.SetRowCellValue(gridView1.FocusedRowHandle, colEmail, Email);
+                        gridView1.UpdateCurrentRow();
                     }
 
                     IfDirty = true;
