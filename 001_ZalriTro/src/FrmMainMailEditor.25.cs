@@ -89,6 +89,11 @@ namespace ZalriTro
             // DoWork sets "error" only when the focused row is a group row whose first child
             // handle is negative. In that case the delete prompt and SaveSethings are both
             // skipped.
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             if (e.Result != null)
                 if (e.Result.ToString() == "error")
                 {
@@ -160,10 +165,10 @@ namespace ZalriTro
                 string sourceDB = connectionDBStr;
                 string destDb = Application.StartupPath + "\\Data\\OptOutDB.mdb";
                 // A directory with the same name as the target file would make File.Copy fail, so
-                // it is removed recursively first.
+                // it is removed first when it is empty.
                 if (Directory.Exists(sourceDB))
                 {
-                    Directory.Delete(sourceDB, true);
+                    Directory.Delete(sourceDB, false);
                 }
                 if (!System.IO.File.Exists(sourceDB))
                 {
@@ -236,7 +241,7 @@ namespace ZalriTro
                     int index = gridView1.GetDataSourceRowIndex(r);
                     if (useDefaultSettingDB == "1")
                     {
-                        AddEmailOrDomainToBlackList(worker, senderName, index, row, totalSelectedEmail);
+                        AddEmailOrDomainToBlackList(worker, senderName, r, row, totalSelectedEmail);
 
                     }
                     else
@@ -351,9 +356,10 @@ namespace ZalriTro
             }
             catch (Exception)
             {
-                // Exceptions are swallowed here; finally closes the connection again, and calling
+                // Exceptions are passed on to the worker; finally closes the connection again, and calling
                 // Close twice on an OleDbConnection is allowed.
                 if (dbConnection != null) dbConnection.Close();
+                throw;
             }
             finally
             {
