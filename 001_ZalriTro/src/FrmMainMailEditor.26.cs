@@ -429,7 +429,7 @@ namespace ZalriTro
                 }
                 else
                 {
-                    strTEXTMsg = SetEmailTrackingLink(false, textBoxMessageTX.Text);
+                    strTEXTMsg = SetEmailTrackingLink(false, AppIsLoadingFromWindowsService ? SchedulerMSGText : textBoxMessageTX.Text);
                     string strCleanedHTML = "";
                     if (AppIsLoadingFromWindowsService)
                         strCleanedHTML = SchedulerMSGHTMlCode;
