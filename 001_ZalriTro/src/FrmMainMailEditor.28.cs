@@ -169,16 +169,22 @@ namespace ZalriTro
                     string lastTdTrBodyLower = lastTdTrBody.ToLower();
 
                     // Each body tag is followed by an opening TABLE that repeats the body
-                    // attributes, then a TBODY, TR and TD. Two Replace calls are made, one with
-                    // upper-case and one with lower-case table markup. Because the second call
-                    // searches for the same body text again, both wrappers can end up inserted.
+                    // attributes, then a TBODY, TR and TD. One Replace call is made, with
+                    // upper-case table markup for an upper-case body tag and lower-case table
+                    // markup otherwise, so only one wrapper is inserted.
                     for (int i = 0; i < mtchs2.Count; i++)
                     {
                         string tableGroups = mtchs2[i].Groups[1].Value;
                         string tableContainerValue = mtchs2[i].Value;
 
-                        htmlMessage = htmlMessage.Replace(tableContainerValue, tableContainerValue + tableHtml1 + tableGroups + tableHtml2 + tableParentHtml);
-                        htmlMessage = htmlMessage.Replace(tableContainerValue, tableContainerValue + tableHtml1Lower + tableGroups + tableHtml2 + tableParentHtmlLower);
+                        if (tableContainerValue.StartsWith("<BODY"))
+                        {
+                            htmlMessage = htmlMessage.Replace(tableContainerValue, tableContainerValue + tableHtml1 + tableGroups + tableHtml2 + tableParentHtml);
+                        }
+                        else
+                        {
+                            htmlMessage = htmlMessage.Replace(tableContainerValue, tableContainerValue + tableHtml1Lower + tableGroups + tableHtml2 + tableParentHtmlLower);
+                        }
                     }
 
                     // Every closing body tag gets the matching closing TD, TR, TBODY and TABLE, so
@@ -773,7 +779,7 @@ namespace ZalriTro
                                                 // Quota type 0 is a daily total and type 1 is a
                                                 // monthly total. A server under its quota is marked
                                                 // busy and used. A server at its quota is removed
-                                                // from the collection and the controller, and the
+                                                // from the collection and the controllers, and the
                                                 // row is flagged so that the do-loop tries again.
                                                 if (mySetting.SMTPServers[newSendQuotaParam].UseQuotaController && isContinue < 1)
                                                 {
@@ -781,10 +787,10 @@ namespace ZalriTro
                                                     {
                                                         if ((mySetting.SMTPServers[newSendQuotaParam].QuotaThisTodayTotalSent < mySetting.SMTPServers[newSendQuotaParam].QuotaTotal))
                                                         {
-                                                            // The daily branch marks the entry by Host, while
-                                                            // the monthly branch and the no-quota branch mark it
-                                                            // by SMTPServerName.
-                                                            SendMethodController[mySetting.SMTPServers[newSendQuotaParam].Host] = 1;
+                                                            // Like the monthly branch and the no-quota branch,
+                                                            // the daily branch marks the entry by
+                                                            // SMTPServerName.
+                                                            SendMethodController[mySetting.SMTPServers[newSendQuotaParam].SMTPServerName] = 1;
 
                                                             currentSMTPServer = sMTPServerCollection[s].Name;
                                                             mailer.SmtpServers.Add(sMTPServerCollection[s]);
@@ -794,7 +800,8 @@ namespace ZalriTro
                                                             break;
                                                         }
 
-                                                        SendMethodController.Remove(sMTPServerCollection[s].Name);
+                                                        SendMethodController.Remove(currentSMTPServer2);
+                                                        SendMethodQuotaController.Remove(currentSMTPServer2);
 
                                                         SendEmailsIsInProgress = false;
 
@@ -825,6 +832,7 @@ namespace ZalriTro
                                                         }
 
                                                         SendMethodController.Remove(currentSMTPServer2);
+                                                        SendMethodQuotaController.Remove(currentSMTPServer2);
 
                                                         SendEmailsIsInProgress = false;
 
@@ -994,7 +1002,9 @@ namespace ZalriTro
                                                         {
                                                             if (totalAccess == SendMethodQuotaController.Count)
                                                             {
-                                                                searchAgain = true;
+                                                                if (totalPickFoldernotExist == SendMethodQuotaController.Count) { m_stop = true; }
+
+                                                                searchAgain = !m_stop;
                                                                 break;
                                                             }
                                                             else if (totalAccess < SendMethodQuotaController.Count)
