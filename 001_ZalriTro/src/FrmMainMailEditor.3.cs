@@ -1076,7 +1076,7 @@ namespace ZalriTro
         }
 
         /// <summary>
-        /// Rewrites the page body against its source url, decodes URL escapes, and loads the result
+        /// Rewrites the page body against its source url and loads the result
         /// using TextCharset. The encoding combo box is then set to match that charset.
         /// </summary>
         private void LoadhtmlMessagePart2(string htmlCode, string url)
@@ -1084,9 +1084,9 @@ namespace ZalriTro
             WebpageMailer wpm = new WebpageMailer();
             wpm.Getmodifiedbody(url, htmlCode);
 
-            // UrlDecode runs on the whole body. Any literal "%xx" sequences or "+" characters in
-            // the text are decoded as well, and a "+" becomes a space.
-            string TheHtmlCode = HttpUtility.UrlDecode(wpm.Modifiedbody).Replace("file:///", "");
+            // The body is used as returned, so literal "%xx" sequences and "+" characters in the
+            // text are kept.
+            string TheHtmlCode = wpm.Modifiedbody.Replace("file:///", "");
             htmlEditorControl1.htmlEditor1.LoadDocument(TheHtmlCode, this.TextCharset);
 
             htmlEditorControl1.SwitchView();
