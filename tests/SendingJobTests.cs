@@ -204,6 +204,29 @@ namespace ZalriTro.Tests
 			}
 		}
 
+		// Pause marks the contacts not yet sent as paused and hands the list and menus back; Continue sends them.
+		[Fact]
+		public void PauseMarksTheContactsNotYetSentAndContinueSendsThem()
+		{
+			using (var smtp = Smtp(false, 2000))
+			{
+				UseSettings(s => s.AddSMTPServer(Server(smtp)));
+				var form = StartWithContacts("ann@example.com;Ann;Acme", "bob@example.org;Bob;Bobco");
+				AnswerMessageBoxes();
+				TestKit.Click(form, "menuSend_StarOrContinue");
+				TestKit.Until(() => Status(form, "ann@example.com") == Text("RecipientStatusSending"));
+				TestKit.Click(form, "menuSend_PauseSendingEmail");
+				TestKit.Until(() => Status(form, "bob@example.org") == Text("Paused") && TestKit.Field<GridView>(form, "gridView1").GroupedColumns.Count == 0);
+				Assert.Equal(Text("Paused"), Status(form, "bob@example.org"));
+				Assert.Empty(TestKit.Field<GridView>(form, "gridView1").GroupedColumns);
+				TestKit.Until(() => smtp.Messages.Count == 1);
+				TestKit.Click(form, "menuSend_StarOrContinue");
+				TestKit.Until(() => smtp.Messages.Count == 2 && Status(form, "bob@example.org") == Text("SendJobCompleted"), 60000);
+				Assert.Equal(Text("SendJobCompleted"), Status(form, "bob@example.org"));
+				Finish(form);
+			}
+		}
+
 		[Fact]
 		public void NoSendContactIsSkippedAndARefusingServerGivesAFailedRowAndALogEntry()
 		{

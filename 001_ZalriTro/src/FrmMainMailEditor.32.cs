@@ -110,6 +110,7 @@ namespace ZalriTro
                 backgroundWorker1.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.BackgroundWorkerPauseSendind_ProgressChanged);
                 backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BackgroundWorkerPauseSendind_RunWorkerCompleted);
                 backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BackgroundWorkerPauseSendind_DoWork);
+                backgroundWorker1.RunWorkerAsync();
 
             }
 
@@ -706,11 +707,9 @@ namespace ZalriTro
                 // ToString throws if a row's email cell is null. Lowercasing both sides makes the
                 // match case-insensitive.
                 string gridemail=this.gridView1.GetRowCellValue(i, this.colEmail).ToString().ToLower();
-                // This is a substring test against the whole comma-joined list, not an exact
-                // address match. A grid address that appears inside a longer listed address also
-                // matches. An empty grid email matches every time, because IndexOf of an empty
-                // string returns 0.
-                if (email.IndexOf(gridemail.ToLower()) > -1)
+                // The grid address must equal one whole entry of the comma-joined list. An empty
+                // grid email never matches.
+                if (gridemail.Length > 0 && ("," + email.ToLower() + ",").IndexOf("," + gridemail + ",") > -1)
                 {
                     this.totalJob++;
                     this.SelectOrUnselectGridviewRow(i, true);
@@ -744,11 +743,10 @@ namespace ZalriTro
                     {
                         AddEmailToList(fromDisplay, fromMail);
                         TotalContactsImported++;
+                        // A matched message is deleted whenever leave-on-server is off.
+                        if (!mySetting.AutomaticOptInLeaveOnServer)
+                            DeleteEmailFromServerIMAP(env.Uid.ToString());
                     }
-                    // The message is deleted whether or not it matched, whenever leave-on-server
-                    // is off.
-                    if (!mySetting.AutomaticOptInLeaveOnServer)
-                        DeleteEmailFromServerIMAP(env.Uid.ToString());
                 }
                 else
                 {
@@ -760,9 +758,9 @@ namespace ZalriTro
                         // trailing-comma trim below leaves that leading comma in place.
                         optOutEmails = optOutEmails + "," + fromMail;
                         TotalContactsImported++;
+                        if (!mySetting.AutomaticOptOutLeaveOnServer)
+                            DeleteEmailFromServerIMAP(env.Uid.ToString());
                     }
-                    if (!mySetting.AutomaticOptOutLeaveOnServer)
-                        DeleteEmailFromServerIMAP(env.Uid.ToString());
                 }
                 // DoEvents keeps the form responsive and lets the aborted flag change during the
                 // loop. If it does, the run returns before contacts are selected or the folder is
