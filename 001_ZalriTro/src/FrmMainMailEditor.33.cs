@@ -609,6 +609,7 @@ namespace ZalriTro
                     if (ifTaskFound == false)
                         {
                         this.Close();
+                        return;
                         }
                     //Load External html data	
                     if (UseExternalHTmlFileForTheSend)
