@@ -490,8 +490,8 @@ namespace ZalriTro
                     return;
                 }
             }
-            // An empty no-send list ends the search before any row is read, even in database mode.
-            if (total > 0)
+            // An empty no-send list ends the search before any row is read, except in database mode.
+            if (total > 0 || !searchEmailIdInsentence)
             {
                 // This runs on the worker thread, so row selection is marshalled to the grid's
                 // thread through Invoke. Cell text is read directly.
@@ -695,10 +695,10 @@ namespace ZalriTro
 
                     string origin_OptOut_FileName = Application.StartupPath + "\\Data\\OptOutDB.mdb";
                     // A directory with the target file's name would block File.Copy, so it is
-                    // removed together with its contents first.
+                    // removed first when it is empty.
                     if (Directory.Exists(destin_Optout_FileName))
                     {
-                        Directory.Delete(destin_Optout_FileName, true);
+                        Directory.Delete(destin_Optout_FileName, false);
                     }
                     if (!File.Exists(destin_Optout_FileName))
                     {
