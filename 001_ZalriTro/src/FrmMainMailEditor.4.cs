@@ -429,9 +429,10 @@ namespace ZalriTro
                 // This runs after the prompt whatever the answer, including Cancel.
                 comboBoxEditEncoding.EditValue = "Unicode UTF-8 (utf-8)";
             }
-            catch
+            catch (Exception error)
             {
-                htmlEditorControl1.CreateNewHtmpPage();
+                MessageBox.Show(this, error.Message, StringResource.ErrorTitle, MessageBoxButtons.OK,
+                    MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
             }
             xtraTabControl1.SelectedTabPageIndex = 0;
         }
@@ -485,7 +486,7 @@ namespace ZalriTro
                             else
                                 if (TXTBCC.EditorContainsFocus)
                                 {
-                                    TXTBCC.Cut();
+                                    EnableEditMenuItemDependOfFocusedItemPopContainer(TXTBCC);
                                 }
                                 else
                                     if (comboBoxEditEncoding.EditorContainsFocus)
