@@ -380,7 +380,7 @@ namespace ZalriTro
 
       var s = messageHead + theHtmlPageContent + messageFoot;
 
-      return theHtmlPageContent;
+      return s;
     }
 
     //----------------------------------------------------------------------------------
@@ -424,10 +424,11 @@ namespace ZalriTro
 
     private string getCleaneddHTMLCode()
     {
-      // This polls on the UI thread every 100 ms without pumping messages. It exits only when the
+      // This polls on the UI thread every 100 ms, pumping messages between polls. It exits only when the
       // state is "complete" or "interactive", so it has no timeout.
       while (htmlEditorControl1.htmlEditor1.ReadyState != "complete")
       {
+        Application.DoEvents();
         Thread.Sleep(100);
         if (htmlEditorControl1.htmlEditor1.ReadyState == "interactive")
         {
@@ -861,7 +862,7 @@ namespace ZalriTro
       // and the result is returned at once.
       if (!mySetting.EmailTrackingEnableMoreInfo)
       {
-        return url
+        return s
                     .Replace("(*Title*)", "")
                     .Replace("&lt;=Title&gt;", "")
                     .Replace("<=Title>", "")
