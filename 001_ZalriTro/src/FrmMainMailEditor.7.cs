@@ -93,15 +93,15 @@ namespace ZalriTro
 
             // The header tags are replaced before the contact check, so the sender, reply, message
             // id, tracking account, date and time are filled in even when the grid has no rows.
-            s = s.Replace("&lt;=EmailTrackingAccountID&lt;", mstrEmailTrackingAccountID);
+            s = s.Replace("&lt;=EmailTrackingAccountID&gt;", mstrEmailTrackingAccountID);
 
             s = s.Replace("&lt;=FromEmail&gt;", fromEmailAddress);
             s = s.Replace("&lt;=FromName&gt;", fromNameToMerge);
-            s = s.Replace("&lt;=ReplyEmail&lt;", replyEmailAddress);
+            s = s.Replace("&lt;=ReplyEmail&gt;", replyEmailAddress);
             // The message id is accepted in three spellings: (*EmailID*), the HTML-encoded form
             // and the raw <=EmailID> form. All three receive the same text box value.
             s = s.Replace("(*EmailID*)", mstrEmailID);
-            s = s.Replace("&lt;=EmailID&lt;", mstrEmailID);
+            s = s.Replace("&lt;=EmailID&gt;", mstrEmailID);
             s = s.Replace("<=EmailID>", mstrEmailID);
             s = s.Replace("&lt;=Date&gt;", DateTime.Now.ToString());
             s = s.Replace("&lt;=Time&gt;", DateTime.Now.TimeOfDay.ToString());
