@@ -551,7 +551,7 @@ namespace ZalriTro
 			}
 			// Any existing selection is narrowed to the first row. DoEvents then lets the grid
 			// process the change before the focused row handle is read below.
-			if(this.gridView1.SelectedRowsCount > 0)
+			if(this.gridView1.SelectedRowsCount > 0 || gridView1.RowCount > 0)
 			{
 				this.gridView1.SelectRow(0);
                 Application.DoEvents();
