@@ -201,6 +201,30 @@ namespace ZalriTro.Tests
 			Close(form);
 		}
 
+		// Ends with, contains and does not contain: the operator word is no part of the value or the test.
+		[Fact]
+		public void ConditionalMergeOperatorsCompareTheValueWithTheTest()
+		{
+			var form = TestKit.Start();
+			foreach (var (operatorIndex, test) in new[] { (2, "Who"), (3, "Wh"), (4, "Lee") })
+			{
+				TestKit.Click(form, "iInsertConditionalFieldToMerge");
+				var builder = Application.OpenForms.OfType<frmConditionalMergeScriptBuilder>().Single();
+				TestKit.Field<Control>(builder, "cbFirstIFCommand").Text = "(*Title*)";
+				TestKit.Field<ComboBox>(builder, "cbStringCondionalList").SelectedIndex = operatorIndex;
+				TestKit.Field<Control>(builder, "cbThis").Text = test;
+				TestKit.Field<Control>(builder, "cbThenReplaceBy").Text = "Dear doctor";
+				TestKit.Field<Control>(builder, "cbElseReplaceBy").Text = "Hello";
+				TestKit.Field<Button>(builder, "btnInsert").PerformClick();
+				builder.Close();
+				string html = Editor(form).GetDocumentBodyHtml;
+				Assert.Equal("Dear doctor", form.GenerateConditionalMessage(html.Replace("(*Title*)", "Dr Who"), false).Trim());
+				Assert.Equal("Hello", form.GenerateConditionalMessage(html.Replace("(*Title*)", "Ms Lee"), false).Trim());
+				Editor(form).htmlEditor1.LoadDocument("<html><body></body></html>", "utf-8");
+			}
+			Close(form);
+		}
+
 		// A charset typed in the source view is the message's encoding once back in the designer.
 		[Fact]
 		public void CharsetFromTheSourceSetsTheEncoding()

@@ -196,6 +196,9 @@ namespace ZalriTro
 				// only in html version
 				.Replace("BEGINWITH ","")
 				.Replace("BEGINWITH","")
+				.Replace("ENDWITH","")
+				.Replace("NOTCONTAIN","")
+				.Replace("CONTAIN","")
 				.Trim();
 						
 			return Conditionerzer;
@@ -221,13 +224,13 @@ namespace ZalriTro
 			{
 				Equality = "ENDWITH";
 			}
-			else if(textResultAnalyse.Contains("CONTAIN"))
-			{
-				Equality = "CONTAIN";
-			}
 			else if(textResultAnalyse.Contains("NOTCONTAIN"))
 			{
 				Equality = "NOTCONTAIN";
+			}
+			else if(textResultAnalyse.Contains("CONTAIN"))
+			{
+				Equality = "CONTAIN";
 			}
 			
 			return Equality;
@@ -300,7 +303,7 @@ namespace ZalriTro
 			dataSetQUARITIXContactListDB.Clear();
 		}
 		/// <summary>
-		/// Returns false only when the user cancels. Running from the Windows service skips the
+		/// Returns false when the user cancels or the save does not complete. Running from the Windows service skips the
 		/// prompt, so unsaved changes are discarded there.
 		/// </summary>
 		private bool NewProfile()
@@ -315,11 +318,11 @@ namespace ZalriTro
 						case DialogResult.Cancel:
 							return false;
 						case DialogResult.Yes:
-							// When the save does not complete, the method still returns true, so
-							// the caller goes on to the new profile.
+							// When the save does not complete, the method returns false, so
+							// the caller keeps the current profile.
 							if(!SaveFile(false))
 							{
-								return true;
+								return false;
 							}
 							break;
 					}
