@@ -1535,7 +1535,7 @@ namespace ZalriTro
 					if(this.pagePropertiesForm.labelH1ColorChanged == true || this.pagePropertiesForm.textBoxH1ColorValueChanged == true)
 					{
 						// The typed heading colour wins over the swatch, and an empty box removes
-						// the colour. H2 to H6 check the value with IsValidHtmlColor first.
+						// the colour. Each level checks the value with IsValidHtmlColor first.
 						if(this.pagePropertiesForm.textBoxH1ColorValueChanged == true)
 						{
 							if(this.pagePropertiesForm.textBoxH1ColorValue.Text == String.Empty)
@@ -1549,7 +1549,7 @@ namespace ZalriTro
 								
 								this.pagePropertiesForm.labelH1Color.BackColor = System.Drawing.SystemColors.Window;
 							}
-							else
+							else if(utils.IsValidHtmlColor(this.pagePropertiesForm.textBoxH1ColorValue.Text))
 							{
 								if(h1Style == null)
 								{
@@ -1568,9 +1568,12 @@ namespace ZalriTro
 									}
 								}
 
-								// FromHtml throws on text it cannot parse. That exception reaches
-								// the outer catch and ends the Apply.
+								// The text has passed IsValidHtmlColor, so FromHtml can parse it.
 								this.pagePropertiesForm.labelH1Color.BackColor = ColorTranslator.FromHtml(this.pagePropertiesForm.textBoxH1ColorValue.Text);
+							}
+							else
+							{
+								MessageBox.Show(this.pagePropertiesForm.textBoxH1ColorValue.Text + " is not a valid CSS color value.");
 							}
 						}
 						else
