@@ -18,15 +18,14 @@ namespace ZalriTro
         {
             if (e.KeyData == (Keys.Control | Keys.X))
             {
-                // EditValue.ToString() throws if the code field holds null, so cut and copy need a
-                // value present.
-                Clipboard.SetText(iTableBack_ColorCode.EditValue.ToString());
+                // The code field may hold null, so the code text is copied only when present.
+                SetClipboardCode(iTableBack_ColorCode.EditValue);
                 iTool_TableColor.EditValue = null;
                 repositoryName = "repositoryItemButtonEditTableBackColorCode";
             }
             else if (e.KeyData == (Keys.Control | Keys.C))
             {
-                Clipboard.SetText(iTableBack_ColorCode.EditValue.ToString());
+                SetClipboardCode(iTableBack_ColorCode.EditValue);
                 repositoryName = "repositoryItemButtonEditTableBackColorCode";
             }
         }
@@ -40,13 +39,13 @@ namespace ZalriTro
         {
             if (e.KeyData == (Keys.Control | Keys.X))
             {
-                Clipboard.SetText(iTool_CellBackColorHtmlCode.EditValue.ToString());
+                SetClipboardCode(iTool_CellBackColorHtmlCode.EditValue);
                 iTool_CellColor.EditValue = null;
                 repositoryName = "repositoryItemButtonEditCellColorCode";
             }
             else if (e.KeyData == (Keys.Control | Keys.C))
             {
-                Clipboard.SetText(iTool_CellBackColorHtmlCode.EditValue.ToString());
+                SetClipboardCode(iTool_CellBackColorHtmlCode.EditValue);
                 repositoryName = "repositoryItemButtonEditCellColorCode";
             }
         }
@@ -66,7 +65,7 @@ namespace ZalriTro
         {
             if (e.KeyData == (Keys.Control | Keys.X))
             {
-                Clipboard.SetText(iToolTextBgColor_HtlmCode.EditValue.ToString());
+                SetClipboardCode(iToolTextBgColor_HtlmCode.EditValue);
                 iTool_TextBackColor.EditValue = null;
                 // This records the same name as the page background handler, so repositoryName
                 // cannot tell these two editors apart.
@@ -78,7 +77,7 @@ namespace ZalriTro
             }
             else if (e.KeyData == (Keys.Control | Keys.C))
             {
-                Clipboard.SetText(iToolTextBgColor_HtlmCode.EditValue.ToString());
+                SetClipboardCode(iToolTextBgColor_HtlmCode.EditValue);
                 repositoryName = "repositoryItemButtonEditBackColor";
             }
         }
@@ -94,7 +93,7 @@ namespace ZalriTro
         {
             if (e.KeyData == (Keys.Control | Keys.X))
             {
-                Clipboard.SetText(iToolBackColor_Code.EditValue.ToString());
+                SetClipboardCode(iToolBackColor_Code.EditValue);
                 iTool_backcolour.EditValue = null;
                 repositoryName = "repositoryItemButtonEditBackColor";
             }
@@ -104,9 +103,16 @@ namespace ZalriTro
             }
             else if (e.KeyData == (Keys.Control | Keys.C))
             {
-                Clipboard.SetText(iToolBackColor_Code.EditValue.ToString());
+                SetClipboardCode(iToolBackColor_Code.EditValue);
                 repositoryName = "repositoryItemButtonEditBackColor";
             }
+        }
+
+        private static void SetClipboardCode(object value)
+        {
+            string text = Convert.ToString(value);
+            if (!string.IsNullOrEmpty(text))
+                Clipboard.SetText(text);
         }
 
         private void repositoryItemButtonEditBackColor_Click(object sender, EventArgs e)
