@@ -70,7 +70,7 @@ namespace ZalriTro
 
         private void comboBoxPageFont_SelectedIndexChanged(object sender, EventArgs e)
         {
-            object lastItem = repositoryItemComboBoxFormat.Items[repositoryItemComboBoxFormat.Items.Count-1];
+            object lastItem = repositoryItemComboBoxFont.Items[repositoryItemComboBoxFont.Items.Count-1];
 
 
 
@@ -589,13 +589,14 @@ namespace ZalriTro
 		{
 			OpenFileDialog fileBrowser = new OpenFileDialog();
             
-            // A path already in the box must be a full URI; a relative one makes the Uri
-            // constructor throw here.
+            // A path already in the box is used to start the dialog only when it is a full URI;
+            // a relative one is not used here.
             if (pagePropertiesForm.textBoxBgImage.Text != string.Empty &&
                 pagePropertiesForm.textBoxBgImage.Text != null)
             {
-                Uri uri1 = new Uri(pagePropertiesForm.textBoxBgImage.Text);
-                fileBrowser.FileName = uri1.LocalPath;
+                Uri uri1;
+                if (Uri.TryCreate(pagePropertiesForm.textBoxBgImage.Text, UriKind.Absolute, out uri1))
+                    fileBrowser.FileName = uri1.LocalPath;
             }
 
             if (fileBrowser.ShowDialog() == DialogResult.OK)
@@ -1109,9 +1110,9 @@ namespace ZalriTro
             }
             else
             {
-                if (iTool_Font1.EditValue.ToString() == "")
+                if (iTool_Size.EditValue.ToString() != "")
                 {
-                    htmlEditor1.FontSize2(iTool_Font1.EditValue, true);
+                    htmlEditor1.FontSize2(iTool_Size.EditValue, true);
                 }
             }
         }
