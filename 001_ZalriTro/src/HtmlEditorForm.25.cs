@@ -221,14 +221,15 @@ namespace ZalriTro
             {
                 IHTMLElement theElement = htmlEditor1.CurrentElement;
 
+                // A non-empty text selection replaces the element once, before the walk up the
+                // tree starts.
+                if (htmlEditor1.SelectedTextLength != 0)
+                {
+                    theElement = htmlEditor1.GetTextSelectionParentElement();
+                }
+
                 while (true)
                 {
-                    // A non-empty text selection replaces the element on every pass. This means
-                    // the parent-walking steps below are undone on the next pass.
-                    if (htmlEditor1.SelectedTextLength != 0)
-                    {
-                        theElement = htmlEditor1.GetTextSelectionParentElement();
-                    }
 
                     if (theElement.tagName == "IMG")            //If there is a image then allow for editing the images
                     {
@@ -526,9 +527,9 @@ namespace ZalriTro
                     iTool_TableColor.EditValue = ColorTranslator.FromHtml("#ffffff");
                 }
                 Color theColor = this.GetColorFromColorPicker((Color)iTool_TableColor.EditValue);
+                iTool_TableColor.EditValue = theColor;
                 new HTMLTableElementProperties(htmlEditor1, "BgColor", theColor, htmlEditor1.CurrentElement);
-                // This writes the toolbar value, not theColor, so after picking a new colour the
-                // code box still shows the old one.
+                // This writes the toolbar value, which now holds theColor, into the code box.
                 iTableBack_ColorCode.EditValue = ColorTranslator.ToHtml((Color)iTool_TableColor.EditValue);
             }
             catch (Exception)
@@ -827,9 +828,8 @@ namespace ZalriTro
 
                     }
 
-                    // This reads Size from a null Font, which throws NullReferenceException, and
-                    // the catch reports it.
-                    if (fontSize == null)
+                    // This keeps the size of the current font when the selection has one.
+                    if (fontSize != null)
                     {
                         fontSizeValue = fontSize.Size;
                     }
