@@ -364,18 +364,18 @@ namespace ZalriTro
         }
         /// <summary>
         /// Writes list settings from the grid onto the list element at or near the cursor. If the
-        /// starting element is an LI, the target climbs to its UL/OL parent, and a list nested one
-        /// level deeper climbs to the grandparent. The type, id, class and style attributes are
+        /// starting element is an LI, the target climbs to its UL/OL parent; otherwise an element
+        /// whose grandparent is a UL/OL climbs to that grandparent. The type, id, class and style attributes are
         /// then replaced from the grid rows.
         /// </summary>
         private void SetBulletAndNumbering()
         {
             mshtml.IHTMLElement li = htmlEditor1.CurrentElement;
 
-            // Because of the final clause, almost any element with a grandparent passes this test,
-            // not only list items. Null parents are not guarded here, and an element without a
+            // The final clause admits an element whose grandparent is a list, such as inline text
+            // inside a list item. Null parents are not guarded here, and an element without a
             // parent throws a NullReferenceException.
-            if (li.tagName == "LI" || li.parentElement.tagName == "UL" || li.parentElement.tagName == "OL" || li.parentElement.parentElement != null)
+            if (li.tagName == "LI" || li.parentElement.tagName == "UL" || li.parentElement.tagName == "OL" || (li.parentElement.parentElement != null && (li.parentElement.parentElement.tagName == "UL" || li.parentElement.parentElement.tagName == "OL")))
             {
                 // && binds tighter than ||, so the null check guards only the UL test, not the OL
                 // test.
@@ -392,9 +392,9 @@ namespace ZalriTro
                         li = li.parentElement;
                     }
                 }
-                // Examines the grandparent of the element chosen above. A list item inside a list
-                // nested in another list therefore ends on the outer list.
-                if (li.parentElement.parentElement != null && li.parentElement.parentElement.tagName == "UL" || li.parentElement.parentElement.tagName == "OL")
+                // Examines the grandparent only when no climb happened above, so a list item
+                // inside a nested list stays on its own list.
+                else if (li.parentElement.parentElement != null && li.parentElement.parentElement.tagName == "UL" || li.parentElement.parentElement.tagName == "OL")
                 {
                     if (li.parentElement.parentElement.tagName == "OL")
                     {
