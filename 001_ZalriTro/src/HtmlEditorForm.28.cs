@@ -52,6 +52,10 @@ namespace ZalriTro
             {
                 currentTableElement = currentTableElement.parentElement.parentElement;
             }
+            else if (currentTableElement.tagName != "TD")
+            {
+                return;
+            }
             // Opens an undo group that is closed by SetEndUndoPoint at the end, so one undo
             // reverts all the cell attributes written below.
             htmlEditor1.SetStartUndoPoint(0x3ed);
@@ -231,11 +235,11 @@ namespace ZalriTro
             // "Red".
             string htmFontColorCode = System.Drawing.ColorTranslator.ToHtml(fontColor);
             // A non-empty HTML colour code in the grid overrides the toolbar colour.
-            if (editorRowLinkHtmlColorCode.Properties.Value.ToString() != string.Empty)
+            if (Convert.ToString(editorRowLinkHtmlColorCode.Properties.Value) != string.Empty)
             {
                 htmFontColorCode = editorRowLinkHtmlColorCode.Properties.Value.ToString();
             }
-            displayText = editorRowLinkDisplayText.Properties.Value.ToString();
+            displayText = Convert.ToString(editorRowLinkDisplayText.Properties.Value);
             // The display text is wrapped in a FONT tag, and the current selection's HTML follows
             // it inside the anchor. For example, href "page.htm", colour "#FF0000" and text "Go"
             // give <a href="page.htm"><FONT color=#FF0000>Go</FONT>...</a>.
@@ -416,7 +420,7 @@ namespace ZalriTro
                 if (editorRowPageLinkColor.Properties.Value != null)
                 {
                     if (IsValidColor(editorRowPageLinkColor))
-                        ((DispHTMLDocument)htmlEditor1.Document).linkColor = editorRowPageLinkColor.Properties.Value.ToString();
+                        ((DispHTMLDocument)htmlEditor1.Document).linkColor = System.Drawing.ColorTranslator.ToHtml((System.Drawing.Color)editorRowPageLinkColor.Properties.Value);
                     else
                         ((DispHTMLDocument)htmlEditor1.Document).linkColor = "";
                 }
