@@ -268,7 +268,7 @@ namespace ZalriTro
                 }
                 else if (_parentBody.style != null && _parentBody.style.background != null)
                 {
-                    editorRowPageBgColor.Properties.Value = ColorTranslator.FromHtml(_parentBody.style.background);
+                    editorRowPageBgColor.Properties.Value = ColorTranslator.FromHtml(Convert.ToString(_parentBody.style.backgroundColor));
                     editorRowPageBgColorHtmlCode.Properties.Value = (string)_parentBody.style.background;
                     iToolBackColor_Code.EditValue = _parentBody.style.background;
                 }
