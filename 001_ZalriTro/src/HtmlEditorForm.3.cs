@@ -500,7 +500,7 @@ namespace ZalriTro
             this.editorRowPageLinkActiveHtmlCode.Properties.Caption =  resources.GetString("editorRowPageLinkActiveHtmlCode.Properties.Caption");
             this.editorRowPageLinkActiveHtmlCode.Properties.ImageIndex =  ((int)(resources.GetObject("editorRowPageLinkActiveHtmlCode.Properties.ImageIndex")));
             this.editorRowPageLinkActiveHtmlCode.Properties.ReadOnly =  ((bool)(resources.GetObject("editorRowPageLinkActiveHtmlCode.Properties.ReadOnly")));
-            this.editorRowPageLinkActiveHtmlCode.Properties.RowEdit =  this.repositoryItemButtonEditStyle;
+            this.editorRowPageLinkActiveHtmlCode.Properties.RowEdit =  this.repositoryItemButtonEditColorHtmlCode;
             this.editorRowPageLinkActiveHtmlCode.Properties.Value =  null;
             this.editorRowPageLinkActiveHtmlCode.Tag =  null;
             // 
