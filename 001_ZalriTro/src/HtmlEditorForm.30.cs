@@ -286,7 +286,7 @@ namespace ZalriTro
                     elem = htmlEditor1.CurrentElement;
                     elementType = elem.GetType().FullName;
                 }
-                else if (elem.parentElement.parentElement != null)
+                else if (elem.parentElement.parentElement != null && (elem.parentElement.parentElement.tagName == "TD" || elem.parentElement.parentElement.tagName == "TBODY"))
                 {
                     // Text two levels inside a cell, or a row whose parent is TBODY, still opens
                     // the cell panel with that ancestor.
@@ -298,7 +298,7 @@ namespace ZalriTro
                         elementType = elem.GetType().FullName;
                     }
                 }
-                else if (elem.parentElement.parentElement.parentElement != null)
+                else if (elem.parentElement.parentElement != null && elem.parentElement.parentElement.parentElement != null)
                 {
                     if (elem.parentElement.parentElement.parentElement.tagName == "TD" || elem.parentElement.parentElement.parentElement.tagName == "TBODY")
                     {
