@@ -94,6 +94,7 @@ namespace ZalriTro
             resources.ApplyResources(this.iFieldToMergeCMReplyEmail, "iFieldToMergeCMReplyEmail");
             this.iFieldToMergeCMReplyEmail.Id = 159;
             this.iFieldToMergeCMReplyEmail.Name = "iFieldToMergeCMReplyEmail";
+            this.iFieldToMergeCMReplyEmail.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.iField_FromEmail_ItemClick);
             this.iFieldToMergeCMMobile.AccessibleDescription = null;
             this.iFieldToMergeCMMobile.AccessibleName = null;
             resources.ApplyResources(this.iFieldToMergeCMMobile, "iFieldToMergeCMMobile");
