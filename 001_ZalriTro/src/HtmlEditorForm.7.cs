@@ -35,8 +35,10 @@ namespace ZalriTro
         }
         public void TableBackColorFromUserControl()
         {
-            // The cast throws if the table colour picker is null, for example after Ctrl+X has
+            // Nothing is applied if the table colour picker is null, for example after Ctrl+X has
             // cleared it.
+            if (!(iTool_TableColor.EditValue is Color))
+                return;
             new TA.ElementProperties.HTMLTableElementProperties(htmlEditor1, "BgColor", (Color)iTool_TableColor.EditValue, htmlEditor1.CurrentElement);
         }
         #endregion
