@@ -17,13 +17,16 @@ namespace ZalriTro
         {
             OpenFileDialog ofile = new OpenFileDialog();
 
-            // A fresh properties form seeds the dialog with the current background image; new Uri
-            // throws on a relative value.
+            // A fresh properties form seeds the dialog with the current background image when it
+            // is an absolute URI.
             pagePropertiesForm = new PagePropertiesForm(htmlEditor1);
             if (pagePropertiesForm.textBoxBgImage.Text != String.Empty && pagePropertiesForm.textBoxBgImage.Text != null)
             {
-                System.Uri ofileStartUri = new System.Uri(pagePropertiesForm.textBoxBgImage.Text);
-                ofile.FileName = ofileStartUri.LocalPath;
+                System.Uri ofileStartUri;
+                if (System.Uri.TryCreate(pagePropertiesForm.textBoxBgImage.Text, System.UriKind.Absolute, out ofileStartUri))
+                {
+                    ofile.FileName = ofileStartUri.LocalPath;
+                }
             }
 
             if (ofile.ShowDialog() == DialogResult.OK)
@@ -33,14 +36,11 @@ namespace ZalriTro
                 {
                     try
                     {
-                        // The saved path is forced to a fixed root before checking, so the .tmp
-                        // test below never matches with this value.
-                        htmlEditor1.SavedHtmlFilePath = "c:\\";
                         System.Uri theFileUri = new System.Uri(fName);
 
-                        // The null test comes after ToLower, so a null path would throw before it
-                        // is reached.
-                        if (htmlEditor1.SavedHtmlFilePath.ToLower().EndsWith(".tmp") || htmlEditor1.SavedHtmlFilePath == null)
+                        // The null test comes before ToLower, so an unsaved document is prompted
+                        // for as well.
+                        if (htmlEditor1.SavedHtmlFilePath == null || htmlEditor1.SavedHtmlFilePath.ToLower().EndsWith(".tmp"))
                         {
                             DialogResult res = MessageBox.Show("To make a document-relative path, your document should be saved first.\nWould you like to save your document now?",
                                 "", MessageBoxButtons.YesNo);
