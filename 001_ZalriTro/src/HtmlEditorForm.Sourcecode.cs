@@ -118,7 +118,7 @@ namespace ZalriTro
 					element1.setAttribute("valign", "bottom", 0);
 					break;
 				case "baseline":
-					element1.setAttribute("valign", "bottom", 0);
+					element1.setAttribute("valign", "baseline", 0);
 					break;
 				default:
 					// An unrecognised value writes an empty valign attribute rather than removing
