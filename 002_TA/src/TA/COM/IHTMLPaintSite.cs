@@ -8,10 +8,10 @@ namespace TA.COM {
 	/// <summary>
 	/// The GUID and the member order must match the engine's native interface. The engine calls by
 	/// slot position, so reordering or inserting members breaks painting callbacks. The interface
-	/// is declared dual, so the methods can also be reached through IDispatch.
+	/// is declared IUnknown-based, so its slots follow the IUnknown methods as in the native layout.
 	/// </summary>
 	[ComVisible(true)]
-	[InterfaceType (ComInterfaceType.InterfaceIsDual)]
+	[InterfaceType (ComInterfaceType.InterfaceIsIUnknown)]
 	[Guid ("3050F6A7-98B5-11CF-BB82-00AA00BDCE0B")]
 	public interface IHTMLPaintSite {
 		/// <summary>
