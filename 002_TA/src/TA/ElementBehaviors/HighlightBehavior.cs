@@ -27,7 +27,7 @@ public class HighlightBehavior : IElementBehaviorFactory, IElementBehavior, IHTM
     /// are not consulted.
     /// </summary>
     public void Draw(tagRECT rcBounds, tagRECT rcUpdate, int lDrawFlags, nint hdc, nint pvDrawObject) {
-        var g = Graphics.FromHdc(hdc);
+        using var g = Graphics.FromHdc(hdc);
         FillCell(g, rcBounds.left, rcBounds.top, rcBounds.right, rcBounds.bottom);
     }
 
