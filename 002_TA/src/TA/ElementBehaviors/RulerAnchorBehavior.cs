@@ -31,6 +31,7 @@ public class RulerAnchorBehavior : IElementBehaviorFactory, IElementBehavior,
         Pen p2 = new(Color.Black) {
             DashStyle = DashStyle.Dot
         };
+        g.Dispose();
         g = Graphics.FromHdc(hdc);
 
         _HTML_PAINT_DRAW_INFO pdi;
