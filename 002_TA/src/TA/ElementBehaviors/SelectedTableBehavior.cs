@@ -70,8 +70,8 @@ namespace TA.ElementBehaviors
         }
 
         /// <summary>
-        /// The painter asks for no extra area, so the corner squares outside rcBounds rely on
-        /// lFlags and lZOrder to be visible. Changing rcExpand changes what area the host clips and
+        /// The painter asks for 7 pixels of extra area on each side, so the corner squares outside
+        /// rcBounds are visible. Changing rcExpand changes what area the host clips and
         /// invalidates.
         /// </summary>
         public void GetPainterInfo(out mshtml._HTML_PAINTER_INFO pInfo)
@@ -80,10 +80,10 @@ namespace TA.ElementBehaviors
             pInfo.lFlags =2;
             pInfo.lZOrder = 7;
             pInfo.iidDrawObject = Guid.Empty;
-            pInfo.rcExpand.top = 0;
-            pInfo.rcExpand.left = 0;
-            pInfo.rcExpand.right = 0;
-            pInfo.rcExpand.bottom = 0;
+            pInfo.rcExpand.top = 7;
+            pInfo.rcExpand.left = 7;
+            pInfo.rcExpand.right = 7;
+            pInfo.rcExpand.bottom = 7;
         }
 
         /// <summary>
