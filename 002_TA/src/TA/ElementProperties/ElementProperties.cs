@@ -236,6 +236,7 @@ namespace TA.ElementProperties
 
 			
 			acceptcharset = myForm2.acceptCharset;
+			action = myForm.action;
 			encoding = myForm.encoding;
 
 			if (element.getAttribute("enctype",0) != null)
@@ -366,10 +367,9 @@ namespace TA.ElementProperties
 						element.setAttribute("enctype", value,0);
 						break;
 
-					// The key "Timeattribute" matches no grid property here, so TimeContainer
-					// edits never reach this branch.
-					case "Timeattribute":
-						element.setAttribute("timeattribute",value,0);
+					// TimeContainer edits are written to the timecontainer attribute.
+					case "TimeContainer":
+						element.setAttribute("timecontainer",value.ToString(),0);
 						break;
 					case "Begin":
 						element.setAttribute("begin",value,0);
@@ -378,8 +378,11 @@ namespace TA.ElementProperties
 						element.setAttribute("end",value,0);
 						break;
 
-					case "Syncmaster":
-						element.setAttribute("syncmaster",value,0);
+					case "SyncMaster":
+						element.setAttribute("syncmaster",value.ToString(),0);
+						break;
+					case "AutoComplete":
+						element.setAttribute("autocomplete",value.ToString(),0);
 						break;
 					case "Unselectable":
 						element.setAttribute("unselectable",value,0);
