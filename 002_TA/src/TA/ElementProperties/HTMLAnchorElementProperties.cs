@@ -70,13 +70,13 @@ public class HTMLAnchorElementProperties {
 
         title = el.title;
         _class = el.className;
-        // The Uri constructor throws when href is empty or not absolute.
-        var uri = new Uri(lel.href);
+        // Uri.TryCreate fails when href is empty or not absolute; such an href is shown as it is.
+        Uri.TryCreate(lel.href, UriKind.Absolute, out Uri uri);
 
         // File links are shown relative to the saved document folder; the trailing backslash makes
         // that folder the base rather than its parent. E.g. base C:\mail\ and file
         // C:\mail\img\a.png give "img/a.png".
-        if (uri.IsFile) {
+        if (uri != null && uri.IsFile) {
             Uri uri2 = new(editor.SavedHtmlDirectory + "\\");
 
             href = uri2.MakeRelativeUri(uri).ToString();
