@@ -170,23 +170,23 @@ namespace TA.ElementProperties
                 catch (Exception) { }
             }
 
-            // Margins must be numeric text, since Int32.Parse throws on values like "10px". No
-            // exception is caught here.
+            // Margins that are not plain numeric text, such as "10px" or an empty value, are
+            // left at 0.
             if (oBody.bottomMargin != null)
             {
-                bottomMargin = Int32.Parse(oBody.bottomMargin.ToString());
+                Int32.TryParse(oBody.bottomMargin.ToString(), out bottomMargin);
             }
             if (oBody.rightMargin != null)
             {
-                rightMargin = Int32.Parse(oBody.rightMargin.ToString());
+                Int32.TryParse(oBody.rightMargin.ToString(), out rightMargin);
             }
             if (oBody.leftMargin != null)
             {
-                leftMargin = Int32.Parse(oBody.leftMargin.ToString());
+                Int32.TryParse(oBody.leftMargin.ToString(), out leftMargin);
             }
             if (oBody.topMargin != null)
             {
-                topMargin = Int32.Parse(oBody.topMargin.ToString());
+                Int32.TryParse(oBody.topMargin.ToString(), out topMargin);
             }
             noWrap = oBody.noWrap;
 
