@@ -274,10 +274,21 @@ namespace TA.ElementProperties
 					il.width = System.Int32.Parse(value.ToString()); 
 					break;
 				case "Dynsrc":
+				case "DynSrc":
 					il.dynsrc = value.ToString(); 
 					break;
 				case "Lowsrc":
+				case "LowSrc":
 					il.lowsrc = value.ToString(); 
+					break;
+				case "Lang":
+					element.lang = value.ToString(); 
+					break;
+				case "Unselectable":
+					element.setAttribute("unselectable", value.ToString(), 0); 
+					break;
+				case "AtomicSelection":
+					element.setAttribute("atomicselection", value.ToString().ToLower(), 0); 
 					break;
 				case "AbsoluteSrc":
 					il.src = value.ToString(); 
