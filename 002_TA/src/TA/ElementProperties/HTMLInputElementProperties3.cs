@@ -224,9 +224,9 @@ namespace TA.ElementProperties
                     return;
 
                 case "Autocomplete":
-                    // The raw value object is passed through, so an enum value is handed to the
-                    // element as it is rather than as text.
-                    element.setAttribute("autocomplete", value, 0);
+                    // The value is passed as text, so an enum value is handed to the element as
+                    // its member name.
+                    element.setAttribute("autocomplete", value.ToString(), 0);
                     break;
 
                 case "ReadOnly":
