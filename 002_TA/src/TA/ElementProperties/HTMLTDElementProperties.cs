@@ -449,6 +449,22 @@ namespace TA.ElementProperties
                         tdElement.background = value.ToString();
                         break;
 
+                    case "NoWrap":
+                        tdElement.noWrap = (bool)value;
+                        break;
+
+                    case "Unselectable":
+                        element.setAttribute("unselectable", (int)value == (int)UnselectableAttribute.on ? "on" : "off", 0);
+                        break;
+
+                    case "DataFld":
+                        element.setAttribute("datafld", value.ToString(), 0);
+                        break;
+
+                    case "AtomicSelection":
+                        element.setAttribute("atomicselection", (bool)value ? "true" : "false", 0);
+                        break;
+
                     #endregion
                 }
             }
@@ -708,8 +724,7 @@ namespace TA.ElementProperties
 
         #region IHTMLTableCell5
         /// <summary>
-        /// Never read from the element, so it always shows false. Its write name has no case in the
-        /// write constructor.
+        /// Never read from the element, so it always shows false.
         /// </summary>
         [Category("IDM-Accessible Properties"), Description("Atomic Selection")]
         public bool AtomicSelection
