@@ -594,10 +594,9 @@ namespace TA.ElementProperties
 				this.borderColorDark = ColorTranslator.FromHtml(element1.borderColorDark.ToString());
 			if (element1.bgColor != null)
 				this.bgColor=ColorTranslator.FromHtml(element1.bgColor.ToString());
-			// int.Parse throws on a non-numeric border, for example "1px", and nothing here
-			// catches that either.
+			// A non-numeric border, for example "1px", leaves the field at its default.
 			if (element1.border != null)
-				this.border = int.Parse(element1.border.ToString());
+				int.TryParse(element1.border.ToString(), out this.border);
 			this.background = element1.background;
 			if (element1.align != null)
 				switch (element1.align.ToLower())
@@ -613,9 +612,9 @@ namespace TA.ElementProperties
 						break;
 				}
 			if (element1.cellPadding != null)
-				this.cellPadding = int.Parse(element1.cellPadding.ToString());
+				int.TryParse(element1.cellPadding.ToString(), out this.cellPadding);
 			if (element1.cellSpacing != null)
-				this.cellSpacing = int.Parse(element1.cellSpacing.ToString());
+				int.TryParse(element1.cellSpacing.ToString(), out this.cellSpacing);
 			this.summary = ((IHTMLTable3)element).summary;
 			this.frame = element1.frame;
 			this.title = element.title;
@@ -759,6 +758,12 @@ namespace TA.ElementProperties
 						break;
 					case "Style":
 						element.style.cssText = value.ToString();
+						break;
+					case "Background":
+						document.background = value.ToString();
+						break;
+					case "Unselectable":
+						element.setAttribute("unselectable", value.ToString(), 0);
 						break;
 					case "AtomicSelection":
 						// The command and the marker attribute are always updated together, so the
