@@ -87,22 +87,9 @@ namespace TA.ElementProperties
 				}
 			}
 			this.lang = element.lang;
-			// A null innerHTML becomes an empty string, so the length check below is always safe.
-			this.legend = element.innerHTML == null ? String.Empty : element.innerHTML.Trim();
-			//This'll strip off the extraneous legend tags.
-			if (this.legend.Length >= 8)
-			{
-				// The code assumes the content starts with an 8-character "<LEGEND>" tag and drops
-				// those characters whatever they are. For "<LEGEND>Hi</LEGEND>" this leaves
-				// "Hi</LEGEND>", and the cut at "<" then gives "Hi". Content shorter than 8
-				// characters is kept whole.
-				this.legend = this.legend.Substring(8);
-				int legendEnd = this.legend.IndexOf("<");
-				if (legendEnd >= 0)
-				{
-					this.legend = this.legend.Substring(0, legendEnd);
-				}
-			}
+			// The legend text is read from the LEGEND child; a fieldset without one has an empty legend.
+			IHTMLElement legendElement = FindLegend(element);
+			this.legend = (legendElement == null || legendElement.innerText == null) ? String.Empty : legendElement.innerText.Trim();
 
 			this._class = element.className;
 			this.tabIndex = ((IHTMLElement2)element).tabIndex;
@@ -148,10 +135,18 @@ namespace TA.ElementProperties
 						break;
 					case "Legend":
 						String textToSet = "<LEGEND>" + value.ToString() + "</LEGEND>";
-						// This replaces the whole fieldset content with the legend, so any child
-						// controls inside the fieldset are lost. The value is not escaped, so
+						// The existing legend is updated in place, or a new one is inserted first,
+						// so other child controls are kept. The value is not escaped, so
 						// markup in it is parsed as HTML.
-						element.innerHTML = textToSet;
+						IHTMLElement legendElement = FindLegend(element);
+						if (legendElement != null)
+						{
+							legendElement.innerHTML = value.ToString();
+						}
+						else
+						{
+							element.insertAdjacentHTML("afterBegin", textToSet);
+						}
 						break;
 					case "Class":
 						element.className = value.ToString();
@@ -184,6 +179,27 @@ namespace TA.ElementProperties
 				System.Diagnostics.Debug.WriteLine("Error editing");
 				System.Diagnostics.Debug.WriteLine(e.Message);
 			}
+		}
+
+		/// <summary>
+		///		Returns the first LEGEND child of the element, or null
+		/// </summary>
+		private static IHTMLElement FindLegend(IHTMLElement element)
+		{
+			IHTMLElementCollection children = element.children as IHTMLElementCollection;
+			if (children == null)
+			{
+				return null;
+			}
+			foreach (object child in children)
+			{
+				IHTMLElement childElement = child as IHTMLElement;
+				if (childElement != null && childElement.tagName != null && childElement.tagName.ToUpper() == "LEGEND")
+				{
+					return childElement;
+				}
+			}
+			return null;
 		}
 
 		/// <summary>
