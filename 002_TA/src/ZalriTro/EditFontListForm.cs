@@ -365,10 +365,24 @@ namespace ZalriTro
 			listBoxChosenFonts.Items.Remove(listBoxChosenFonts.SelectedItem);
 			if (listBoxChosenFonts.Items.Count == 0)
 				buttonRemoveFont.Enabled = false;
+			if (listBoxFontList.SelectedIndex != -1)
+			{
+				string[] fonts = new string[listBoxChosenFonts.Items.Count];
+				for (int cnt = 0; cnt < fonts.Length; cnt++)
+					fonts[cnt] = listBoxChosenFonts.Items[cnt].ToString();
+				currentFontsList = fonts.Length == 0 ? "(Add fonts in list below)" : string.Join(", ", fonts);
+				selectedFontListIndex = listBoxFontList.SelectedIndex;
+				listBoxFontList.SelectedIndexChanged -= new EventHandler(listBoxFontList_SelectedIndexChanged);
+				listBoxFontList.Items[selectedFontListIndex] = currentFontsList;
+				listBoxFontList.SelectedIndex = selectedFontListIndex;
+				listBoxFontList.SelectedIndexChanged += new EventHandler(listBoxFontList_SelectedIndexChanged);
+			}
 		}
 
 		private void buttonAddFont_Click(object sender, System.EventArgs e)
 		{
+			if (listBoxFontList.SelectedItem == null)
+				return;
 			currentFontsList = listBoxFontList.SelectedItem.ToString();
 			// The placeholder stands for an empty set, so the first font replaces it instead of
 			// being appended.
@@ -392,7 +406,7 @@ namespace ZalriTro
 				listBoxFontList.Items.Insert(selectedFontListIndex, currentFontsList);
 				// The insert pushed the old entry down one place, so this removes the stale string
 				// and the new one keeps the original index.
-				listBoxFontList.Items.Remove(listBoxFontList.SelectedItem);
+				listBoxFontList.Items.RemoveAt(selectedFontListIndex + 1);
 				listBoxFontList.SelectedIndex = selectedFontListIndex;
 				listBoxFontList.SelectedIndexChanged += new EventHandler(listBoxFontList_SelectedIndexChanged); // insert event handler
 			}
