@@ -4,6 +4,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using QUARITIXEmailCommon;
 using ZalriTro.Properties;
+using GetSQLDataWithNET2;
 
 namespace ZalriTro
 {
@@ -324,7 +325,7 @@ namespace ZalriTro
                     {
                         // In SQL Server mode a cancelled dialog for the blank row added by
                         // AddNewContact deletes that row and saves at once.
-                        if (this.QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == 1 && isNewRow)
+                        if (this.QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == (int)DatabaseTypeEnum.SQL_SERVER_DATABASE && isNewRow)
                         {
                             this.gridView1.DeleteRow(this.gridView1.FocusedRowHandle);
                             SaveDatabaseSQLServer();
@@ -386,7 +387,7 @@ namespace ZalriTro
                     // AcceptChanges commits it only in memory, and IfDirty marks the list as
                     // needing a save.
                     this.gridView1.DeleteSelectedRows();
-                    if (this.QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == 1)
+                    if (this.QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == (int)DatabaseTypeEnum.SQL_SERVER_DATABASE)
                     {
                         SaveDatabaseSQLServer();
                     }
@@ -496,7 +497,7 @@ namespace ZalriTro
             // list may have reached the limit while the user was filling in the form.
             if (!(MaximunContactPerVersion()))
             {
-                if (this.QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == 1)
+                if (this.QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == (int)DatabaseTypeEnum.SQL_SERVER_DATABASE)
                 {
                     // Save the database automatically.
 

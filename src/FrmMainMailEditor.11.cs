@@ -15,6 +15,7 @@ using QUARITIXMailQueueController;
 using DevExpress.XtraGrid.Columns;
 using EmailSender;
 using ZalriTro;
+using GetSQLDataWithNET2;
 
 
 namespace ZalriTro
@@ -165,13 +166,13 @@ namespace ZalriTro
 
             // 0 is the local dataset and 1 is the remote list. Any other value leaves the edit
             // pending in the dataset, and only IfDirty records it.
-            if (QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == 0) // database
+            if (QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == (int)DatabaseTypeEnum.QUARITIX_DATABASE) // database
             {
                 // After AcceptChanges the rows no longer carry a Modified state, so a later
                 // adapter Update would not see this edit.
                 dataSetQUARITIXContactListDB.AcceptChanges();
             }
-            else if (QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == 1) // remote
+            else if (QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == (int)DatabaseTypeEnum.SQL_SERVER_DATABASE) // remote
             {
                 try
                 {
@@ -199,7 +200,7 @@ namespace ZalriTro
         {
 
             DataRow row = null;
-            if (QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == 0) // database
+            if (QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == (int)DatabaseTypeEnum.QUARITIX_DATABASE) // database
             {
                 // Columns are addressed by name, so renaming a column in the table makes these
                 // assignments throw at run time.
@@ -351,7 +352,7 @@ namespace ZalriTro
                 dataSetQUARITIXContactListDB.Tables[0].Rows.Add(row);
                 dataSetQUARITIXContactListDB.AcceptChanges();
             }
-            else if (QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == 1) // remote
+            else if (QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == (int)DatabaseTypeEnum.SQL_SERVER_DATABASE) // remote
             {
                 // EndEdit commits the current row before AddNewRow starts a new one.
                 // RecipientProperties then fills the new row.

@@ -24,6 +24,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using DevExpress.XtraEditors.ViewInfo;
+using GetSQLDataWithNET2;
 
 namespace ZalriTro
     {
@@ -249,7 +250,7 @@ namespace ZalriTro
         void AddEmailToList(string fullName, string from)
             {
             DataRow dr = null;
-            if (QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == 0)// Type File
+            if (QUARITIX_CONTACT_DATABASE_TYPE_SELECTED == (int)DatabaseTypeEnum.QUARITIX_DATABASE)// Type File
                 {
                 //Add the contact to the contact list database
                 dr = dataSetQUARITIXContactListDB.Tables[0].NewRow();
