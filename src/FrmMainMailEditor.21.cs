@@ -334,10 +334,10 @@ namespace ZalriTro
                             {
                                 string colValue1 = gridView1.GetRowCellValue(i, colEmail).ToString().ToLower();
                                 string s = mailList.IndexOf(colValue1.ToLower()).ToString();
-                                // This uses the same substring rule as the text-file path. A grid
-                                // address is selected whenever it appears anywhere inside the
-                                // joined imported list.
-                                if (mailList.IndexOf(colValue1.ToLower()) > -1)
+                                // This uses the same whole-entry rule as the text-file path. A
+                                // non-empty grid address is selected when it equals one entry of
+                                // the joined imported list.
+                                if (colValue1.Length > 0 && ("," + mailList.ToLower() + ",").IndexOf("," + colValue1 + ",") > -1)
                                 {
                                     SelectOrUnselectGridviewRow(i, true);
                                     totalJob++;
