@@ -188,7 +188,6 @@ namespace ZalriTro
                                 }
                                 break;
                         }
-                        ListOfBlackNames.IndexOf(PariclName).ToString();
                         // The name matches when it equals a whole entry of the comma-joined list. For
                         // example, with the list "bob,ann," the name "ann" is found as ",ann,".
                         // Empty names are excluded because IndexOf("") returns 0 and would match

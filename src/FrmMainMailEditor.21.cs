@@ -85,7 +85,6 @@ namespace ZalriTro
                 for (int i = 0; i < gridView1.RowCount; i++)
                 {
                     string colValue1 = gridView1.GetRowCellValue(i, colEmail).ToString().ToLower();
-                    string s = strThemail1.IndexOf(colValue1.ToLower()).ToString();
                     // This is a whole-entry test on the joined address list, so only an exactly
                     // matching, non-empty grid address is selected. Both sides are
                     // lowercased first, which makes the test case-insensitive.
@@ -219,7 +218,6 @@ namespace ZalriTro
                     Invoke((MethodInvoker)delegate
                     {
                         string colValue2 = gridView1.GetRowCellValue(i, colEmail).ToString().ToLower();
-                        string s = strThemail2.IndexOf(colValue2.ToLower()).ToString();
                         if (colValue2.Length > 0 && ("," + strThemail2.ToLower() + ",").IndexOf("," + colValue2 + ",") > -1)
                         {
                             SelectOrUnselectGridviewRow(i, true);
@@ -333,7 +331,6 @@ namespace ZalriTro
                             for (int i = 0; i < gridView1.RowCount; i++)
                             {
                                 string colValue1 = gridView1.GetRowCellValue(i, colEmail).ToString().ToLower();
-                                string s = mailList.IndexOf(colValue1.ToLower()).ToString();
                                 // This uses the same whole-entry rule as the text-file path. A
                                 // non-empty grid address is selected when it equals one entry of
                                 // the joined imported list.

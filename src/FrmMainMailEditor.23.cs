@@ -582,8 +582,7 @@ namespace ZalriTro
                 // attributes or longer words.
                 foreach (string key in spellCheckWord.Keys)
                 {
-                    bool i = spellCheckWord.TryGetValue(key, out t);
-                    i.ToString();
+                    spellCheckWord.TryGetValue(key, out t);
                     s = s.Replace(key, t);
 
                 }

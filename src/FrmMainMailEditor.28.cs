@@ -761,18 +761,14 @@ namespace ZalriTro
 
                                             while (true)
                                             {
-                                                // get keys for validation
-                                                List<string> keys = new List<string>(SendMethodQuotaController.Keys);
-                                                keys[s].ToString();
-
                                                 List<int> vals = new List<int>(SendMethodQuotaController.Values);
-                                                newSendQuotaParam = int.Parse(vals[s].ToString());
+                                                newSendQuotaParam = vals[s];
 
                                                 List<string> keys2 = new List<string>(SendMethodController.Keys);
-                                                currentSMTPServer2 = keys2[s].ToString();
+                                                currentSMTPServer2 = keys2[s];
 
                                                 List<int> vals2 = new List<int>(SendMethodController.Values);
-                                                isContinue = int.Parse(vals2[s].ToString());
+                                                isContinue = vals2[s];
 
                                                 newSendQuotaParam = newSendQuotaParam - 1;
 

@@ -786,8 +786,7 @@ namespace ZalriTro
             {
                 foreach (string key in spellCheckWord.Keys)
                 {
-                   bool box = spellCheckWord.TryGetValue(key, out replacewhith);
-                   box.ToString();
+                   spellCheckWord.TryGetValue(key, out replacewhith);
                    selhtml = selhtml.Replace(key, replacewhith);
 
                 }
