@@ -34,7 +34,7 @@ namespace ZalriTro.Tests
 			TestKit.Until(() => TestKit.Field<BarItem>(form, "iStatusBarPressbar").Visibility == BarItemVisibility.Never);
 		}
 
-		// Job 2: save, new, reopen from the recent files list.
+		// Save, new, reopen from the recent files list.
 		[Fact]
 		public void MessageSavedThenNewThenReopenedFromRecentFiles()
 		{
@@ -55,7 +55,7 @@ namespace ZalriTro.Tests
 			File.Delete(path);
 		}
 
-		// Job 4: the HTML source view edits the designer's page.
+		// The HTML source view edits the designer's page.
 		[Fact]
 		public void HtmlSourceEditedComesBackToTheDesigner()
 		{
@@ -70,7 +70,7 @@ namespace ZalriTro.Tests
 			Close(form);
 		}
 
-		// Job 5: the Free edition offers the product page instead of adding attachments.
+		// The Free edition offers the product page instead of adding attachments.
 		[Fact]
 		public void AttachmentsAreRefusedInTheFreeEdition()
 		{
@@ -181,7 +181,7 @@ namespace ZalriTro.Tests
 			Close(form);
 		}
 
-		// Job 3: the conditional script built in its dialog lands in the designer in the form the HTML merge expands, for either outcome.
+		// The conditional script built in its dialog lands in the designer in the form the HTML merge expands, for either outcome.
 		[Fact]
 		public void ConditionalMergeScriptLandsInTheMessage()
 		{
@@ -288,7 +288,7 @@ namespace ZalriTro.Tests
 			Close(form);
 		}
 
-		// Job 3: a spell check of the whole message (nothing selected) puts the chosen correction into the HTML.
+		// A spell check of the whole message (nothing selected) puts the chosen correction into the HTML.
 		[Fact]
 		public void SpellCheckOfTheWholeMessageCorrectsTheHtml()
 		{
@@ -309,7 +309,7 @@ namespace ZalriTro.Tests
 			Close(form);
 		}
 
-		// Job 13: the HTML merge preview of a selected contact leaves the window open, with no web engine under it.
+		// The HTML merge preview of a selected contact leaves the window open, with no web engine under it.
 		[Fact]
 		public void MergePreviewOfASelectedContactKeepsTheWindowOpen()
 		{
