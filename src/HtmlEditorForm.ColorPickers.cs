@@ -546,20 +546,20 @@ namespace ZalriTro
         /// </summary>
         private void repositoryItemButtonEditColorHtmlCode_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            string strColorHTMLColorCode = vGridControl1.GetCellDisplayText(((VGridControlBase)vGridControl1).FocusedRow, ((VGridControlBase)vGridControl1).FocusedRecord);
+            string strColorHTMLColorCode = vGridControl1.GetCellDisplayText(vGridControl1.FocusedRow, vGridControl1.FocusedRecord);
             if (strColorHTMLColorCode != "")
             {
                 Color selectedColor = this.GetColorFromColorPicker(ColorTranslator.FromHtml(strColorHTMLColorCode));
                 string selectedColorHtmlCode = ColorTranslator.ToHtml(selectedColor);
-                ((VGridControlBase)vGridControl1).SetCellValue(((VGridControlBase)vGridControl1).FocusedRow,
-                                                    ((VGridControlBase)vGridControl1).FocusedRecord, selectedColorHtmlCode);
+                vGridControl1.SetCellValue(vGridControl1.FocusedRow,
+                                                    vGridControl1.FocusedRecord, selectedColorHtmlCode);
             }
             else
             {
                 Color selectedColor = this.GetColorFromColorPicker(Color.Transparent);
                 string selectedColorHtmlCode = ColorTranslator.ToHtml(selectedColor);
-                ((VGridControlBase)vGridControl1).SetCellValue(((VGridControlBase)vGridControl1).FocusedRow,
-                                                    ((VGridControlBase)vGridControl1).FocusedRecord, selectedColorHtmlCode);
+                vGridControl1.SetCellValue(vGridControl1.FocusedRow,
+                                                    vGridControl1.FocusedRecord, selectedColorHtmlCode);
             }
         }
 
@@ -572,19 +572,19 @@ namespace ZalriTro
         {
             this.Cursor = Cursors.WaitCursor;
             IHTMLElement theElement = htmlEditor1.CurrentElement;
-            string cssStyle = vGridControl1.GetCellDisplayText(((VGridControlBase)vGridControl1).FocusedRow,
-                                    ((VGridControlBase)vGridControl1).FocusedRecord);
-            object theRow = ((VGridControlBase)vGridControl1).FocusedRow;
-            object theRecord = ((VGridControlBase)vGridControl1).FocusedRecord;
+            string cssStyle = vGridControl1.GetCellDisplayText(vGridControl1.FocusedRow,
+                                    vGridControl1.FocusedRecord);
+            object theRow = vGridControl1.FocusedRow;
+            object theRecord = vGridControl1.FocusedRecord;
 
             QUARITIXHtmlEditor.Forms.dlgStyleEditor myStyleEditor = new QUARITIXHtmlEditor.Forms.dlgStyleEditor(QUARITIXHtmlEditor.StyleEditor.ENUMHtmlObjectType.Body, theElement, cssStyle);
             myStyleEditor.GetOrSetStyle = cssStyle;
             if (myStyleEditor.ShowDialog() == DialogResult.OK)
             {
                 Application.DoEvents();
-                ((VGridControlBase)vGridControl1).FocusedRow = (BaseRow)theRow;
-                ((VGridControlBase)vGridControl1).FocusedRecord = int.Parse(theRecord.ToString());
-                ((VGridControlBase)vGridControl1).SetCellValue(((VGridControlBase)vGridControl1).FocusedRow, ((VGridControlBase)vGridControl1).FocusedRecord, myStyleEditor.memoEditStyle.Text);
+                vGridControl1.FocusedRow = (BaseRow)theRow;
+                vGridControl1.FocusedRecord = int.Parse(theRecord.ToString());
+                vGridControl1.SetCellValue(vGridControl1.FocusedRow, vGridControl1.FocusedRecord, myStyleEditor.memoEditStyle.Text);
             }
             // The cursor is reset only on a normal exit. An exception keeps the wait cursor
             // showing.

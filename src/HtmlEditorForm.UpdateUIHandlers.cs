@@ -66,7 +66,7 @@ namespace ZalriTro
                     // The paragraph panel is filled from the enclosing P. Then elem goes back to
                     // the cursor element so the list, link, image and div checks still test the
                     // element itself.
-                    elem = (MSHTML.IHTMLElement)elem.parentElement;
+                    elem = elem.parentElement;
                     UpdateParapgraphePanel(elem, elementType);
                     elem = htmlEditor1.CurrentElement;
                     elementType = elem.GetType().FullName;
@@ -89,12 +89,12 @@ namespace ZalriTro
                     {
                         if (elem.parentElement.tagName == "UL")
                         {
-                            elem = (MSHTML.IHTMLElement)elem.parentElement;
+                            elem = elem.parentElement;
                         }
 
                         if (elem.parentElement.tagName == "OL")
                         {
-                            elem = (MSHTML.IHTMLElement)elem.parentElement;
+                            elem = elem.parentElement;
                         }
 
                         UpdateBulletPanel(elem);
@@ -108,15 +108,15 @@ namespace ZalriTro
                     {
                         if (elem.parentElement.parentElement.tagName == "OL")
                         {
-                            elem = (MSHTML.IHTMLElement)elem.parentElement.parentElement;
+                            elem = elem.parentElement.parentElement;
                         }
                         else if (elem.parentElement.parentElement.tagName == "UL")
                         {
-                            elem = (MSHTML.IHTMLElement)elem.parentElement.parentElement;
+                            elem = elem.parentElement.parentElement;
                         }
                         else if (elem.parentElement.parentElement.tagName == "LI")
                         {
-                            elem = (MSHTML.IHTMLElement)elem.parentElement.parentElement;
+                            elem = elem.parentElement.parentElement;
                         }
 
                         UpdateBulletPanel(elem);
@@ -127,15 +127,15 @@ namespace ZalriTro
                     {
                         if (elem.parentElement.parentElement.tagName == "OL")
                         {
-                            elem = (MSHTML.IHTMLElement)elem.parentElement.parentElement;
+                            elem = elem.parentElement.parentElement;
                         }
                         else if (elem.parentElement.parentElement.tagName == "UL")
                         {
-                            elem = (MSHTML.IHTMLElement)elem.parentElement.parentElement;
+                            elem = elem.parentElement.parentElement;
                         }
                         else if (elem.parentElement.parentElement.tagName == "LI")
                         {
-                            elem = (MSHTML.IHTMLElement)elem.parentElement.parentElement;
+                            elem = elem.parentElement.parentElement;
                         }
 
                         UpdateBulletPanel(elem);
@@ -146,15 +146,15 @@ namespace ZalriTro
                     {
                         if (elem.parentElement.parentElement.tagName == "OL")
                         {
-                            elem = (MSHTML.IHTMLElement)elem.parentElement.parentElement;
+                            elem = elem.parentElement.parentElement;
                         }
                         else if (elem.parentElement.parentElement.tagName == "UL")
                         {
-                            elem = (MSHTML.IHTMLElement)elem.parentElement.parentElement;
+                            elem = elem.parentElement.parentElement;
                         }
                         else if (elem.parentElement.parentElement.tagName == "LI")
                         {
-                            elem = (MSHTML.IHTMLElement)elem.parentElement.parentElement;
+                            elem = elem.parentElement.parentElement;
                         }
 
                         UpdateBulletPanel(elem);
@@ -175,7 +175,7 @@ namespace ZalriTro
                 {
                     // A link panel also opens for text directly inside an A, using the anchor's
                     // attributes.
-                    elem = (MSHTML.IHTMLElement)elem.parentElement;
+                    elem = elem.parentElement;
                     UpdateLinkPanel(elem);
                     elem = htmlEditor1.CurrentElement;
                     elementType = elem.GetType().FullName;
@@ -201,14 +201,14 @@ namespace ZalriTro
                     if (elem.parentElement.tagName == "DIV")
                     {
                         //We want the top <Div> so that we are only adjusting the element that is placed around the container
-                        elem = (MSHTML.IHTMLElement)elem.parentElement;
+                        elem = elem.parentElement;
                     }
 
                     UpdateDivPanel(elem);
                 }
                 else if (elem.parentElement != null && elem.parentElement.tagName == "DIV")
                 {
-                    elem = (MSHTML.IHTMLElement)elem.parentElement;
+                    elem = elem.parentElement;
                     UpdateDivPanel(elem);
                     elem = htmlEditor1.CurrentElement;
                     elementType = elem.GetType().FullName;
@@ -267,21 +267,21 @@ namespace ZalriTro
                 }
                 else if (elem.parentElement != null && elem.parentElement.tagName == "TD")
                 {
-                    elem = (MSHTML.IHTMLElement)elem.parentElement;
+                    elem = elem.parentElement;
                     UpdateTableCellElementPanel(elem);
                     elem = htmlEditor1.CurrentElement;
                     elementType = elem.GetType().FullName;
                 }
                 else if (elem.parentElement != null && elem.parentElement.tagName == "TR")
                 {
-                    elem = (MSHTML.IHTMLElement)elem.parentElement;
+                    elem = elem.parentElement;
                     UpdateTableCellElementPanel(elem);
                     elem = htmlEditor1.CurrentElement;
                     elementType = elem.GetType().FullName;
                 }
                 else if (elem.parentElement != null && elem.parentElement.tagName == "TH")
                 {
-                    elem = (MSHTML.IHTMLElement)elem.parentElement;
+                    elem = elem.parentElement;
                     UpdateTableCellElementPanel(elem);
                     elem = htmlEditor1.CurrentElement;
                     elementType = elem.GetType().FullName;
@@ -292,7 +292,7 @@ namespace ZalriTro
                     // the cell panel with that ancestor.
                     if (elem.parentElement.parentElement.tagName == "TD" || elem.parentElement.parentElement.tagName == "TBODY")
                     {
-                        elem = (MSHTML.IHTMLElement)elem.parentElement.parentElement;
+                        elem = elem.parentElement.parentElement;
                         UpdateTableCellElementPanel(elem);
                         elem = htmlEditor1.CurrentElement;
                         elementType = elem.GetType().FullName;
@@ -302,7 +302,7 @@ namespace ZalriTro
                 {
                     if (elem.parentElement.parentElement.parentElement.tagName == "TD" || elem.parentElement.parentElement.parentElement.tagName == "TBODY")
                     {
-                        elem = (MSHTML.IHTMLElement)elem.parentElement.parentElement.parentElement;
+                        elem = elem.parentElement.parentElement.parentElement;
                         UpdateTableCellElementPanel(elem);
                         elem = htmlEditor1.CurrentElement;
                         elementType = elem.GetType().FullName;
