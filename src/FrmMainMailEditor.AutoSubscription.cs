@@ -702,6 +702,7 @@ namespace ZalriTro
         private void SearchAndSelectContact(string email)
         {
             this.totalJob = 0;
+            string paddedEmails = "," + email.ToLower() + ",";
             for (int i = 0; i < this.gridView1.RowCount; i++)
             {
                 // ToString throws if a row's email cell is null. Lowercasing both sides makes the
@@ -709,7 +710,7 @@ namespace ZalriTro
                 string gridemail=this.gridView1.GetRowCellValue(i, this.colEmail).ToString().ToLower();
                 // The grid address must equal one whole entry of the comma-joined list. An empty
                 // grid email never matches.
-                if (gridemail.Length > 0 && ("," + email.ToLower() + ",").IndexOf("," + gridemail + ",") > -1)
+                if (gridemail.Length > 0 && paddedEmails.IndexOf("," + gridemail + ",") > -1)
                 {
                     this.totalJob++;
                     this.SelectOrUnselectGridviewRow(i, true);

@@ -82,13 +82,14 @@ namespace ZalriTro
                 if (strThemail1.EndsWith(","))
                     strThemail1 = strThemail1.Substring(0, strThemail1.Length - 1);
 
+                string paddedEmails1 = "," + strThemail1.ToLower() + ",";
                 for (int i = 0; i < gridView1.RowCount; i++)
                 {
                     string colValue1 = gridView1.GetRowCellValue(i, colEmail).ToString().ToLower();
                     // This is a whole-entry test on the joined address list, so only an exactly
                     // matching, non-empty grid address is selected. Both sides are
                     // lowercased first, which makes the test case-insensitive.
-                    if (colValue1.Length > 0 && ("," + strThemail1.ToLower() + ",").IndexOf("," + colValue1 + ",") > -1)
+                    if (colValue1.Length > 0 && paddedEmails1.IndexOf("," + colValue1 + ",") > -1)
                     {
                         gridView1.SelectRow(i);
                         iStatusBarStatus.Caption = string.Format(Resources.TotalSelected, (gridView1.SelectedRowsCount));
@@ -211,6 +212,7 @@ namespace ZalriTro
 
                 int NbRowProcessed = 0;
                 string STatusMessage = "";
+                string paddedEmails2 = "," + strThemail2.ToLower() + ",";
                 int rowCount = 0;
                 Invoke((MethodInvoker)delegate { rowCount = gridView1.RowCount; });
                 for (int i = 0; i < rowCount; i++)
@@ -218,7 +220,7 @@ namespace ZalriTro
                     Invoke((MethodInvoker)delegate
                     {
                         string colValue2 = gridView1.GetRowCellValue(i, colEmail).ToString().ToLower();
-                        if (colValue2.Length > 0 && ("," + strThemail2.ToLower() + ",").IndexOf("," + colValue2 + ",") > -1)
+                        if (colValue2.Length > 0 && paddedEmails2.IndexOf("," + colValue2 + ",") > -1)
                         {
                             SelectOrUnselectGridviewRow(i, true);
                             totalJob++;
@@ -327,6 +329,7 @@ namespace ZalriTro
                                 mailList = mailList.Substring(0, mailList.Length - 1);
 
                             int NbRowProcessed = 0;
+                            string paddedMailList = "," + mailList.ToLower() + ",";
 
                             for (int i = 0; i < gridView1.RowCount; i++)
                             {
@@ -334,7 +337,7 @@ namespace ZalriTro
                                 // This uses the same whole-entry rule as the text-file path. A
                                 // non-empty grid address is selected when it equals one entry of
                                 // the joined imported list.
-                                if (colValue1.Length > 0 && ("," + mailList.ToLower() + ",").IndexOf("," + colValue1 + ",") > -1)
+                                if (colValue1.Length > 0 && paddedMailList.IndexOf("," + colValue1 + ",") > -1)
                                 {
                                     SelectOrUnselectGridviewRow(i, true);
                                     totalJob++;

@@ -151,6 +151,7 @@ namespace ZalriTro
                         ListOfBlackNames += BlackName + ",";
                     }
                     ListOfBlackNames = ListOfBlackNames.ToLower();
+                    string paddedBlackNames = "," + ListOfBlackNames;
                     string PariclName = "";
                     for (int LoopBlackedName = 0; LoopBlackedName < this.gridView1.RowCount; LoopBlackedName++)
                     {
@@ -192,7 +193,7 @@ namespace ZalriTro
                         // example, with the list "bob,ann," the name "ann" is found as ",ann,".
                         // Empty names are excluded because IndexOf("") returns 0 and would match
                         // every row.
-                        if (("," + ListOfBlackNames).IndexOf("," + PariclName + ",") != -1 && PariclName != "")
+                        if (paddedBlackNames.IndexOf("," + PariclName + ",") != -1 && PariclName != "")
                         {
                             this.gridView1.SelectRow(LoopBlackedName);
                             SearchResult++;
