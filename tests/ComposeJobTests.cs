@@ -181,32 +181,13 @@ namespace ZalriTro.Tests
 			Close(form);
 		}
 
-		// The conditional script built in its dialog lands in the designer in the form the HTML merge expands, for either outcome.
+		// The conditional script built in its dialog lands in the designer in the form the HTML merge expands, for either outcome,
+		// with each operator (begins with, ends with, contains, does not contain) kept out of the value and the test.
 		[Fact]
 		public void ConditionalMergeScriptLandsInTheMessage()
 		{
 			var form = TestKit.Start();
-			TestKit.Click(form, "iInsertConditionalFieldToMerge");
-			var builder = Application.OpenForms.OfType<frmConditionalMergeScriptBuilder>().Single();
-			TestKit.Field<Control>(builder, "cbFirstIFCommand").Text = "(*Title*)";
-			TestKit.Field<ComboBox>(builder, "cbStringCondionalList").SelectedIndex = 1;
-			TestKit.Field<Control>(builder, "cbThis").Text = "Dr";
-			TestKit.Field<Control>(builder, "cbThenReplaceBy").Text = "Dear doctor";
-			TestKit.Field<Control>(builder, "cbElseReplaceBy").Text = "Hello";
-			TestKit.Field<Button>(builder, "btnInsert").PerformClick();
-			builder.Close();
-			string html = Editor(form).GetDocumentBodyHtml;
-			Assert.Equal("Dear doctor", form.GenerateConditionalMessage(html.Replace("(*Title*)", "Dr Who"), false).Trim());
-			Assert.Equal("Hello", form.GenerateConditionalMessage(html.Replace("(*Title*)", "Ms Lee"), false).Trim());
-			Close(form);
-		}
-
-		// Ends with, contains and does not contain: the operator word is no part of the value or the test.
-		[Fact]
-		public void ConditionalMergeOperatorsCompareTheValueWithTheTest()
-		{
-			var form = TestKit.Start();
-			foreach (var (operatorIndex, test) in new[] { (2, "Who"), (3, "Wh"), (4, "Lee") })
+			foreach (var (operatorIndex, test) in new[] { (1, "Dr"), (2, "Who"), (3, "Wh"), (4, "Lee") })
 			{
 				TestKit.Click(form, "iInsertConditionalFieldToMerge");
 				var builder = Application.OpenForms.OfType<frmConditionalMergeScriptBuilder>().Single();
