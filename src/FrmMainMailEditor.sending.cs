@@ -40,7 +40,7 @@ namespace ZalriTro
         {
             foreach (System.Windows.Forms.ListViewItem item in listView1.Items)
                 if (item.Text == fn) return;
-            // The send code reads the groups from the third column (FrmMainMailEditor.26/31.cs).
+            // The send code reads the groups from the third column (FrmMainMailEditor.SendStartup.cs and .MessageComposition.cs).
             listView1.Items.Add(new System.Windows.Forms.ListViewItem(new[] { fn, groups, groups }) { Checked = sendToGroupOnly });
         }
 

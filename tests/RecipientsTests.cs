@@ -39,7 +39,7 @@ namespace ZalriTro.Tests
             r = t.NewRow();
             r["Checked"] = false; r["Email"] = "bob@example.org"; r["CustomField1"] = "gold";
             t.Rows.Add(r);
-            // As the export of the whole list writes it (FrmMainMailEditor.15.cs DoXMLExport).
+            // As the export of the whole list writes it (FrmMainMailEditor.SettingsLoading.cs DoXMLExport).
             list.AcceptChanges();
             list.WriteXml(file, XmlWriteMode.IgnoreSchema);
 
@@ -54,7 +54,7 @@ namespace ZalriTro.Tests
             Assert.Equal("Email", read.Tables[0].Columns[2].ColumnName);
             Assert.Equal("CustomField9", read.Tables[0].Columns[53].ColumnName);
             Assert.Equal("ContactManagerName", read.Tables[0].Columns[67].ColumnName);
-            // As the imports add a staging list to the open one (FrmMainMailEditor.19.cs).
+            // As the imports add a staging list to the open one (FrmMainMailEditor.ContactFileImport.cs).
             var staged = new DataSetQUARITIXContactList();
             staged.Tables[0].Rows.Add(staged.Tables[0].NewRow());
             staged.Tables[0].Rows[0]["Email"] = "cy@example.net";

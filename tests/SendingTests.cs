@@ -44,7 +44,7 @@ namespace ZalriTro.Tests
                 Assert.Equal(2626, server.Port);
                 Assert.True(server.IfAuth);
                 Assert.Equal("me", server.UserID);
-                // As the send reads it (FrmMainMailEditor.31.cs).
+                // As the send reads it (FrmMainMailEditor.MessageComposition.cs).
                 Assert.Equal("s3cret pw", QUARITIXStringAndFileCrypto.Decrypt(server.Password, "PASSWORD_KEY_PLACEHOLDER"));
             }
             finally

@@ -13,7 +13,7 @@ namespace QUARITIXEmailCommon.Datasets
             Tables.Add(new QUARITIXAdvanceSendingOptionsDataTable());
         }
 
-        // The send sets it before each run (FrmMainMailEditor.28.cs).
+        // The send sets it before each run (FrmMainMailEditor.SendLoop.cs).
         public override SchemaSerializationMode SchemaSerializationMode { get; set; } = SchemaSerializationMode.IncludeSchema;
 
         public QUARITIXAdvanceSendingOptionsDataTable QUARITIXAdvanceSendingOptions => (QUARITIXAdvanceSendingOptionsDataTable)Tables["QUARITIXAdvanceSendingOptions"];

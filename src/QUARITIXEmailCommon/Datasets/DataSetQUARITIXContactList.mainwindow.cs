@@ -1,6 +1,6 @@
 namespace QUARITIXEmailCommon.Datasets
 {
-    // The main window's file loading sets the staging set's SchemaSerializationMode (FrmMainMailEditor.17.cs).
+    // The main window's file loading sets the staging set's SchemaSerializationMode (FrmMainMailEditor.ProfileLoading.cs).
     public partial class DataSetQUARITIXContactList
     {
         System.Data.SchemaSerializationMode schemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
