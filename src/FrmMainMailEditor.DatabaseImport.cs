@@ -704,7 +704,7 @@ namespace ZalriTro
                                 // Merge is called with preserveChanges true and
                                 // MissingSchemaAction.Ignore. Columns in the staging table that
                                 // the target table lacks are dropped, not added.
-                                dataSetQUARITIXContactListDB.Tables[0].Merge(dataSetQUARITIXContactListDBMemory.Tables[0], true, System.Data.MissingSchemaAction.Ignore);
+                                this.Invoke((MethodInvoker)delegate { dataSetQUARITIXContactListDB.Tables[0].Merge(dataSetQUARITIXContactListDBMemory.Tables[0], true, System.Data.MissingSchemaAction.Ignore); });
                                 dataSetQUARITIXContactListDBMemory.Tables[0].EndLoadData();
                             }
 
@@ -724,7 +724,7 @@ namespace ZalriTro
                             lock (dataSetQUARITIXContactListDB.Tables[0])
                             {
                                 dataSetQUARITIXContactListDBMemory.Tables[0].BeginLoadData();
-                                dataSetQUARITIXContactListDB.Tables[0].Merge(dataSetQUARITIXContactListDBMemory.Tables[0], true, System.Data.MissingSchemaAction.Ignore);
+                                this.Invoke((MethodInvoker)delegate { dataSetQUARITIXContactListDB.Tables[0].Merge(dataSetQUARITIXContactListDBMemory.Tables[0], true, System.Data.MissingSchemaAction.Ignore); });
                                 dataSetQUARITIXContactListDBMemory.Tables[0].EndLoadData();
                             }
 
@@ -756,7 +756,7 @@ namespace ZalriTro
                     lock (dataSetQUARITIXContactListDB.Tables[0])
                     {
                         dataSetQUARITIXContactListDBMemory.Tables[0].BeginLoadData();
-                        dataSetQUARITIXContactListDB.Tables[0].Merge(dataSetQUARITIXContactListDBMemory.Tables[0], true, System.Data.MissingSchemaAction.Ignore);
+                        this.Invoke((MethodInvoker)delegate { dataSetQUARITIXContactListDB.Tables[0].Merge(dataSetQUARITIXContactListDBMemory.Tables[0], true, System.Data.MissingSchemaAction.Ignore); });
                         dataSetQUARITIXContactListDBMemory.Tables[0].EndLoadData();
                     }
 

@@ -68,7 +68,7 @@ namespace ZalriTro
                 }
                 else
                 {
-                    intOptOut = (int)commOptOut.ExecuteNonQuery();
+                    intOptOut = commOptOut.ExecuteScalar() == null ? 0 : 1;
                 }
                 conn.Close();
                 if (intOptOut >= 1)
@@ -83,7 +83,8 @@ namespace ZalriTro
             }
             catch (Exception er)
             {
-                return false;
+                gridControlContacts.Invoke(new SetContactGridviewRowCellValueDelegate(SetGridviewRowCellValue), new object[] { colStatus, row, er.Message });
+                return true;
             }
             finally
             {
@@ -269,14 +270,14 @@ namespace ZalriTro
                                 }
                                 catch { }
                             }
-                            if (mailer != null)
+                        }
+                        if (mailer != null)
+                        {
+                            if (mailer.IsConnected)
                             {
-                                if (mailer.IsConnected)
-                                {
-                                    mailer.Disconnect();
-                                }
-                                mailer = null;
+                                mailer.Disconnect();
                             }
+                            mailer = null;
                         }
 
                         if (System.IO.Directory.Exists(fastSendPickUpFolder))
@@ -311,28 +312,13 @@ namespace ZalriTro
                 {
                     if (useFastSending)
                     {
-                        if (mailer.JobsSuccessful.Count > 1)
+                        // The event's own job: its tag and message, not the jobs already done.
+                        string[] theJobTags = e.Tag.Split(';');
+                        intJobID = int.Parse(theJobTags[1].ToString());
+                        ChangeTableStatusForSentEmails(e.MailMessage.To.ToString(), intJobID, e);
+                        if (pendindSending > 0)
                         {
-                            for (var i = 0; i < mailer.JobsSuccessful.Count; i++)
-                            {
-                                string[] theJobTags = mailer.JobsSuccessful[i].Tag.Split(';');
-                                intJobID = int.Parse(theJobTags[1].ToString());
-                                ChangeTableStatusForSentEmails(mailer.JobsSuccessful[i].Message.To.ToString(), intJobID, e);
-                                if (pendindSending > 0)
-                                {
-                                    pendindSending--;
-                                }
-                            }
-                        }
-                        else
-                        {
-                            string[] theJobTags = mailer.JobsRunning[0].Tag.Split(';');
-                            intJobID = int.Parse(theJobTags[1].ToString());
-                            ChangeTableStatusForSentEmails(mailer.JobsRunning[0].Message.To.ToString(), intJobID, e);
-                            if (pendindSending > 0)
-                            {
-                                pendindSending--;
-                            }
+                            pendindSending--;
                         }
                     }
                     else

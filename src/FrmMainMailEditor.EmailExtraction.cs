@@ -256,7 +256,7 @@ namespace ZalriTro
             
             Application.DoEvents();
             MWSAutoUpdater.AutoUpdateConfig AutoUpdater = new MWSAutoUpdater.AutoUpdateConfig();
-            if (AutoUpdater.LoadConfig("http://updates.example/AppUpdaters/MassMailingNewsUpdateVersion2009v2.xml", null, null, null, false))
+            if (AutoUpdater.LoadConfig("https://updates.example/AppUpdaters/MassMailingNewsUpdateVersion2009v2.xml", null, null, null, false))
             {
                 string LatestVersionNumber = AutoUpdater.AvailableVersion;
                 string appURL = AutoUpdater.AppFileURL;

@@ -490,6 +490,7 @@ namespace ZalriTro
 			DateTime MyCurrentTiming = System.DateTime.Now;
 			iStatusBarPressbar.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			iStatusBarPressbar.EditValue = 0;
+			quaritixContactListTableAdapter1.Connection.ConnectionString = ConnectionString;
 			quaritixContactListTableAdapter1.Fill(dataSetQUARITIXContactListDB.QUARITIXContactList);
 			int RowNumber = dataSetQUARITIXContactListDB.QUARITIXContactList.Count;
 			bindingSourceContactList.DataSource = dataSetQUARITIXContactListDB;

@@ -660,11 +660,14 @@ namespace ZalriTro
                 }
                 this.F_ESSelectedTemplateName = (string)this.GetSelectedContactRowColumnValue(fr, "ESSelectedTemplateName",useDatasetrowID);
                 string campaignids = (string)GetSelectedContactRowColumnValue(fr, "ESContactIsPartOfCampaigns", useDatasetrowID);
-                // An empty campaign list does not overwrite the field, so the previous row's value
-                // is kept for this row.
+                // An empty campaign list empties the field, so no previous row's value is kept.
                 if (campaignids != "")
                 {
                     this.F_ESContactIsPartOfCampaigns = (string)this.GetSelectedContactRowColumnValue(fr, "ESContactIsPartOfCampaigns",useDatasetrowID);
+                }
+                else
+                {
+                    this.F_ESContactIsPartOfCampaigns = "";
                 }
                 
                 if (this.isBoolean(this.GetSelectedContactRowColumnValue(fr, "UseContactSenderInfo",useDatasetrowID)))

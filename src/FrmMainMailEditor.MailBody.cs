@@ -459,10 +459,10 @@ namespace ZalriTro
 
       if (theHTMLCode == null)
         theHTMLCode = "";
-      // The control character followed by a space becomes an apostrophe. After that, any
-      // apostrophe loses the space that follows it, so "it' s" becomes "it's".
+      // The control character followed by a space becomes an apostrophe, so "it\u0019 s" becomes
+      // "it's"; the control character alone becomes one too. A real apostrophe keeps its space.
       theHTMLCode = theHTMLCode.Replace("\u0019 ", "'");
-      theHTMLCode = theHTMLCode.Replace("' ", "'");
+      theHTMLCode = theHTMLCode.Replace("\u0019", "'");
       return theHTMLCode;
     }
 

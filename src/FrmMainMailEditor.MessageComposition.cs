@@ -684,7 +684,7 @@ namespace ZalriTro
                             theSendMethod.SslProtocol = this.GetSSLProtocol(provider.HostID);
                         }
                         theSendMethod.AuthMethods = this.GetAuthenticationMethod(provider.HostID);
-                        theSendMethod.AuthOptions = AuthenticationOptions.AllowPlainTextAuthMethodsOnly;
+                        theSendMethod.AuthOptions = AuthenticationOptions.None;
                     }
                     theSendMethod.MaxSendPerSessionCount = provider.SendPerSession;
                     // The setting is in seconds and MailBee expects milliseconds; for example, 5
@@ -871,10 +871,11 @@ namespace ZalriTro
                         if (eleString.Contains("src"))
                         {
                             file = element.Attributes["src"].Value;
-                            Uri u = new Uri(file);
-                            file = u.LocalPath;
-                            if (u.IsFile == true)
+                            // A relative path is no local file to inline, and is left as it is.
+                            Uri u;
+                            if (Uri.TryCreate(file, UriKind.Absolute, out u) && u.IsFile == true)
                             {
+                                file = u.LocalPath;
                                 InlineFile++;
                                 inlineImageList.Add(InlineFile.ToString(), file);
                                 element.Attributes["src"].Value = "cid:" + InlineFile;
@@ -883,10 +884,10 @@ namespace ZalriTro
                         if (eleString.Contains("background"))
                         {
                             file2 = element.Attributes["background"].Value;
-                            Uri u2 = new Uri(file2);
-                            file2 = u2.LocalPath;
-                            if (u2.IsFile == true)
+                            Uri u2;
+                            if (Uri.TryCreate(file2, UriKind.Absolute, out u2) && u2.IsFile == true)
                             {
+                                file2 = u2.LocalPath;
                                 InlineFile++;
                                 inlineImageList.Add(InlineFile.ToString(), file2);
                                 element.Attributes["background"].Value = "cid:" + InlineFile;

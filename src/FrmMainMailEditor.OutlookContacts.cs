@@ -503,10 +503,11 @@ namespace ZalriTro
             Application.DoEvents();
             Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             spellChecker1.SpellingFormType = SpellingFormType.Word;
-            spellChecker1.Check(txtSubject);
             // This flag makes spellChecker1_AfterCheck return early, so corrections made to the
-            // subject are not replayed into the HTML body.
+            // subject are not replayed into the HTML body. It is set before the check, which
+            // raises AfterCheck before it returns.
             CheckingSubject = true;
+            spellChecker1.Check(txtSubject);
         }
 
         private void iSpellCheckEmailMesage_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -493,22 +493,22 @@ namespace ZalriTro
                     saveDirctoryName = savingFile.Name.Replace(savingFile.Extension, "");
                 }
 
-                // When the plain-export folder already exists the directory fields are not set and
-                // the work writes to whatever paths they still hold.
+                // A plain-export folder that already exists is reused: the directory fields are
+                // set either way.
                 if (!Directory.Exists(savingFile.DirectoryName + "\\" + saveDirctoryName))
                 {
                     Directory.CreateDirectory(savingFile.DirectoryName + "\\" + saveDirctoryName);
-                    directoryToSaveAllFiles = savingFile.DirectoryName + "\\" + saveDirctoryName;
-
-                    // save all files in to folder with issue number
-                    directoryToSaveFile = savingFile.DirectoryName + "\\" + saveDirctoryName;
-                  
-
-                    // save Atachments files
-                    Directory.CreateDirectory(directoryToSaveFile + "\\MMNImages");
-                    directoryToSaveImageFile = directoryToSaveFile + "\\MMNImages";
-
                 }
+                directoryToSaveAllFiles = savingFile.DirectoryName + "\\" + saveDirctoryName;
+
+                // save all files in to folder with issue number
+                directoryToSaveFile = savingFile.DirectoryName + "\\" + saveDirctoryName;
+
+
+                // save Atachments files
+                Directory.CreateDirectory(directoryToSaveFile + "\\MMNImages");
+                directoryToSaveImageFile = directoryToSaveFile + "\\MMNImages";
+
                 
                 //** Start the work on an async thread
                 createPackage.RunWorkerAsync();

@@ -337,14 +337,16 @@ namespace ZalriTro
             // The table is cleared first so keys left from an earlier run are not mistaken for
             // duplicates.
             _ht.Clear();
-            int IfDuplicatedCounter = gridView1.RowCount;
+            // The grid is read on the window's thread, which owns it.
+            int IfDuplicatedCounter = (int)this.Invoke(new Func<int>(() => gridView1.RowCount));
             int TempIfDuplicatedCounter = 0; ;
             int UpdatePercent = 0;
-            for (int i = 0; i < this.gridView1.RowCount; i++)
+            for (int i = 0; i < IfDuplicatedCounter; i++)
             {
+                string email = (string)this.Invoke(new Func<int, string>(row => this.gridView1.GetRowCellDisplayText(row, colEmail)), i);
                 // Rows are keyed by the displayed email text. The first occurrence is unselected
                 // and recorded; every later row with the same text is selected as a duplicate.
-                if (_ht.ContainsKey(this.gridView1.GetRowCellDisplayText(i, colEmail)))
+                if (_ht.ContainsKey(email))
                 {
                     // This runs on the worker thread, so the selection change goes through
                     // SelectOrUnselectGridviewRow, which posts it to the UI thread.
@@ -353,7 +355,7 @@ namespace ZalriTro
                 else
                 {
                     SelectOrUnselectGridviewRow(i, false);
-                    _ht.Add(this.gridView1.GetRowCellDisplayText(i, colEmail), null);
+                    _ht.Add(email, null);
                 }
 
                 // Progress is reported every 250 rows. For example, with 1000 rows, reaching i =

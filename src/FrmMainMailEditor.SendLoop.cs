@@ -328,6 +328,10 @@ namespace ZalriTro
                 {
                     fromName = txtFromName.Text;
                 }
+                else
+                {
+                    fromName = "";
+                }
 
                 fromEmail = txtFromEmail.Text.Trim();
 

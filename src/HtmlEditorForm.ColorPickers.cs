@@ -616,9 +616,10 @@ namespace ZalriTro
                     TextBackColor((Color)iTool_TextBackColor.EditValue);
                 }
                 else {
-                    // With no colour set, only the toolbar value is updated. The code box and the
-                    // selection are left unchanged.
+                    // With no colour set, the picker starts from white.
                     iTool_TextBackColor.EditValue = this.GetColorFromColorPicker(ColorTranslator.FromHtml("#ffffff"));
+                    iToolTextBgColor_HtlmCode.EditValue = ColorTranslator.ToHtml((Color)iTool_TextBackColor.EditValue);
+                    TextBackColor((Color)iTool_TextBackColor.EditValue);
                 }
             }
             catch (Exception) {
@@ -639,6 +640,8 @@ namespace ZalriTro
                 }
                 else {
                     iTool_backcolour.EditValue = this.GetColorFromColorPicker(ColorTranslator.FromHtml("#ffffff"));
+                    iToolBackColor_Code.EditValue = ColorTranslator.ToHtml((Color)iTool_backcolour.EditValue);
+                    htmlEditor1.BodyBackColor = (Color)iTool_backcolour.EditValue;
                 }
             }
             catch (Exception) {

@@ -465,12 +465,12 @@ namespace ZalriTro
                         ((DispHTMLDocument)htmlEditor1.Document).vlinkColor = "";
                 }
                 /*****************************************Link Rollover *****************/
+                // The document has no rollover colour of its own: it is the A:hover style rule.
                 if (editorRowPageLinkRollover.Properties.Value != null)
                 {
+                    new TA.Core.CSSSupport(htmlEditor1).RemoveRule("A:hover");
                     if (IsValidColor(editorRowPageLinkRollover))
-                        ((DispHTMLDocument)htmlEditor1.Document).vlinkColor = editorRowPageLinkRolloverColorHtmlCode.Properties.Value.ToString();
-                    else
-                        ((DispHTMLDocument)htmlEditor1.Document).vlinkColor = "";
+                        new TA.Core.CSSSupport(htmlEditor1).AddRule("A:hover", "color: " + editorRowPageLinkRolloverColorHtmlCode.Properties.Value.ToString());
                 }
                 if (editorRowPageLinkActiveColor.Properties.Value != null)
                 {

@@ -121,16 +121,18 @@ namespace ZalriTro.Tests
 			File.Delete(path);
 		}
 
-		// The source view drops the generator tag MSHTML adds and mends "it' s".
+		// The source view drops the generator tag MSHTML adds and mends Word's "it\u0019 s"; a real apostrophe keeps its space.
 		[Fact]
 		public void SourceViewCleansTheEditorsHtml()
 		{
 			var form = TestKit.Start();
-			Editor(form).htmlEditor1.LoadDocument("<html><head><meta content=\"MSHTML 6.00.2900\" name=GENERATOR></head><body><p>it' s here</p></body></html>", "utf-8");
+			Editor(form).htmlEditor1.LoadDocument("<html><head><meta content=\"MSHTML 6.00.2900\" name=GENERATOR></head><body><p>it\u0019 s here</p><p title='a' class='b'>the students' books</p></body></html>", "utf-8");
 			TestKit.Click(form, "barButtonItemHtmlEdit");
 			var source = TestKit.Field<Control>(form, "scintilla").Text;
 			Assert.DoesNotContain("MSHTML", source);
 			Assert.Contains("it's here", source);
+			Assert.Contains("the students' books", source);
+			Assert.Contains("'a' class=", source);
 			Close(form);
 		}
 
@@ -269,7 +271,8 @@ namespace ZalriTro.Tests
 			Close(form);
 		}
 
-		// A spell check of the whole message (nothing selected) puts the chosen correction into the HTML.
+		// A spell check of the whole message (nothing selected) puts the chosen correction into the HTML; a later check of the
+		// subject corrects the subject only.
 		[Fact]
 		public void SpellCheckOfTheWholeMessageCorrectsTheHtml()
 		{
@@ -278,15 +281,29 @@ namespace ZalriTro.Tests
 			TestKit.Field<DevExpress.XtraSpellChecker.SharedDictionaryStorage>(form, "sharedDictionaryStorage1").Dictionaries.Add(
 				new DevExpress.XtraSpellChecker.SpellCheckerOpenOfficeDictionary { Culture = new CultureInfo("en"), DictionaryPath = dic + "dic", GrammarPath = dic + "aff" });
 			TestKit.Field<DevExpress.XtraSpellChecker.SpellChecker>(form, "spellChecker1").Culture = new CultureInfo("en");
-			Editor(form).htmlEditor1.BodyHtml = "<p>Dear reciever, welcome.</p>";
+			Editor(form).htmlEditor1.BodyHtml = "<p>Dear reciever, welcome to teh club.</p>";
 			TestKit.OnNextDialog(d =>
 			{
-				TestKit.OnNextDialog(done => done.Close());
+				TestKit.OnNextDialog(teh =>
+				{
+					TestKit.OnNextDialog(done => done.Close());
+					teh.Controls.OfType<Button>().First(b => b.Text == "Ignore").PerformClick();
+				});
 				d.Controls.OfType<TextBox>().First().Text = "receiver";
 				d.Controls.OfType<Button>().First(b => b.Text == "Change").PerformClick();
 			});
 			TestKit.Click(form, "iSpellCheckEmailMesage");
-			Assert.Equal("<p>Dear receiver, welcome.</p>", Editor(form).GetDocumentBodyHtml.Trim());
+			Assert.Equal("<p>Dear receiver, welcome to teh club.</p>", Editor(form).GetDocumentBodyHtml.Trim());
+			TestKit.Field<Control>(form, "txtSubject").Text = "teh news";
+			TestKit.OnNextDialog(d =>
+			{
+				TestKit.OnNextDialog(done => done.Close());
+				d.Controls.OfType<TextBox>().First().Text = "the";
+				d.Controls.OfType<Button>().First(b => b.Text == "Change").PerformClick();
+			});
+			TestKit.Click(form, "iSpellCheckSubject");
+			Assert.Equal("the news", TestKit.Field<Control>(form, "txtSubject").Text);
+			Assert.Equal("<p>Dear receiver, welcome to teh club.</p>", Editor(form).GetDocumentBodyHtml.Trim());
 			Close(form);
 		}
 

@@ -61,6 +61,14 @@ public class HtmlEditorFormTests
 		Assert.Equal("#123456", ((IHTMLBodyElement)((IHTMLDocument2)editor.htmlEditor1.Document).body).bgColor?.ToString().ToLower());
 		grid.SetCellValue(code, 0, "not a colour");
 		Assert.Equal("", color.Properties.Value);
+		// The visited-link colour stays its own; the rollover colour becomes the A:hover rule.
+		BaseRow visited = Row(grid.Rows, "editorRowPageLinkVisitedLinkColorHtml"), rollover = Row(grid.Rows, "editorRowPageLinkRolloverColorHtmlCode");
+		grid.FocusedRow = visited;
+		grid.SetCellValue(visited, 0, "#112233");
+		grid.FocusedRow = rollover;
+		grid.SetCellValue(rollover, 0, "#445566");
+		Assert.Equal("#112233", ((IHTMLDocument2)editor.htmlEditor1.Document).vlinkColor?.ToString().ToLower());
+		Assert.Contains("#445566", ((IHTMLStyleSheetRule)new TA.Core.CSSSupport(editor.htmlEditor1).GetRule("A:hover")[0]).style.color?.ToString().ToLower());
 		host.Close();
 	}
 
