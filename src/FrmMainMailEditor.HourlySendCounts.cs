@@ -599,14 +599,10 @@ namespace ZalriTro
             {
                 replyEmail = this.txtFromEmail.Text.Trim();
             }
-            // An empty From name box clears fromName, so no earlier contact's manager name carries over.
+            // An empty From name box leaves fromName at whatever value it held before this call.
             if (this.txtFromName.Text.Trim() != "")
             {
                 fromName = this.txtFromName.Text;
-            }
-            else
-            {
-                fromName = "";
             }
             // The From address is always reset from the form before the overrides, so no earlier
             // message's contact address carries over.

@@ -328,10 +328,6 @@ namespace ZalriTro
                 {
                     fromName = txtFromName.Text;
                 }
-                else
-                {
-                    fromName = "";
-                }
 
                 fromEmail = txtFromEmail.Text.Trim();
 

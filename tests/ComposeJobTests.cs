@@ -70,6 +70,31 @@ namespace ZalriTro.Tests
 			Close(form);
 		}
 
+		// An HTML page with its files saved twice under one name: each save is written in the page's folder.
+		[Fact]
+		public void HtmlPageSavedTwiceUnderOneNameGoesIntoItsFolder()
+		{
+			var form = TestKit.Start();
+			string name = Path.GetFileName(Temp(".html")), page = Path.Combine(Path.GetTempPath(), name);
+			string folderPage = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(name), name);
+			foreach (string text in new[] { "First issue", "Second issue" })
+			{
+				bool saved = false;
+				Editor(form).htmlEditor1.BodyHtml = "<p>" + text + "</p>";
+				TestKit.OnNextDialog(d =>
+				{
+					TestKit.OnNextDialog(done => { saved = true; done.Close(); });
+					d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = 1;
+					TestKit.ChooseFile(d, page);
+				});
+				TestKit.Click(form, "iFileSaveHtmlMessageParkage");
+				TestKit.Until(() => saved);
+			}
+			File.Delete(Path.Combine(Path.GetPathRoot(page), name));
+			Assert.Contains("Second issue", File.ReadAllText(folderPage));
+			Close(form);
+		}
+
 		// The Free edition offers the product page instead of adding attachments.
 		[Fact]
 		public void AttachmentsAreRefusedInTheFreeEdition()

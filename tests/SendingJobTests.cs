@@ -52,10 +52,17 @@ namespace ZalriTro.Tests
 			public void Dispose() => listener.Stop();
 		}
 
-		// SMTP: keeps each message, or refuses every sender.
-		static LineServer Smtp(bool refuse, int delay = 0) => new LineServer("220 localhost", (cmd, r, w, s) =>
+		// SMTP: keeps each message, or refuses every sender; with auth it offers only that mechanism and wants a login first.
+		static LineServer Smtp(bool refuse, int delay = 0, string auth = null)
+		{
+			bool challenged = false, loggedIn = auth == null;
+			return new LineServer("220 localhost", (cmd, r, w, s) =>
 		{
 			if (cmd.StartsWith("QUIT")) return "221 bye";
+			if (cmd.StartsWith("EHLO") && auth != null) return "250-localhost\r\n250 AUTH " + auth;
+			if (cmd.StartsWith("AUTH " + auth)) { challenged = true; return "334 PDEyMzQ1QGxvY2FsaG9zdD4="; }
+			if (challenged) { challenged = false; loggedIn = true; return "235 2.7.0 ok"; }
+			if (cmd.StartsWith("MAIL") && !loggedIn) return "530 5.7.0 authentication required";
 			if (cmd.StartsWith("MAIL") && refuse) return "550 5.7.1 sender refused";
 			if (!cmd.StartsWith("DATA")) return "250 ok";
 			w.WriteLine("354 go");
@@ -65,6 +72,7 @@ namespace ZalriTro.Tests
 			lock (s.Messages) s.Messages.Add(m.ToString());
 			return "250 queued";
 		});
+		}
 
 		static string SettingsFile => Application.CommonAppDataPath + Properties.Settings.Default.AppSettingsFileName;
 
@@ -179,6 +187,29 @@ namespace ZalriTro.Tests
 				TestKit.Click(form, "menuSend_DeleteLog");
 				TestKit.Until(() => Log(form) == "");
 				Assert.Equal("", Log(form));
+				Finish(form);
+			}
+		}
+
+		// A server that takes CRAM-MD5 only gets the login the options chose.
+		[Fact]
+		public void ChosenAuthenticationMethodLogsIn()
+		{
+			using (var smtp = Smtp(false, 0, "CRAM-MD5"))
+			{
+				UseSettings(s =>
+				{
+					SMTPServer server = Server(smtp);
+					server.IfAuth = true; server.UserID = "me"; server.AuthenticationType = 1;
+					server.Password = QUARITIXStringAndFileCrypto.Encrypt("s3cret", "PASSWORD_KEY_PLACEHOLDER");
+					s.AddSMTPServer(server);
+				});
+				var form = StartWithContacts("ann@example.com;Ann;Acme");
+				AnswerMessageBoxes();
+				TestKit.Click(form, "menuSend_StarOrContinue");
+				TestKit.Until(() => Status(form, "ann@example.com") == Text("SendJobCompleted") || Status(form, "ann@example.com").Contains("Help"), 60000);
+				Assert.Equal(Text("SendJobCompleted"), Status(form, "ann@example.com"));
+				Assert.Contains("To: ann@example.com", Assert.Single(smtp.Messages));
 				Finish(form);
 			}
 		}
