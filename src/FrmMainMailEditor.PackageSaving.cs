@@ -504,11 +504,9 @@ namespace ZalriTro
                 // save all files in to folder with issue number
                 directoryToSaveFile = savingFile.DirectoryName + "\\" + saveDirctoryName;
 
-
                 // save Atachments files
                 Directory.CreateDirectory(directoryToSaveFile + "\\MMNImages");
                 directoryToSaveImageFile = directoryToSaveFile + "\\MMNImages";
-
                 
                 //** Start the work on an async thread
                 createPackage.RunWorkerAsync();

@@ -337,13 +337,19 @@ namespace ZalriTro
             // The table is cleared first so keys left from an earlier run are not mistaken for
             // duplicates.
             _ht.Clear();
-            // The grid is read on the window's thread, which owns it.
-            int IfDuplicatedCounter = (int)this.Invoke(new Func<int>(() => gridView1.RowCount));
+            // The displayed e-mails are read once, on the window's thread, which owns the grid.
+            string[] emails = null;
+            this.Invoke((MethodInvoker)delegate
+            {
+                emails = new string[gridView1.RowCount];
+                for (int row = 0; row < emails.Length; row++) emails[row] = this.gridView1.GetRowCellDisplayText(row, colEmail);
+            });
+            int IfDuplicatedCounter = emails.Length;
             int TempIfDuplicatedCounter = 0; ;
             int UpdatePercent = 0;
             for (int i = 0; i < IfDuplicatedCounter; i++)
             {
-                string email = (string)this.Invoke(new Func<int, string>(row => this.gridView1.GetRowCellDisplayText(row, colEmail)), i);
+                string email = emails[i];
                 // Rows are keyed by the displayed email text. The first occurrence is unselected
                 // and recorded; every later row with the same text is selected as a duplicate.
                 if (_ht.ContainsKey(email))

@@ -468,9 +468,10 @@ namespace ZalriTro
                 // The document has no rollover colour of its own: it is the A:hover style rule.
                 if (editorRowPageLinkRollover.Properties.Value != null)
                 {
-                    new TA.Core.CSSSupport(htmlEditor1).RemoveRule("A:hover");
+                    TA.Core.CSSSupport cssSupport = new TA.Core.CSSSupport(htmlEditor1);
+                    cssSupport.RemoveRule("A:hover");
                     if (IsValidColor(editorRowPageLinkRollover))
-                        new TA.Core.CSSSupport(htmlEditor1).AddRule("A:hover", "color: " + editorRowPageLinkRolloverColorHtmlCode.Properties.Value.ToString());
+                        cssSupport.AddRule("A:hover", "color: " + editorRowPageLinkRolloverColorHtmlCode.Properties.Value.ToString());
                 }
                 if (editorRowPageLinkActiveColor.Properties.Value != null)
                 {

@@ -57,21 +57,21 @@ namespace ZalriTro.Tests
 		{
 			bool challenged = false, loggedIn = auth == null;
 			return new LineServer("220 localhost", (cmd, r, w, s) =>
-		{
-			if (cmd.StartsWith("QUIT")) return "221 bye";
-			if (cmd.StartsWith("EHLO") && auth != null) return "250-localhost\r\n250 AUTH " + auth;
-			if (cmd.StartsWith("AUTH " + auth)) { challenged = true; return "334 PDEyMzQ1QGxvY2FsaG9zdD4="; }
-			if (challenged) { challenged = false; loggedIn = true; return "235 2.7.0 ok"; }
-			if (cmd.StartsWith("MAIL") && !loggedIn) return "530 5.7.0 authentication required";
-			if (cmd.StartsWith("MAIL") && refuse) return "550 5.7.1 sender refused";
-			if (!cmd.StartsWith("DATA")) return "250 ok";
-			w.WriteLine("354 go");
-			var m = new System.Text.StringBuilder();
-			for (string d; (d = r.ReadLine()) != null && d != ".";) m.AppendLine(d);
-			Thread.Sleep(delay);
-			lock (s.Messages) s.Messages.Add(m.ToString());
-			return "250 queued";
-		});
+			{
+				if (cmd.StartsWith("QUIT")) return "221 bye";
+				if (cmd.StartsWith("EHLO") && auth != null) return "250-localhost\r\n250 AUTH " + auth;
+				if (cmd.StartsWith("AUTH " + auth)) { challenged = true; return "334 PDEyMzQ1QGxvY2FsaG9zdD4="; }
+				if (challenged) { challenged = false; loggedIn = true; return "235 2.7.0 ok"; }
+				if (cmd.StartsWith("MAIL") && !loggedIn) return "530 5.7.0 authentication required";
+				if (cmd.StartsWith("MAIL") && refuse) return "550 5.7.1 sender refused";
+				if (!cmd.StartsWith("DATA")) return "250 ok";
+				w.WriteLine("354 go");
+				var m = new System.Text.StringBuilder();
+				for (string d; (d = r.ReadLine()) != null && d != ".";) m.AppendLine(d);
+				Thread.Sleep(delay);
+				lock (s.Messages) s.Messages.Add(m.ToString());
+				return "250 queued";
+			});
 		}
 
 		static string SettingsFile => Application.CommonAppDataPath + Properties.Settings.Default.AppSettingsFileName;
