@@ -327,8 +327,8 @@ namespace ZalriTro
                         {
                             pendindSending--;
                         }
-                        intJobID = int.Parse(mailer.JobsRunning[0].Tag);
-                        ChangeTableStatusForSentEmails(mailer.To.ToString(), intJobID, e);
+                        intJobID = int.Parse(e.Tag);
+                        ChangeTableStatusForSentEmails(e.MailMessage.To.ToString(), intJobID, e);
                     }
                 }
                 catch (MailBeeException er)

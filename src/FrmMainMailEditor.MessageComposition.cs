@@ -76,7 +76,7 @@ namespace ZalriTro
                         rValue = gridView1.GetRowCellValue(row, this.colTitle) + " " +
                                 gridView1.GetRowCellValue(row, this.colFirsName) + " " +
                                 gridView1.GetRowCellValue(row, this.colLastName).ToString().Trim();
-                        if (rValue == "")
+                        if (rValue.Trim() == "")
                         {
                             rValue = (string)gridView1.GetRowCellValue(row, this.colFullName);
                         }
